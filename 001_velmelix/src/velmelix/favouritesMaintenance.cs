@@ -13,13 +13,13 @@ namespace velmelix
 		}
 		
 		/// <summary>
-		/// Works on velmelix.db in the startup folder, while vacuumDb opens
-		/// Program.Velmelix_databaseFile.
+		/// Works on Program.Velmelix_databaseFile, the same file that
+		/// vacuumDb opens.
 		/// </summary>
 		public static void correctEntryDates()
 		{
 			string execPath = Application.StartupPath;
-			string dbFile = execPath + "\\velmelix.db";
+			string dbFile = Program.Velmelix_databaseFile;
 			string cnStr = "Data Source=" + dbFile + ";Version=3;";
 			SQLiteConnection cnDb = new SQLiteConnection(cnStr);
 			
