@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Globalization;
+using System.IO;
 using GMap.NET;
 using GMap.NET.WindowsForms;
-using GMap.NET.WindowsForms.Markers;
 using ValteLor;
 
 namespace velmelix
@@ -48,7 +50,7 @@ namespace velmelix
 			if (p_showMode == 0) return;
 
 			string sq = "SELECT fa_id, fa_name, fa_description, fa_address, fa_link, fa_elevation, fa_latitude, fa_longitude, fa_entry_date_string, "
-				+ "GROUP_CONCAT(ca_name, ', ') AS categories, MAX(ca_show) AS shown FROM favourites "
+				+ "GROUP_CONCAT(ca_name, ', ') AS categories, MAX(ca_show) AS shown, ca_icon_filename, ca_color FROM favourites "
 				+ "LEFT JOIN x_ca_fa ON x_ca_fa_fa_id = fa_id LEFT JOIN categories ON ca_id = x_ca_fa_ca_id "
 				+ "WHERE (@caId = 0 OR ca_id = @caId) AND (@faId = -1 OR fa_id = @faId) "
 				+ "GROUP BY fa_id HAVING @mode = 2 OR shown = 1;";
@@ -63,7 +65,7 @@ namespace velmelix
 			{
 				PointLatLng pos = new PointLatLng(Convert.ToDouble(dr["fa_latitude"], CultureInfo.InvariantCulture),
 					Convert.ToDouble(dr["fa_longitude"], CultureInfo.InvariantCulture));
-				Favourite fav = new Favourite(pos, GMarkerGoogleType.none);
+				Favourite fav = new Favourite(pos, categoryIcon(dr["ca_icon_filename"].ToString(), dr["ca_color"].ToString()));
 				fav.Tag = Convert.ToInt32(dr["fa_id"]);
 				fav.Name = dr["fa_name"].ToString();
 				fav.Address = dr["fa_address"].ToString();
@@ -79,21 +81,40 @@ namespace velmelix
 		}
 
 		/// <summary>
-		/// For "fav" the showFavTip settings choose the lines; other kinds show every line given.
+		/// The icon file of the category when it exists, else a dot in the category colour. With
+		/// several categories SQLite takes these from the row that made MAX(ca_show), a shown one.
+		/// </summary>
+		static Bitmap categoryIcon(string p_iconFile, string p_color)
+		{
+			if (p_iconFile != "" && File.Exists(p_iconFile)) return new Bitmap(p_iconFile);
+			Bitmap bmp = new Bitmap(14, 14);
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.SmoothingMode = SmoothingMode.AntiAlias;
+				g.FillEllipse(new SolidBrush(general.makeColorFromHTML(p_color, Color.Red)), 1, 1, 11, 11);
+				g.DrawEllipse(Pens.Black, 1, 1, 11, 11);
+			}
+			return bmp;
+		}
+
+		/// <summary>
+		/// For "fav" the main window's showFavTip settings choose the lines; other kinds show every
+		/// line given.
 		/// An elevation of 9999 means unknown and is left out.
 		/// </summary>
 		public static string makeTooltipText(string p_type, string p_category, string p_name, string p_address, string p_description,
 			string p_link, string p_date, double p_elevation, string p_location)
 		{
 			bool fav = p_type == "fav";
+			MainForm m = MainForm.self;
 			List<string> lines = new List<string>();
-			if (p_category != "" && (!fav || MainForm.showFavTipCategory)) lines.Add(p_category);
+			if (p_category != "" && (!fav || m.showFavTipCategory)) lines.Add(p_category);
 			if (p_name != "") lines.Add(p_name);
-			if (p_address != "" && (!fav || MainForm.showFavTipAddress)) lines.Add(p_address);
-			if (p_description != "" && (!fav || MainForm.showFavTipDescription)) lines.Add(p_description);
-			if (p_link != "" && (!fav || MainForm.showFavTipLink)) lines.Add(p_link);
-			if (p_elevation != 9999 && (!fav || MainForm.showFavTipElevation)) lines.Add("Elevation " + Math.Round(p_elevation).ToString() + " m");
-			if (p_location != "" && (!fav || MainForm.showFavTipLocation)) lines.Add(p_location);
+			if (p_address != "" && (!fav || m.showFavTipAddress)) lines.Add(p_address);
+			if (p_description != "" && (!fav || m.showFavTipDescription)) lines.Add(p_description);
+			if (p_link != "" && (!fav || m.showFavTipLink)) lines.Add(p_link);
+			if (p_elevation != 9999 && (!fav || m.showFavTipElevation)) lines.Add("Elevation " + Math.Round(p_elevation).ToString() + " m");
+			if (p_location != "" && (!fav || m.showFavTipLocation)) lines.Add(p_location);
 			if (p_date != "") lines.Add(p_date);
 			return string.Join("\n", lines);
 		}
