@@ -1,0 +1,16 @@
+#!/usr/bin/env bash
+# Builds the program and its tests, then runs the tests under Mono inside Xvfb.
+set -e
+cd "$(dirname "$0")/.."
+dotnet build tests/velmelix.Tests/velmelix.Tests.csproj -nologo -v q
+export MONO_IOMAP=all
+out=tests/velmelix.Tests/bin/Debug/net48
+status=0
+xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
+  $out/velmelix.Tests.dll -parallel none -xml $out/results.xml "$@" || status=$?
+python3 - "$out/results.xml" <<'PY'
+import sys, xml.etree.ElementTree as ET
+a = ET.parse(sys.argv[1]).getroot().find('assembly')
+print("tests: %s passed, %s failed, %s skipped" % (a.get('passed'), int(a.get('failed')) + int(a.get('errors', 0)), a.get('skipped')))
+PY
+exit $status
