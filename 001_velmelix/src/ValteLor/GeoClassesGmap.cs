@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
-using GMap.NET.WindowsForms.ToolTips;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Runtime;
 using System.Drawing.Text;
 using Newtonsoft.Json;
-using ThoughtWorks.QRCode.Codec.Data;
 using velmelix;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Data.SQLite;
-using System.Device.Location;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
@@ -10,9 +9,7 @@ using System.Xml.Linq;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using Newtonsoft.Json;
-using ThoughtWorks.QRCode.Codec;
 using ValteLor;
 using QuaneLio;
 

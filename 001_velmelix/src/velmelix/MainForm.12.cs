@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using ValteLor;
 
 namespace velmelix

@@ -4,8 +4,6 @@ using System.Drawing;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
 using Timer = System.Windows.Forms.Timer;
 
 namespace velmelix

@@ -13,9 +13,7 @@ using System.Security.AccessControl;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using Newtonsoft.Json.Linq;
-using Microsoft.WindowsAPICodePack.Dialogs;
 #endregion 'Using directives'
 namespace velmelix
 {

@@ -7,7 +7,6 @@ namespace velmelix {
 	using GMap.NET.WindowsForms.Markers;
 	using GMap.NET.MapProviders;
 	using System.Windows.Forms.DataVisualization.Charting;
-	using GMap.NET.WindowsForms.ToolTips;
 	using System.Collections.Generic;
 	using System.Diagnostics;
 	using System.Drawing;
@@ -19,7 +18,6 @@ namespace velmelix {
 	using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 	using System.Reflection.Emit;
-	using GMap.NET.Internals;
 	
 	#pragma warning disable CS0105 // Using directive duplicated at line 4
 

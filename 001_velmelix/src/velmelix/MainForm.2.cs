@@ -11,7 +11,6 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.MapProviders;
 using System.Resources;
-using ThoughtWorks.QRCode.Codec;
 
 namespace velmelix
 {

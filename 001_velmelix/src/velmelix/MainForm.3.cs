@@ -8,19 +8,13 @@ using System.Windows.Forms;
 
 // libs for calculating routes
 using ValteLor;
-using DataAPI.Google;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using nucs.JsonNet;
 using QuaneLio;
-using SharpMapQuest.Geocoding;
-using SharpMapQuest.Result;
-using ThoughtWorks.QRCode.Codec;
 
 namespace velmelix
 {

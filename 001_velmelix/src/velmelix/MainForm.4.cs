@@ -12,17 +12,11 @@ using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
-using GMap.NET.ObjectModel;
-using GMap.NET.Projections;
 using ValteLor;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using System.Web;
-using ValteLor.Elevations;
 using Newtonsoft.Json;
-using rodolib;
-using TemplateManager;
 using static System.Windows.Forms.DataFormats;
 
 

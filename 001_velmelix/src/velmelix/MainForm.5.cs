@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Drawing;
-using System.Device.Location;
 using System.Windows.Forms;
 using System.Net.Http;
 using System.Threading;
@@ -21,20 +20,15 @@ using ValteLor;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using GMap.NET.MapProviders;
 using System.Runtime.Versioning;
 
 using Font = System.Drawing.Font;
-using ValteLor.CouldNotDecodeJson;
 using System.Runtime.CompilerServices;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.ListView;
 using System.Windows.Forms.DataVisualization.Charting;
 using static System.Windows.Forms.LinkLabel;
 using Timer = System.Windows.Forms.Timer;
-using Microsoft.WindowsAPICodePack.Shell;
-using ThoughtWorks.QRCode.Codec;
-using static ValteLor.showMessageBoard;
 
 namespace velmelix
 {

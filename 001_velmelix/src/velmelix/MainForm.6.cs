@@ -9,9 +9,7 @@ namespace velmelix
 	using GMap.NET;
 	using GMap.NET.WindowsForms;
 	using GMap.NET.WindowsForms.Markers;
-	using GMap.NET.WindowsForms.ToolTips;
 	using ValteLor;
-	using geoLIBRARY;
 
 	partial class MainForm : Form
 	{

@@ -13,10 +13,6 @@ using Newtonsoft.Json;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
-using ThoughtWorks.QRCode.Codec;
-using Microsoft.WindowsAPICodePack.Shell; // [V4.8] Need Microsoft-WindowsAPICodePack-Shell via NuGet
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 using System.Net.NetworkInformation;
 using System.CodeDom.Compiler;
 using ValteLor;

@@ -1,11 +1,8 @@
 using ValteLor;
 using GMap.NET;
-using GMap.NET.CacheProviders;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
-using Microsoft.WindowsAPICodePack.Shell;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
@@ -13,11 +10,7 @@ using System.Data.SQLite;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using ThoughtWorks.QRCode.Codec.Util;
 using Timer = System.Timers.Timer;
-using ValteLor.GeoSources;
 using System.Xml.Linq;
 using System.CodeDom;
 

@@ -11,24 +11,17 @@ using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using System.Windows.Forms;
 using System.Xml;
-using GMap.NET.WindowsForms.ToolTips;
-using GMap.NET.WindowsForms.Routing;
 using System.IO.Ports;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ThoughtWorks.QRCode.Codec;
 using System.Xml.XPath;
 using System.Linq;
-using Microsoft.WindowsAPICodePack.Dialogs;
 using static ValteLor.general;
-using Device.Sensors;
 using System.Net.Http;
 using System.Globalization;
-using static velmelix.preferences;
 using System.Data.SQLite;
 using System.Data.OleDb;
 using Microsoft.Win32;
-using GMap.NET.WindowsForms.Customized;
 
 namespace velmelix
 {

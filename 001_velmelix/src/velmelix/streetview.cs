@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using Newtonsoft.Json;
 using System.Net;
-using System.Device.Location;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using System.Windows.Forms;
