@@ -5,6 +5,7 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using Timer = System.Windows.Forms.Timer;
+using ValteLor;
 
 namespace velmelix
 {

@@ -14,6 +14,7 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
 using Newtonsoft.Json.Linq;
+using ValteLor;
 #endregion 'Using directives'
 namespace velmelix
 {

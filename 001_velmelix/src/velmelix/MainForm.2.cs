@@ -11,6 +11,7 @@ using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.MapProviders;
 using System.Resources;
+using ValteLor;
 
 namespace velmelix
 {

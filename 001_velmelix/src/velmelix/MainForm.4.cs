@@ -18,6 +18,7 @@ using System.Net.Http;
 using System.Web;
 using Newtonsoft.Json;
 using static System.Windows.Forms.DataFormats;
+using fenteno;
 
 
 namespace velmelix

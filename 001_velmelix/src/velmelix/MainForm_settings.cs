@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using System.Diagnostics;
+using ValteLor;
 
 namespace velmelix {
 	public partial class MainForm : Form {

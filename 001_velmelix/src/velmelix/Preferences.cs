@@ -4,6 +4,7 @@ namespace velmelix
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using ValteLor;
 
     public partial class Preferences : Form
     {

@@ -10,7 +10,7 @@ using System.Reflection;
 using System.Resources;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using testForms;
+using velmelix.testForms;
 using QuaneLio;
 using ValteLor;
 

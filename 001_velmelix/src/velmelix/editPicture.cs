@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Drawing.Imaging;
+using ValteLor;
 
 namespace velmelix {
 	

@@ -6,6 +6,7 @@ using System.Xml;
 using System.Net;
 using System.Xml.XPath;
 using System.Xml.Serialization;
+using ValteLor;
 
 namespace velmelix
 {

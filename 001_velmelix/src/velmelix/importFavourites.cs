@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using ValteLor;
 using QuaneLio;
-using testForms;
+using velmelix.testForms;
 
 namespace velmelix
 {

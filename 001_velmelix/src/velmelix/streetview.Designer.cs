@@ -1,5 +1,5 @@
 using QuaneLio;
-using testForms;
+using velmelix.testForms;
 using System.Windows.Forms;
 using System.Drawing;
 

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 using velmelix;
 using GMap.NET.WindowsForms.Markers;
+using ValteLor;
 
 namespace velmelix
 {
