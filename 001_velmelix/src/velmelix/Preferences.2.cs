@@ -8,11 +8,6 @@ namespace velmelix
 	public partial class Preferences : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
-
-		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
 		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
@@ -27,68 +22,6 @@ namespace velmelix
 			base.Dispose(disposing);
 		}
 
-		private System.Windows.Forms.ComboBox cmbMagnify;
-		private System.Windows.Forms.NumericUpDown spnSize;
-		private System.Windows.Forms.TextBox txbJosmFolder;
-		private System.Windows.Forms.CheckBox chkRoutingGoogleBic;
-		private System.Windows.Forms.RadioButton rbnOrientationAuto;
-		private System.Windows.Forms.RadioButton rbnOrientationLandscape;
-		private System.Windows.Forms.RadioButton rbnOrientationPortrait;
-		private System.Windows.Forms.TextBox txbFavouritesFolder;
-		private System.Windows.Forms.TextBox txbTracksFolder;
-		private System.Windows.Forms.CheckBox chkRoutingMapQuestPed;
-		private System.Windows.Forms.CheckBox chkRoutingMapQuestBic;
-		private System.Windows.Forms.CheckBox chkRoutingGooglePed;
-		private System.Windows.Forms.RadioButton rbnUnitKm;
-		private System.Windows.Forms.CheckBox chkRoutingMapQuestCarShort;
-		private System.Windows.Forms.CheckBox chkRoutingGoogleCar;
-		private System.Windows.Forms.CheckBox chkRoutingMapQuestCar;
-		private System.Windows.Forms.TextBox txbMarginTop;
-		private System.Windows.Forms.TextBox txbMarginLeft;
-		private System.Windows.Forms.TextBox txbMarginRight;
-		private System.Windows.Forms.TextBox txbMarginBottom;
-		private System.Windows.Forms.TextBox txbPicturesFolder;
-		private System.Windows.Forms.ComboBox cmbPolygonLineWidth;
-		private QuaneLio.RoTrackbar trkFillTransparency;
-		private System.Windows.Forms.ComboBox cmbPolylineLineWidth;
-		private System.Windows.Forms.PictureBox pxbOsmDefaultMarkerColor2;
-		private System.Windows.Forms.PictureBox pxbOsmDefaultMarkerColor1;
-		private testForms.RoSwitch chkShowTagWindowAuto;
-		private testForms.RoSwitch chkShowTagWindow;
-		private testForms.RoSwitch chkShowOsmCenterOnWays;
-		private testForms.RoSwitch chkShowTips;
-		private testForms.RoSwitch chkConfirmTrackClose;
-		private testForms.RoSwitch chkStartMax;
-		private testForms.RoSwitch chkShowEarthButton;
-		private testForms.RoSwitch chkAutoZoomSelection;
-		private testForms.RoSwitch chkAutoZoomRoute;
-		private testForms.RoSwitch chkZoomToMouse;
-		private testForms.RoSwitch chkAutoRetrieveElevation;
-		private testForms.RoSwitch chkAllSameSize;
-		private testForms.RoSwitch chkLastUsedImageFolder;
-		private testForms.RoSwitch chkLastUsedFavouritesFolder;
-		private testForms.RoSwitch chkLastUsedTracksFolder;
-		private System.Windows.Forms.PictureBox pxbTrackColor;
-		private testForms.RoSwitch chkShowHowToTips;
-		private testForms.RoSwitch chkCompatibilityMode;
-		private testForms.RoSwitch chkShowRuler;
-		private testForms.RoSwitch chkActivateOnMouseHover;
-		private System.Windows.Forms.ComboBox cmbMapCenterMarkerType;
-		private System.Windows.Forms.NumericUpDown numMapCenterMarkerSize;
-		private System.Windows.Forms.PictureBox pxbMapCenterMarkerColor;
-		private System.Windows.Forms.NumericUpDown numMapCenterMarkerLineWidth;
-		private testForms.RoSwitch chkShowGrid;
-		private System.Windows.Forms.TextBox txbMapquestRoutingKey;
-		private System.Windows.Forms.CheckBox chkRoutingORSBic;
-		private System.Windows.Forms.CheckBox chkRoutingORSCar;
-		private System.Windows.Forms.CheckBox chkRoutingORSPed;
-		private System.Windows.Forms.TextBox txbORSRoutingKey;
-
-		private int quickMap1Index;
-		private int quickMap2Index;
-		private int quickMap3Index;
-		private int quickMap4Index;
-		
 		/// <summary>
 		/// Copies every control into MainForm's static settings only when OK is pressed; closing
 		/// the dialog any other way leaves them unchanged.
