@@ -97,7 +97,7 @@ namespace velmelix
         /// </summary>
         private bool WriteMapquestRoute(string travelMode)
         {
-            if (!this.ovlRouteMapQuest.IsVisibile)
+            if (!ovlRouteMapQuest.IsVisibile)
             {
                 return false;
             }
@@ -144,7 +144,7 @@ namespace velmelix
         /// </summary>
         private bool WriteMapquestRouteShortest(string travelMode)
         {
-            if (!this.ovlRouteMapQuestShortest.IsVisibile)
+            if (!ovlRouteMapQuestShortest.IsVisibile)
             {
                 return false;
             }
@@ -191,7 +191,7 @@ namespace velmelix
             {
                 return false;
             }
-            if (!this.ovlRouteGoogle.IsVisibile)
+            if (!ovlRouteGoogle.IsVisibile)
             {
                 return false;
             }
@@ -235,7 +235,7 @@ namespace velmelix
             {
                 return false;
             }
-            if (!this.ovlRouteORS.IsVisibile)
+            if (!ovlRouteORS.IsVisibile)
             {
                 return false;
             }
@@ -943,13 +943,13 @@ namespace velmelix
             this.btnShortestRoute.Visible = false;
             FastestTravelTime = 99999;
             this.btnFastestRoute.Visible = false;
-            this.ovlRouteGoogle.Routes.Clear();
-            this.ovlRouteMapQuest.Routes.Clear();
+            ovlRouteGoogle.Routes.Clear();
+            ovlRouteMapQuest.Routes.Clear();
             // Clears the overlay's markers and polygons as well as its routes.
-            this.ovlRouteMapQuest.Clear();
-            this.ovlRouteMapQuestShortest.Routes.Clear();
-            this.ovlRouteMapQuestShortest.Clear();
-            this.ovlRouteORS.Routes.Clear();
+            ovlRouteMapQuest.Clear();
+            ovlRouteMapQuestShortest.Routes.Clear();
+            ovlRouteMapQuestShortest.Clear();
+            ovlRouteORS.Routes.Clear();
             resetDistances();
             setActiveRoutingMode("none");
             mRoute1 = null;

@@ -596,7 +596,7 @@ namespace velmelix
 			// The user agent and referrer depend on the provider, so they are reset after
 			// MapProviderIndex changes.
 			GMapProvider.UserAgent = SysTool.MakeUserAgent(MapProviderIndex);
-			GMapProvider.RefererUrl = SysTool.MakeReferrer(MapProviderIndex);
+			MainMapControl.MapProvider.RefererUrl = SysTool.MakeReferrer(MapProviderIndex);
 		}
 
 		private int getCurrentPresetProviderIndex(int p_preset)

@@ -517,7 +517,7 @@ namespace velmelix {
 						}
 					}
 					if ((hybridRoutingState == 2) && (!drawMode) && (clickPositionNew == clickPositionOriginal) && mapIsMagnified) { // close map viewer
-						magnifyMapTo(MainMapControl.FromLocalToLatLng(clickedX, clickedY), 0);
+						magnifyMapTo(MainMapControl.FromLocalToLatLng(clickedX, clickedY), 0, false);
 					}
 					MainMapControl.Focus();
 				}
@@ -534,7 +534,7 @@ namespace velmelix {
 						if (mapIsMagnified) {
 							// The magnified view is reopened at the new waypoint, with 1200 passed
 							// where closing passes 0.
-							magnifyMapTo(MainMapControl.FromLocalToLatLng(clickedX, clickedY), 1200);
+							magnifyMapTo(MainMapControl.FromLocalToLatLng(clickedX, clickedY), 1200, false);
 						}
 					}
 					else if (hybridRoutingState == 1) {
@@ -593,7 +593,7 @@ namespace velmelix {
 					SetCameraDirection();
 					// The camera is turned toward the right-clicked point and the picture is
 					// reloaded. In street view the release ends here.
-					lastUsedStreetView.ShowStreetViewPicture(false, Camera.Location, Camera.Direction, Camera.Tilt, Camera.PictureSize, Camera.Zoom);
+					lastUsedStreetView.ShowStreetViewPicture(false, Camera.Location, Camera.Direction, Camera.Tilt, Camera.PictureSize, Camera.Zoom, false);
 					return;
 				}
 				if (MainMapControl.SelectedArea == RectLatLng.Empty) {  // It will be rectangular after emptying

@@ -585,7 +585,7 @@ namespace velmelix {
 		void BtnCrossMaps_Click(object sender, EventArgs e) {
 			if (crossmapzzRunning) {
 				cross4.Close();
-				this.crossmapzzRunning = false;
+				crossmapzzRunning = false;
 			} else {
 				// Window geometry is saved here and restored in resetCrossmapzz when the
 				// comparison window closes.
@@ -597,11 +597,11 @@ namespace velmelix {
 				cross4 = new CrossMainForm(currentPosition, MainMapControl.Zoom, MainMapControl.SelectedArea, jmMapProviderList, showTips);
 				// The provider list is also given to the static field, and mainMapZoom is set
 				// after construction but before Show.
-				CrossMainForm.jmMapProviderListCrossmapzz = this.jmMapProviderList;
+				CrossMainForm.jmMapProviderListCrossmapzz = jmMapProviderList;
 				cross4.FormClosed += new FormClosedEventHandler(resetCrossmapzz);
 				cross4.mainMapZoom = this.MainMapControl.Zoom;
 				cross4.Show();
-				this.crossmapzzRunning = true;
+				crossmapzzRunning = true;
 			}
 		}
 
@@ -610,7 +610,7 @@ namespace velmelix {
 		/// position and size saved when that window was opened.
 		/// </summary>
 		public void resetCrossmapzz(object sender, FormClosedEventArgs e) {
-			this.crossmapzzRunning = false;
+			crossmapzzRunning = false;
 			this.Location = new System.Drawing.Point(mainWindowX, mainWindowY);
 			this.Height = mainWindowH;
 			this.Width = mainWindowW;

@@ -447,11 +447,11 @@ namespace velmelix
             {
                 // A clicked track takes precedence over a clicked trackpoint marker when both are
                 // set.
-                this.workTrackIndex = clickedTrack.Index;
+                workTrackIndex = clickedTrack.Index;
             }
             else if (clickedTrackpointMarker != null)
             {
-                this.workTrackIndex = clickedTrackpointMarker.trackIndex;
+                workTrackIndex = clickedTrackpointMarker.trackIndex;
             }
             else
             {
@@ -479,7 +479,7 @@ namespace velmelix
             }
             else
             {
-                accentuateTrack(this.workTrackIndex);        // draw this track thicker than the others
+                accentuateTrack(workTrackIndex);        // draw this track thicker than the others
             }
             
             if (!this.drawMode)
@@ -578,7 +578,7 @@ namespace velmelix
             }
             else                        // left-click, mouse more or less stationary
             {
-                Camera.Location = this.MainMapPosition;
+                Camera.Location = MainMapPosition;
                 OpenStreetView(false);
             }
         }
