@@ -1,0 +1,9 @@
+namespace velmelix
+{
+	public class BingLocation
+	{
+		public string FormattedAddress;
+		public double Lat;
+		public double Lon;
+	}
+}

@@ -1,0 +1,9 @@
+namespace velmelix
+{
+	public class GoogleLocation
+	{
+		public string FormattedAddress;
+		public double Lat;
+		public double Lon;
+	}
+}
