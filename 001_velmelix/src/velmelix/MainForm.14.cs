@@ -13,9 +13,8 @@ using System.Security.AccessControl;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using Newtonsoft.Json.Linq;
-using Microsoft.WindowsAPICodePack.Dialogs;
+using ValteLor;
 #endregion 'Using directives'
 namespace velmelix
 {
