@@ -38,7 +38,7 @@ namespace GMap.NET.WindowsForms
 		GMapProvider mapProvider = GMapProviders.OpenStreetMap;
 		RectLatLng selectedArea;
 		bool dragging, selecting;
-		Point dragStart;
+		Point dragStart, dragLast;
 		double dragCenterX, dragCenterY;
 		PointLatLng selectionStart;
 
@@ -48,7 +48,7 @@ namespace GMap.NET.WindowsForms
 				ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
 			Overlays.CollectionChanged += (s, e) =>
 			{
-				if (e.OldItems != null) foreach (GMapOverlay o in e.OldItems) o.Control = null;
+				if (e.OldItems != null) foreach (GMapOverlay o in e.OldItems) if (o.Control == this) o.Control = null;
 				if (e.NewItems != null) foreach (GMapOverlay o in e.NewItems) o.Control = this;
 				Repaint();
 			};
@@ -145,10 +145,12 @@ namespace GMap.NET.WindowsForms
 
 		public RectLatLng ViewArea
 		{
-			get { return RectLatLng.FromCorners(FromLocalToLatLng(0, 0), FromLocalToLatLng(Width, Height)); }
+			get { return RectLatLng.FromCorners(FromLocalToLatLng(0, 0), FromLocalToLatLng(W, H)); }
 		}
 
-		Projection P { get { return new Projection(mapProvider.Projection, zoom, position, Width, Height); } }
+		int W { get { return ClientSize.Width; } }
+		int H { get { return ClientSize.Height; } }
+		View P { get { return new View(mapProvider.Projection, zoom, position, W, H); } }
 
 		public GPoint FromLatLngToLocal(PointLatLng point)
 		{
@@ -172,9 +174,9 @@ namespace GMap.NET.WindowsForms
 			int z = maxZoom;
 			while (z > minZoom)
 			{
-				Projection p = new Projection(mapProvider.Projection, z, rect.LocationMiddle, Width, Height);
+				View p = new View(mapProvider.Projection, z, rect.LocationMiddle, W, H);
 				GPoint tl = p.ToLocal(rect.LocationTopLeft), rb = p.ToLocal(rect.LocationRightBottom);
-				if (rb.X - tl.X <= Width && rb.Y - tl.Y <= Height) break;
+				if (rb.X - tl.X <= W && rb.Y - tl.Y <= H) break;
 				z--;
 			}
 			Position = rect.LocationMiddle;
@@ -242,7 +244,7 @@ namespace GMap.NET.WindowsForms
 
 		Point[] ToLocal(List<PointLatLng> points)
 		{
-			Projection p = P;
+			View p = P;
 			Point[] result = new Point[points.Count];
 			for (int i = 0; i < result.Length; i++)
 			{
@@ -255,7 +257,7 @@ namespace GMap.NET.WindowsForms
 		// The control as painted, overlays and Paint handlers included.
 		public Image ToImage()
 		{
-			Bitmap bmp = new Bitmap(Math.Max(1, Width), Math.Max(1, Height));
+			Bitmap bmp = new Bitmap(Math.Max(1, W), Math.Max(1, H));
 			using (Graphics g = Graphics.FromImage(bmp))
 			{
 				OnPaint(new PaintEventArgs(g, new Rectangle(0, 0, bmp.Width, bmp.Height)));
@@ -288,9 +290,9 @@ namespace GMap.NET.WindowsForms
 			{
 				double x0, y0;
 				mapProvider.Projection.ToPixel(position, zoom, out x0, out y0);
-				int ox = (int)Math.Round(Width / 2 - x0 % 256), oy = (int)Math.Round(Height / 2 - y0 % 256);
-				for (int x = ox % 256; x < Width; x += 256) g.DrawLine(EmptyTileBorders, x, 0, x, Height);
-				for (int y = oy % 256; y < Height; y += 256) g.DrawLine(EmptyTileBorders, 0, y, Width, y);
+				int ox = (int)Math.Round(W / 2 - x0 % 256), oy = (int)Math.Round(H / 2 - y0 % 256);
+				for (int x = (ox % 256 + 256) % 256; x < W; x += 256) g.DrawLine(EmptyTileBorders, x, 0, x, H);
+				for (int y = (oy % 256 + 256) % 256; y < H; y += 256) g.DrawLine(EmptyTileBorders, 0, y, W, y);
 			}
 			RectLatLng v = ViewArea;
 			double step = 90;
@@ -305,18 +307,18 @@ namespace GMap.NET.WindowsForms
 				for (double lng = Math.Ceiling(v.Left / step) * step; lng <= v.Right; lng += step)
 				{
 					int x = (int)FromLatLngToLocal(new PointLatLng(v.LocationMiddle.Lat, lng)).X;
-					g.DrawLine(pen, x, 0, x, Height);
+					g.DrawLine(pen, x, 0, x, H);
 					g.DrawString(Math.Round(lng, 4).ToString(), font, Brushes.DimGray, x + 2, 2);
 				}
 				for (double lat = Math.Ceiling(v.Bottom / step) * step; lat <= v.Top; lat += step)
 				{
 					int y = (int)FromLatLngToLocal(new PointLatLng(lat, v.LocationMiddle.Lng)).Y;
-					g.DrawLine(pen, 0, y, Width, y);
+					g.DrawLine(pen, 0, y, W, y);
 					g.DrawString(Math.Round(lat, 4).ToString(), font, Brushes.DimGray, 2, y + 2);
 				}
 				if (!string.IsNullOrEmpty(EmptyTileText))
 				{
-					g.DrawString(EmptyTileText, font, Brushes.DimGray, 4, Height - 14);
+					g.DrawString(EmptyTileText, font, Brushes.DimGray, W - g.MeasureString(EmptyTileText, font).Width - 4, H - 14);
 				}
 			}
 		}
@@ -382,7 +384,7 @@ namespace GMap.NET.WindowsForms
 		void DrawCenterMarker(Graphics g)
 		{
 			if (MapCenterMarkerStyle == MapCenterMarkerStyles.None) return;
-			int cx = Width / 2, cy = Height / 2, h = MapCenterMarkerSize / 2;
+			int cx = W / 2, cy = H / 2, h = MapCenterMarkerSize / 2;
 			using (Pen pen = new Pen(MapCenterMarkerColor, MapCenterMarkerLineWidth))
 			{
 				if (MapCenterMarkerStyle == MapCenterMarkerStyles.Cross)
@@ -416,7 +418,7 @@ namespace GMap.NET.WindowsForms
 			else if (e.Button == DragButton && CanDragMap)
 			{
 				dragging = true;
-				dragStart = e.Location;
+				dragStart = dragLast = e.Location;
 				mapProvider.Projection.ToPixel(position, zoom, out dragCenterX, out dragCenterY);
 			}
 		}
@@ -429,6 +431,8 @@ namespace GMap.NET.WindowsForms
 			}
 			else if (dragging && CanDragMap)
 			{
+				if (e.Location == dragLast) return;
+				dragLast = e.Location;
 				Position = mapProvider.Projection.FromPixel(dragCenterX - (e.X - dragStart.X), dragCenterY - (e.Y - dragStart.Y), zoom);
 				OnMapDrag?.Invoke();
 			}
@@ -473,7 +477,7 @@ namespace GMap.NET.WindowsForms
 				// keep the point under the mouse where it is
 				double ux, uy;
 				mapProvider.Projection.ToPixel(under, newZoom, out ux, out uy);
-				position = mapProvider.Projection.FromPixel(ux - (e.X - Width / 2.0), uy - (e.Y - Height / 2.0), newZoom);
+				position = mapProvider.Projection.FromPixel(ux - (e.X - W / 2.0), uy - (e.Y - H / 2.0), newZoom);
 				Zoom = newZoom;
 				OnPositionChanged?.Invoke(position);
 			}
@@ -500,6 +504,7 @@ namespace GMap.NET.WindowsForms
 				bool live = o.IsVisibile;
 				foreach (GMapMarker m in o.Markers.Snapshot())
 				{
+					UpdateMarkerLocalPosition(m);
 					bool over = live && MarkersEnabled && m.IsVisible && m.LocalArea.Contains(pt);
 					if (over != m.IsMouseOver)
 					{
@@ -509,6 +514,7 @@ namespace GMap.NET.WindowsForms
 				}
 				foreach (GMapRoute r in o.Routes.Snapshot())
 				{
+					UpdateRouteLocalPosition(r);
 					bool over = live && RoutesEnabled && r.IsVisible && r.IsHitTestVisible && NearLine(r.LocalPoints, pt, r.Stroke, false);
 					if (over == r.IsMouseOver) continue;
 					r.IsMouseOver = over;
@@ -517,6 +523,7 @@ namespace GMap.NET.WindowsForms
 				}
 				foreach (GMapPolygon p in o.Polygons.Snapshot())
 				{
+					p.LocalPoints = ToLocal(p.Points);
 					bool over = live && PolygonsEnabled && p.IsVisible && p.IsHitTestVisible &&
 						(Inside(p.LocalPoints, pt) || NearLine(p.LocalPoints, pt, p.Stroke, true));
 					if (over == p.IsMouseOver) continue;
@@ -558,12 +565,12 @@ namespace GMap.NET.WindowsForms
 		}
 
 		// The projection at one zoom and centre, for a view of the given size.
-		struct Projection
+		struct View
 		{
 			readonly PureProjection proj;
 			readonly double zoom, cx, cy, w, h;
 
-			internal Projection(PureProjection proj, double zoom, PointLatLng center, int width, int height)
+			internal View(PureProjection proj, double zoom, PointLatLng center, int width, int height)
 			{
 				this.proj = proj;
 				this.zoom = zoom;

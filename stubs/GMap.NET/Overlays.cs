@@ -16,7 +16,8 @@ namespace GMap.NET.ObjectModel
 		protected override void InsertItem(int index, T item) { lock (sync) base.InsertItem(index, item); }
 		protected override void RemoveItem(int index) { lock (sync) base.RemoveItem(index); }
 		protected override void SetItem(int index, T item) { lock (sync) base.SetItem(index, item); }
-		protected override void ClearItems() { lock (sync) base.ClearItems(); }
+		// Cleared one by one, so listeners learn which items left.
+		protected override void ClearItems() { lock (sync) while (Count > 0) RemoveItem(Count - 1); }
 
 		internal T[] Snapshot()
 		{
@@ -120,24 +121,25 @@ namespace GMap.NET.WindowsForms
 			{
 				foreach (object o in e.OldItems)
 				{
-					SetOverlay(o, null);
+					SetOverlay(o, this, null);
 				}
 			}
 			if (e.NewItems != null)
 			{
 				foreach (object o in e.NewItems)
 				{
-					SetOverlay(o, this);
+					SetOverlay(o, null, this);
 				}
 			}
 			Control?.Repaint();
 		}
 
-		static void SetOverlay(object item, GMapOverlay overlay)
+		// On removal the link is dropped only if the item still points at this overlay.
+		static void SetOverlay(object item, GMapOverlay from, GMapOverlay to)
 		{
-			if (item is GMapMarker m) m.Overlay = overlay;
-			else if (item is GMapRoute r) r.Overlay = overlay;
-			else if (item is GMapPolygon p) p.Overlay = overlay;
+			if (item is GMapMarker m && (from == null || m.Overlay == from)) m.Overlay = to;
+			else if (item is GMapRoute r && (from == null || r.Overlay == from)) r.Overlay = to;
+			else if (item is GMapPolygon p && (from == null || p.Overlay == from)) p.Overlay = to;
 		}
 	}
 
