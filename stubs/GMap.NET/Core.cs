@@ -30,14 +30,14 @@ namespace GMap.NET
 
 	public struct SizeLatLng
 	{
-		public SizeLatLng(double heightLat, double widthLng)
+		internal SizeLatLng(double heightLat, double widthLng)
 		{
 			HeightLat = heightLat;
 			WidthLng = widthLng;
 		}
 
-		public double HeightLat { get; set; }
-		public double WidthLng { get; set; }
+		public double HeightLat { get; }
+		public double WidthLng { get; }
 	}
 
 	// Lat/Lng is the top-left corner; the rectangle extends south by HeightLat and east by WidthLng.
@@ -47,7 +47,7 @@ namespace GMap.NET
 
 		double lat, lng, widthLng, heightLat;
 
-		public RectLatLng(double lat, double lng, double widthLng, double heightLat)
+		internal RectLatLng(double lat, double lng, double widthLng, double heightLat)
 		{
 			this.lat = lat;
 			this.lng = lng;
@@ -68,8 +68,8 @@ namespace GMap.NET
 
 		public double Lat { get { return lat; } }
 		public double Lng { get { return lng; } }
-		public double WidthLng { get { return widthLng; } }
-		public double HeightLat { get { return heightLat; } }
+		internal double WidthLng { get { return widthLng; } }
+		internal double HeightLat { get { return heightLat; } }
 		public double Top { get { return lat; } }
 		public double Left { get { return lng; } }
 		public double Right { get { return lng + widthLng; } }
@@ -97,14 +97,14 @@ namespace GMap.NET
 
 	public struct GPoint
 	{
-		public GPoint(long x, long y)
+		internal GPoint(long x, long y)
 		{
 			X = x;
 			Y = y;
 		}
 
-		public long X { get; set; }
-		public long Y { get; set; }
+		public long X { get; }
+		public long Y { get; }
 	}
 
 	// Web Mercator (256 px tiles at zoom 0) and great-circle distances.

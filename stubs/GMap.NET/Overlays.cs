@@ -262,7 +262,7 @@ namespace GMap.NET.WindowsForms
 			Format.LineAlignment = StringAlignment.Center;
 		}
 
-		public GMapMarker Marker { get; }
+		internal GMapMarker Marker { get; }
 		public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 10, FontStyle.Bold);
 		public StringFormat Format { get; } = new StringFormat();
 		public Pen Stroke { get; set; } = new Pen(Color.FromArgb(140, Color.MidnightBlue));
