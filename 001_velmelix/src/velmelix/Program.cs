@@ -30,7 +30,12 @@ namespace velmelix
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			Application.Run(new MainForm(args));
+			MainForm mainForm = new MainForm(args);
+			// Without a licence applyLicenseInfo has already closed the form in its constructor.
+			if (!mainForm.IsDisposed)
+			{
+				Application.Run(mainForm);
+			}
 		}
 	}
 }
