@@ -84,13 +84,6 @@ namespace velmelix
 		public editWeatherList() { throw new NotImplementedException("pending"); }
 	}
 
-	public class elevationChart : Form
-	{
-		public elevationChart() { throw new NotImplementedException("pending"); }
-		public elevationChart(Track p_track, string p_mode) { throw new NotImplementedException("pending"); }
-		public void emphasizePoint(Track p_track, int p_pointIndex) { throw new NotImplementedException("pending"); }
-		public void setTrack(Track p_track) { throw new NotImplementedException("pending"); }
-	}
 
 	public class ElevationProfiler : Form
 	{
