@@ -4,13 +4,13 @@ using System.Drawing.Imaging;
 using System.IO;
 using Newtonsoft.Json;
 using System.Net;
-using System.Device.Location;
 using GMap.NET;
 using GMap.NET.WindowsForms;
 using System.Windows.Forms;
 
 using velmelix;
 using GMap.NET.WindowsForms.Markers;
+using ValteLor;
 
 namespace velmelix
 {
