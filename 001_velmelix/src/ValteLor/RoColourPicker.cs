@@ -13,8 +13,8 @@ namespace ValteLor
     /// </summary>
     public class RoColourPicker : Form
     {
-        public Color NewFinalColor;
-        public string NewHTMLColor;
+        public Color NewFinalColor { get; private set; }
+        public string NewHTMLColor { get; private set; }
 
         private Color selected;
         private bool settingText;

@@ -623,31 +623,6 @@ namespace velmelix
     }
 }
 
-namespace velmelix.testForms
-{
-    public class RoSwitch : CheckBox
-    {
-        public enum Styles { SwitchHorizontal }
-        public RoSwitch() { throw new NotImplementedException("pending"); }
-        public Styles Style { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public RoSwitch TemplateSwitch { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color IrisColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int IrisWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color KeyholeBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int KeyholeBorderWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color KeyholeColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int KeyholeGap { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color LampColorOffCenter { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color LampColorOffOutside { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color LampColorOnCenter { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color LampColorOnOutside { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color MouseOverBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double SlideRatio { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color SwitchBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int SwitchBorderWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-}
-
 namespace ValteLor
 {
     public static class general
@@ -699,13 +674,6 @@ namespace ValteLor
         public static Image UpDownArrowImage(Control p_control, bool p_up) { throw new NotImplementedException("pending"); }
     }
 
-    public class RoColourPicker : Form
-    {
-        public Color NewFinalColor;
-        public string NewHTMLColor;
-        public RoColourPicker(Color p_color, bool p_flag, bool p_showTips) { throw new NotImplementedException("pending"); }
-    }
-
     public class GeoMarker : GMapMarker
     {
         public GeoMarker(PointLatLng p_position, Bitmap p_bitmap, string p_kind) : base(p_position) { throw new NotImplementedException("pending"); }
@@ -722,137 +690,6 @@ namespace ValteLor
     public class GeoLine : GeoRoute
     {
         public GeoLine(List<PointLatLng> p_points, string p_name) : base(p_points, p_name) { throw new NotImplementedException("pending"); }
-    }
-}
-
-namespace QuaneLio
-{
-    public class RoPanel : Panel
-    {
-        public enum Styles { RoundedCorners }
-        public RoPanel() { throw new NotImplementedException("pending"); }
-        public Styles Style { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color BorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public DashStyle BorderPenStyle { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int BorderWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int CornerRadius { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public GraphicsPath GraphPath { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool Titlebar { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color TitlebarBackgroundColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int TitlebarHeight { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color TitlebarLineColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public DashStyle TitlebarLineStyle { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int TitlebarLineWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string TitlebarText { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-
-    public class RoLabel : Label
-    {
-        public enum Styles { RoundedCorners }
-        public RoLabel() { throw new NotImplementedException("pending"); }
-        public Styles Style { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color BorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public DashStyle BorderPenStyle { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int BorderWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int CornerRadius { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public GraphicsPath GraphPath { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public StringAlignment TextAlignmentHozontal { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-
-    public class RoZoom : Control
-    {
-        public event EventHandler ZoomChanged;
-        public RoZoom() { throw new NotImplementedException("pending"); }
-        public RoPanel.Styles Style { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double ZoomValue { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double MinValue { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double MaxValue { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double BigZoomStep { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double WidthHeightRatio { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color BorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public DashStyle BorderPenStyle { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int BorderWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int CornerRadius { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public GraphicsPath GraphPath { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color MouseOverBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color SignForeColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color SignMinMaxForeColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool Titlebar { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color TitlebarBackgroundColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int TitlebarHeight { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color TitlebarLineColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public DashStyle TitlebarLineStyle { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int TitlebarLineWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string TitlebarText { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color ValueBackColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color ValueForeColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-
-    public class RoMaskedPicture : Control
-    {
-        public enum Styles { Picture }
-        public RoMaskedPicture() { throw new NotImplementedException("pending"); }
-        public Styles Style { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Bitmap MaskPicture { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color MouseOverBackColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int OpacityThreshold { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int PictureOpacity { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-
-    public class RoToolTip
-    {
-        public bool Active;
-        public string BodyText;
-        public int BorderWidth;
-        public Font TipFont;
-        public Point TipOffset;
-        public int TipTextPadding;
-        public RoToolTip() { throw new NotImplementedException("pending"); }
-        public void Show(string p_text, Control p_control, Point p_position, int p_duration) { throw new NotImplementedException("pending"); }
-        public void Hide(Control p_control) { throw new NotImplementedException("pending"); }
-    }
-
-    public class RoTrackbar : Button
-    {
-        public enum Styles { Circles }
-        public RoTrackbar() { throw new NotImplementedException("pending"); }
-        public Styles Style { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public RoTrackbar TemplateTrackbar { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int Value { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int MinValue { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int MaxValue { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int MouseWheelStep { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool BarBorder { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color BarBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color BarColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color BarColorStart { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color BarColorEnd { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool GradientBarColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int EllipseProportion { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color HoverBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color SliderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool TickMarks { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color TickMarkColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int TickMarkInterval { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool WriteValueText { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-
-    public class RoRadioButton : RadioButton
-    {
-        public enum Styles { Rectangle }
-        public enum ButtonStyles { Circle }
-        public RoRadioButton() { throw new NotImplementedException("pending"); }
-        public Styles Style { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public ButtonStyles ButtonStyle { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public RoRadioButton TemplateButton { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color ButtonBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int ButtonBorderWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color ButtonOffBackColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color ButtonOnBackColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int ButtonSize { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int CornerRadius { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Color MouseOverBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int MouseOverBorderWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
     }
 }
 
