@@ -1,0 +1,17 @@
+using System;
+using System.Diagnostics;
+
+namespace velmelix {
+    public static class HelpTools {
+
+        public static void ShowHelpPdf() {
+            ShowHelpPdf(Program.StartupFolder + "\\help1.pdf", "");
+        }
+
+        // opens the pdf in the default viewer, at the named destination when one is given
+        public static void ShowHelpPdf(string p_pdfPath, string p_namedDestination) {
+            string target = p_namedDestination == "" ? p_pdfPath : new Uri(p_pdfPath).AbsoluteUri + "#nameddest=" + p_namedDestination;
+            Process.Start(new ProcessStartInfo(target) { UseShellExecute = true });
+        }
+    }
+}
