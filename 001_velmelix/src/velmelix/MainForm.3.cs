@@ -8,19 +8,13 @@ using System.Windows.Forms;
 
 // libs for calculating routes
 using ValteLor;
-using DataAPI.Google;
 using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using nucs.JsonNet;
 using QuaneLio;
-using SharpMapQuest.Geocoding;
-using SharpMapQuest.Result;
-using ThoughtWorks.QRCode.Codec;
 
 namespace velmelix
 {
@@ -602,7 +596,7 @@ namespace velmelix
 			// The user agent and referrer depend on the provider, so they are reset after
 			// MapProviderIndex changes.
 			GMapProvider.UserAgent = SysTool.MakeUserAgent(MapProviderIndex);
-			GMapProvider.RefererUrl = SysTool.MakeReferrer(MapProviderIndex);
+			MainMapControl.MapProvider.RefererUrl = SysTool.MakeReferrer(MapProviderIndex);
 		}
 
 		private int getCurrentPresetProviderIndex(int p_preset)
