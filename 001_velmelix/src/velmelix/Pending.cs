@@ -564,31 +564,6 @@ namespace velmelix
         public static void vacuumDb() { throw new NotImplementedException("pending"); }
     }
 
-    public static class InternetConnection
-    {
-        public static bool NetworkIsAvailable() { throw new NotImplementedException("pending"); }
-        public static void OpenLink(string p_url) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class Camera
-    {
-        public static PointLatLng Location;
-        public static int Direction;
-        public static int Tilt;
-        public static int Zoom;
-        public static Size PictureSize;
-        public static void StoreView1() { throw new NotImplementedException("pending"); }
-        public static void StoreView2() { throw new NotImplementedException("pending"); }
-        public static void RecallView1() { throw new NotImplementedException("pending"); }
-        public static void RecallView2() { throw new NotImplementedException("pending"); }
-    }
-
-    public static class HelpTools
-    {
-        public static void ShowHelpPdf() { throw new NotImplementedException("pending"); }
-        public static void ShowHelpPdf(string p_pdfPath, string p_namedDestination) { throw new NotImplementedException("pending"); }
-    }
-
     public static class altitude
     {
         public static string getAltitude(double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
@@ -597,16 +572,6 @@ namespace velmelix
     public static class altitudeMapQuest
     {
         public static string getAltitude(double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class screenshot
-    {
-        public static Bitmap CaptureImage(Point p_target, Point p_origin, Rectangle p_source, PointLatLng p_center) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class SendEmail
-    {
-        public static void SendMessage(string p_to, string p_subject, string p_body) { throw new NotImplementedException("pending"); }
     }
 
     public static class ORSRouting
@@ -657,55 +622,6 @@ namespace velmelix.testForms
 
 namespace ValteLor
 {
-    public static class general
-    {
-        public static string addExtensionToFileName(string p_fileName, string p_extension) { throw new NotImplementedException("pending"); }
-        public static bool associateFileExtension(string p_extension, string p_progId, string p_description, string p_icon, string p_application, bool p_flag) { throw new NotImplementedException("pending"); }
-        public static bool ClickedInPlace(Point p_up, Point p_down, int p_tolerance) { throw new NotImplementedException("pending"); }
-        public static string cvQuotesCsharpToSqlite(string p_text) { throw new NotImplementedException("pending"); }
-        public static long fileSize(string p_file) { throw new NotImplementedException("pending"); }
-        public static bool FolderExists(string p_folder, bool p_create, bool p_flag) { throw new NotImplementedException("pending"); }
-        public static string formattedTime(int p_time) { throw new NotImplementedException("pending"); }
-        public static Image getImageFromResourceManager(string p_resourceName) { throw new NotImplementedException("pending"); }
-        public static string InitialCap(string p_text) { throw new NotImplementedException("pending"); }
-        public static int keepOnScreen(int p_coordinate) { throw new NotImplementedException("pending"); }
-        public static Color makeColorFromHTML(string p_html, Color p_default) { throw new NotImplementedException("pending"); }
-        public static double MakeDoubleFromWebString(string p_text) { throw new NotImplementedException("pending"); }
-        public static string makeHtmlFromColor(Color p_color, bool p_withAlpha) { throw new NotImplementedException("pending"); }
-        public static Pen MakePen(Color p_color, int p_width, DashStyle p_dashStyle, DashCap p_dashCap) { throw new NotImplementedException("pending"); }
-        public static string MakeWebStringFromDouble(double p_value) { throw new NotImplementedException("pending"); }
-        public static double MilesToKm(double p_miles) { throw new NotImplementedException("pending"); }
-        public static string nonExistentFilename(string p_fileName) { throw new NotImplementedException("pending"); }
-        public static string PointLatLonString(PointLatLng p_position, string p_separator) { throw new NotImplementedException("pending"); }
-        public static void printPictureWithPreview(Image p_image, int p_orientation, int p_marginLeft, int p_marginRight, int p_marginTop, int p_marginBottom) { throw new NotImplementedException("pending"); }
-        public static string PuntLonLatString(PointLatLng p_position) { throw new NotImplementedException("pending"); }
-        public static string selectFilePath(string p_folder, string p_filter) { throw new NotImplementedException("pending"); }
-        public static Cursor setCursor(string p_resourceName) { throw new NotImplementedException("pending"); }
-        public static bool startJosmBatFile(string p_area) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class infoBox
-    {
-        public static DialogResult Display(string p_text) { throw new NotImplementedException("pending"); }
-        public static DialogResult Display(string p_text, string p_title) { throw new NotImplementedException("pending"); }
-        public static DialogResult Display(string p_text, string p_title, int p_timeout) { throw new NotImplementedException("pending"); }
-        public static DialogResult Display(string p_text, string p_title, string p_button1, string p_button2) { throw new NotImplementedException("pending"); }
-        public static DialogResult Display(string p_text, string p_title, string p_button1, string p_button2, int p_defaultButton) { throw new NotImplementedException("pending"); }
-        public static DialogResult Display(string p_text, string p_title, string p_button1, string p_button2, string p_button3, int p_defaultButton) { throw new NotImplementedException("pending"); }
-        public static DialogResult Display(string p_text, string p_title, string p_button1, DialogResult p_result1, string p_button2, DialogResult p_result2) { throw new NotImplementedException("pending"); }
-        public static DialogResult Display(string p_text, string p_title, string p_button1, DialogResult p_result1, string p_button2, DialogResult p_result2, int p_defaultButton) { throw new NotImplementedException("pending"); }
-        public static DialogResult Display(string p_text, string p_title, string p_button1, DialogResult p_result1, string p_button2, DialogResult p_result2, string p_button3, DialogResult p_result3, int p_defaultButton) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class MakeGraphic
-    {
-        public static Bitmap circle(int p_diameter, Color p_color, int p_size, float p_borderWidth, Color p_borderColor) { throw new NotImplementedException("pending"); }
-        public static Bitmap numberBitmap(string p_kind, int p_number) { throw new NotImplementedException("pending"); }
-        public static Bitmap trackpoint(string p_kind) { throw new NotImplementedException("pending"); }
-        public static Bitmap txtBitmap(string p_kind, string p_text) { throw new NotImplementedException("pending"); }
-        public static Image UpDownArrowImage(Control p_control, bool p_up) { throw new NotImplementedException("pending"); }
-    }
-
     public class RoColourPicker : Form
     {
         public Color NewFinalColor;
@@ -860,18 +776,6 @@ namespace QuaneLio
         public int CornerRadius { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
         public Color MouseOverBorderColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
         public int MouseOverBorderWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-}
-
-namespace fenteno
-{
-    public class inifile
-    {
-        public inifile(string p_file) { throw new NotImplementedException("pending"); }
-        public string ReadValue(string p_section, string p_key, string p_default) { throw new NotImplementedException("pending"); }
-        public void WriteValue(string p_section, string p_key, string p_value) { throw new NotImplementedException("pending"); }
-        public void Flush() { throw new NotImplementedException("pending"); }
-        public void Close() { throw new NotImplementedException("pending"); }
     }
 }
 
