@@ -193,7 +193,7 @@ namespace velmelix
 				
 				settingsFile.WriteValue("favourites", "showFavTipCategory", showFavTipCategory.ToString());
 				settingsFile.WriteValue("favourites", "showFavTipDescription", showFavTipDescription.ToString());
-				settingsFile.WriteValue("favourites", "showFavTipAddress", showFavTipDescription.ToString());
+				settingsFile.WriteValue("favourites", "showFavTipAddress", showFavTipAddress.ToString());
 				settingsFile.WriteValue("favourites", "showFavTipElevation", showFavTipElevation.ToString());
 				settingsFile.WriteValue("favourites", "showFavTipLink", showFavTipLink.ToString());
 				settingsFile.WriteValue("favourites", "showFavTipLocation", showFavTipLocation.ToString());
