@@ -463,7 +463,7 @@ namespace velmelix
 			// Selection can be landscape of portrait
 			adaptOrientation();
 
-			general.printPictureWithPreview(img, pageOrientation, marginL, marginR, marginT, marginB);
+			general.printPictureWithPreview(img, pageOrientationToUse, marginL, marginR, marginT, marginB);
 			}
 
 		private void BtnClearTracksClick(object sender, EventArgs e)
