@@ -12,18 +12,13 @@ using GMap.NET;
 using GMap.NET.MapProviders;
 using GMap.NET.WindowsForms;
 using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
-using GMap.NET.ObjectModel;
-using GMap.NET.Projections;
 using ValteLor;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using System.Web;
-using ValteLor.Elevations;
 using Newtonsoft.Json;
-using rodolib;
-using TemplateManager;
 using static System.Windows.Forms.DataFormats;
+using fenteno;
 
 
 namespace velmelix
@@ -198,7 +193,7 @@ namespace velmelix
 				
 				settingsFile.WriteValue("favourites", "showFavTipCategory", showFavTipCategory.ToString());
 				settingsFile.WriteValue("favourites", "showFavTipDescription", showFavTipDescription.ToString());
-				settingsFile.WriteValue("favourites", "showFavTipAddress", showFavTipDescription.ToString());
+				settingsFile.WriteValue("favourites", "showFavTipAddress", showFavTipAddress.ToString());
 				settingsFile.WriteValue("favourites", "showFavTipElevation", showFavTipElevation.ToString());
 				settingsFile.WriteValue("favourites", "showFavTipLink", showFavTipLink.ToString());
 				settingsFile.WriteValue("favourites", "showFavTipLocation", showFavTipLocation.ToString());

@@ -9,9 +9,7 @@ namespace velmelix
 	using GMap.NET;
 	using GMap.NET.WindowsForms;
 	using GMap.NET.WindowsForms.Markers;
-	using GMap.NET.WindowsForms.ToolTips;
 	using ValteLor;
-	using geoLIBRARY;
 
 	partial class MainForm : Form
 	{
@@ -465,7 +463,7 @@ namespace velmelix
 			// Selection can be landscape of portrait
 			adaptOrientation();
 
-			general.printPictureWithPreview(img, pageOrientation, marginL, marginR, marginT, marginB);
+			general.printPictureWithPreview(img, pageOrientationToUse, marginL, marginR, marginT, marginB);
 			}
 
 		private void BtnClearTracksClick(object sender, EventArgs e)
