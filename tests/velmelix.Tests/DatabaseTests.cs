@@ -17,8 +17,7 @@ namespace velmelix.Tests
         public DatabaseTests()
         {
             Directory.CreateDirectory(folder);
-            // Program is internal to the program's assembly.
-            typeof(MainForm).Assembly.GetType("velmelix.Program").GetField("Velmelix_databaseFile").SetValue(null, Path.Combine(folder, "velmelix.db"));
+            Program.Velmelix_databaseFile = Path.Combine(folder, "velmelix.db");
             // The two calls MainForm's constructor makes.
             db_manage.dbCreate(db_manage.VelmelixDbFile);
             mapObjectsManage.dbCreate(mapObjectsManage.MapObjectsDbFile);

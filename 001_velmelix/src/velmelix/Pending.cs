@@ -467,6 +467,7 @@ namespace velmelix
     public class Favourite : GMarkerGoogle
     {
         public Favourite(PointLatLng p_position, GMarkerGoogleType p_type) : base(p_position, p_type) { throw new NotImplementedException("pending"); }
+        public Favourite(PointLatLng p_position, Bitmap p_icon) : base(p_position, p_icon) { throw new NotImplementedException("pending"); }
         public string Name { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
         public string Address { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
         public string Description { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
@@ -519,42 +520,6 @@ namespace velmelix
         public static string MakeWebstringFromPointlatlon(PointLatLng p_position) { throw new NotImplementedException("pending"); }
         public static List<PointLatLng> RoutepointListToPointLatLngList(List<RoutePoint> p_routepoints) { throw new NotImplementedException("pending"); }
         public static double wholeTrackDistance(Track p_track) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class db_manage
-    {
-        public static string VelmelixDbFile;
-        public static SQLiteConnection cnVelmelix;
-        public static SQLiteConnection cnSettings;
-        public static SQLiteConnection cnLookup;
-        public static void dbCreate(string p_dbFile) { throw new NotImplementedException("pending"); }
-        public static void AddBookmark(string p_name, double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
-        public static void readBookmarks() { throw new NotImplementedException("pending"); }
-        public static void readFavourites(int p_a, int p_b, int p_c) { throw new NotImplementedException("pending"); }
-        public static void deleteFavourite(int p_id, bool p_ask) { throw new NotImplementedException("pending"); }
-        public static string getFavName(string p_id) { throw new NotImplementedException("pending"); }
-        public static int getIdentity(string p_table, string p_idField) { throw new NotImplementedException("pending"); }
-        public static string lookupFieldFromId(string p_table, string p_idField, string p_idType, int p_id, string p_field) { throw new NotImplementedException("pending"); }
-        public static string makeTooltipText(string p_kind, string p_title, string p_name, string p_address, string p_description, string p_s6, string p_s7, double p_elevation, string p_position) { throw new NotImplementedException("pending"); }
-        public static void moveFavPosition(int p_id, PointLatLng p_position) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class mapObjectsManage
-    {
-        public static string MapObjectsDbFile;
-        public static SQLiteConnection cnMapObjects;
-        public static SQLiteConnection cnSettings;
-        public static void dbCreate(string p_dbFile) { throw new NotImplementedException("pending"); }
-        public static int addObject(MapObject p_object) { throw new NotImplementedException("pending"); }
-        public static int editObject(MapObject p_object) { throw new NotImplementedException("pending"); }
-        public static void deleteObject(int p_id) { throw new NotImplementedException("pending"); }
-        public static MapObject GetMapObject(int p_id, bool p_flag) { throw new NotImplementedException("pending"); }
-        public static void LoadMapObjects() { throw new NotImplementedException("pending"); }
-        public static void LoadMapObjects(bool p_flag) { throw new NotImplementedException("pending"); }
-        public static bool MapObjectHasChanged(MapObject p_current, MapObject p_unchanged) { throw new NotImplementedException("pending"); }
-        public static void MoveLabelPosition(int p_id, PointLatLng p_position) { throw new NotImplementedException("pending"); }
-        public static void RefreshMapObject(bool p_flag, MapObject p_object, int p_index) { throw new NotImplementedException("pending"); }
-        public static void vacuumDb() { throw new NotImplementedException("pending"); }
     }
 
     public static class altitude
