@@ -377,157 +377,6 @@ namespace velmelix
 
 namespace velmelix
 {
-    public class Track : GeoRoute
-    {
-        public Track(List<PointLatLng> p_points, string p_name) : base(p_points, p_name) { throw new NotImplementedException("pending"); }
-        public Track(List<TrackPoint> p_trackPoints, string p_name) : base(p_name) { throw new NotImplementedException("pending"); }
-        public Track(List<TrackPoint> p_trackPoints, string p_name, string p_description) : base(p_name) { throw new NotImplementedException("pending"); }
-        public Track(List<TrackPoint> p_trackPoints, string p_name, string p_description, double p_length) : base(p_name) { throw new NotImplementedException("pending"); }
-        public List<TrackPoint> TrackPoints { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double Length { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public void AddTrackpoint(TrackPoint p_trackPoint) { throw new NotImplementedException("pending"); }
-        public Track TrackClone() { throw new NotImplementedException("pending"); }
-    }
-
-    public class TrackPoint : GMarkerGoogle
-    {
-        public int sequenceNr;
-        public int trackIndex;
-        public double elevation;
-        public string time;
-        public string status;
-        public string lastEdit;
-        public TrackPoint() : base(PointLatLng.Empty, GMarkerGoogleType.none) { throw new NotImplementedException("pending"); }
-        public TrackPoint(PointLatLng p_position, Bitmap p_bitmap) : base(p_position, p_bitmap) { throw new NotImplementedException("pending"); }
-        public TrackPoint(PointLatLng p_position, Bitmap p_bitmap, int p_sequenceNr) : base(p_position, p_bitmap) { throw new NotImplementedException("pending"); }
-        public TrackPoint(PointLatLng p_position, GMarkerGoogleType p_type) : base(p_position, p_type) { throw new NotImplementedException("pending"); }
-        public TrackPoint TrackpointClone() { throw new NotImplementedException("pending"); }
-    }
-
-    public class WayPoint : GMapMarker
-    {
-        public WayPoint() : base(PointLatLng.Empty) { throw new NotImplementedException("pending"); }
-        public WayPoint(string p_name, PointLatLng p_position, Bitmap p_bitmap) : base(p_position) { throw new NotImplementedException("pending"); }
-        public WayPoint(string p_name, PointLatLng p_position, int p_sequenceNr, Bitmap p_bitmap, string p_curveId) : base(p_position) { throw new NotImplementedException("pending"); }
-        public string Name { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Address { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Description { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public Bitmap BackgroundImage { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string CurveId { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double Elevation { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int SequenceNr { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Status { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Use { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public WayPoint WaypointClone() { throw new NotImplementedException("pending"); }
-        public static WayPoint AddHrWaypointTooltip(WayPoint p_wayPoint) { throw new NotImplementedException("pending"); }
-    }
-
-    public class Route
-    {
-        public Route() { throw new NotImplementedException("pending"); }
-        public string Name { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public List<WayPoint> Waypoints { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int SegmentCount { get { throw new NotImplementedException("pending"); } }
-        public void AddRoutepoints(int p_segmentIndex, List<RoutePoint> p_routepoints) { throw new NotImplementedException("pending"); }
-        public void AddRouteSegment(RouteSegment p_segment) { throw new NotImplementedException("pending"); }
-        public void AddWaypoint(WayPoint p_wayPoint) { throw new NotImplementedException("pending"); }
-        public void Clear() { throw new NotImplementedException("pending"); }
-        public void ClearRouteSegments() { throw new NotImplementedException("pending"); }
-        public List<RoutePoint> GetAllRoutepoints() { throw new NotImplementedException("pending"); }
-        public PointLatLng GetRoutepointPosition(int p_segmentIndex, int p_pointIndex) { throw new NotImplementedException("pending"); }
-        public RouteSegment GetRouteSegmentByIndex(int p_index) { throw new NotImplementedException("pending"); }
-        public int GetRouteSegmentIdByIndex(int p_index) { throw new NotImplementedException("pending"); }
-        public int GetRouteSegmentIndexById(int p_id) { throw new NotImplementedException("pending"); }
-        public int GetSegmentPointsCountByIndex(int p_index) { throw new NotImplementedException("pending"); }
-        public bool HasSegments() { throw new NotImplementedException("pending"); }
-        public void InsertRoutepoint(int p_segmentIndex, int p_pointIndex, RoutePoint p_routepoint) { throw new NotImplementedException("pending"); }
-        public void InsertRouteSegment(RouteSegment p_segment, int p_index) { throw new NotImplementedException("pending"); }
-        public int RemoveLastRouteSegment() { throw new NotImplementedException("pending"); }
-        public void RemoveRoutepoint(RoutePoint p_routepoint) { throw new NotImplementedException("pending"); }
-        public int RemoveRouteSegmentByIndex(int p_index) { throw new NotImplementedException("pending"); }
-        public bool SegmentHasPoints(int p_index) { throw new NotImplementedException("pending"); }
-        public void SetPointPosition(int p_segmentIndex, int p_pointIndex, PointLatLng p_position) { throw new NotImplementedException("pending"); }
-        public void SetRouteSegmentByIndex(int p_index, RouteSegment p_segment) { throw new NotImplementedException("pending"); }
-        public void SetRouteType(int p_index, RouteTypes p_routeType) { throw new NotImplementedException("pending"); }
-    }
-
-    public class RouteSegment : GeoRoute
-    {
-        public RouteSegment() : base("") { throw new NotImplementedException("pending"); }
-        public RouteSegment(List<PointLatLng> p_points, string p_name, RouteTypes p_routeType, string p_routeProvider) : base(p_points, p_name, p_routeType, p_routeProvider) { throw new NotImplementedException("pending"); }
-        public RouteSegment(List<RoutePoint> p_routepoints, string p_name, RouteTypes p_routeType, string p_routeProvider) : base(p_name) { throw new NotImplementedException("pending"); }
-        public List<RoutePoint> Routepoints { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public void SetRoutepointPostion(int p_index, PointLatLng p_position) { throw new NotImplementedException("pending"); }
-    }
-
-    public class RoutePoint : GMapMarker
-    {
-        public RoutePoint() : base(PointLatLng.Empty) { throw new NotImplementedException("pending"); }
-        public RoutePoint(PointLatLng p_position, Bitmap p_bitmap) : base(p_position) { throw new NotImplementedException("pending"); }
-        public int Id { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int Index { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int SegmentId { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public double Elevation { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public static RoutePoint MakeHrManualRoutepoint(PointLatLng p_position, int p_index) { throw new NotImplementedException("pending"); }
-    }
-
-    public class Favourite : GMarkerGoogle
-    {
-        public Favourite(PointLatLng p_position, GMarkerGoogleType p_type) : base(p_position, p_type) { throw new NotImplementedException("pending"); }
-        public string Name { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Address { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Description { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-
-    public class MapObject
-    {
-        public enum lineStyles { Solid, Dash, Dot, DashDot, DashDotDot }
-        public enum fillStyles { Color, HatchHorizontal, HatchVertical, Hatch45deg, Hatch135deg }
-        public MapObject() { throw new NotImplementedException("pending"); }
-        public int Id { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int UniqueId { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Type { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Name { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string Description { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool Active { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public List<PointLatLng> Points { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public PointLatLng CenterPosition { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public PointLatLng LabelPosition { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool ShowNameLabel { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public bool LabelOnStem { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string LineColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public int LineWidth { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public lineStyles LineStyle { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public string FillColor { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public fillStyles FillStyle { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-        public MapObject MapObjectClone() { throw new NotImplementedException("pending"); }
-    }
-
-    public static class geoTools
-    {
-        public static WayPoint createNewWaypoint(WayPoint p_wayPoint, int p_sequenceNr, string p_curveId) { throw new NotImplementedException("pending"); }
-        public static double DegreeBearing(double p_lat1, double p_lng1, double p_lat2, double p_lng2) { throw new NotImplementedException("pending"); }
-        public static double DegreeBearing(PointLatLng p_from, PointLatLng p_to) { throw new NotImplementedException("pending"); }
-        public static string formattedArea(double p_area, string p_unit, int p_decimals) { throw new NotImplementedException("pending"); }
-        public static double formattedCoordinate(string p_coordinate) { throw new NotImplementedException("pending"); }
-        public static string formattedLength(double p_length, string p_unit, int p_decimals, bool p_auto) { throw new NotImplementedException("pending"); }
-        public static string formattedLength(double p_length, string p_unit, int p_decimals) { throw new NotImplementedException("pending"); }
-        public static double geoDistance(PointLatLng p_from, PointLatLng p_to, string p_unit) { throw new NotImplementedException("pending"); }
-        public static PointLatLng GeoOffset(PointLatLng p_position, double p_distance, int p_direction) { throw new NotImplementedException("pending"); }
-        public static double get1Elevation(double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
-        public static PointLatLng GetInterpolatedPosition(PointLatLng p_a, PointLatLng p_b) { throw new NotImplementedException("pending"); }
-        public static Point getMapPoint(GMapControl p_map, double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
-        public static Point getMapPoint(GMapControl p_map, double p_lat, double p_lng, int p_dx, int p_dy) { throw new NotImplementedException("pending"); }
-        public static List<TrackPoint> getTrackpointsList(Track p_track, bool p_gradients) { throw new NotImplementedException("pending"); }
-        public static List<TrackPoint> invertTrackPointsList(List<TrackPoint> p_trackPoints) { throw new NotImplementedException("pending"); }
-        public static GeoRoute MakeGeoLine(PointLatLng p_from, PointLatLng p_to, Pen p_pen) { throw new NotImplementedException("pending"); }
-        public static GeoRoute makeRouteFromTrack(Track p_track, object p_second) { throw new NotImplementedException("pending"); }
-        public static Track makeTrackFromRoute(GeoRoute p_route, bool p_withElevation) { throw new NotImplementedException("pending"); }
-        public static string MakeWebstringFromPointlatlon(PointLatLng p_position) { throw new NotImplementedException("pending"); }
-        public static List<PointLatLng> RoutepointListToPointLatLngList(List<RoutePoint> p_routepoints) { throw new NotImplementedException("pending"); }
-        public static double wholeTrackDistance(Track p_track) { throw new NotImplementedException("pending"); }
-    }
-
     public static class db_manage
     {
         public static string VelmelixDbFile;
@@ -623,11 +472,6 @@ namespace velmelix
     {
         public static object getGeoInfo(string p_item) { throw new NotImplementedException("pending"); }
     }
-
-    public static class GmapOverrides
-    {
-        public static void ZoomAndCenterRoutes(GMapControl p_map, string p_overlayId1, string p_overlayId2) { throw new NotImplementedException("pending"); }
-    }
 }
 
 namespace velmelix.testForms
@@ -711,24 +555,6 @@ namespace ValteLor
         public Color NewFinalColor;
         public string NewHTMLColor;
         public RoColourPicker(Color p_color, bool p_flag, bool p_showTips) { throw new NotImplementedException("pending"); }
-    }
-
-    public class GeoMarker : GMapMarker
-    {
-        public GeoMarker(PointLatLng p_position, Bitmap p_bitmap, string p_kind) : base(p_position) { throw new NotImplementedException("pending"); }
-        public int UniqueId { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-
-    public class OsmMarker : GMapMarker
-    {
-        public class Feature { public string Id; }
-        public OsmMarker(PointLatLng p_position) : base(p_position) { throw new NotImplementedException("pending"); }
-        public Feature OsmFeature { get { throw new NotImplementedException("pending"); } set { throw new NotImplementedException("pending"); } }
-    }
-
-    public class GeoLine : GeoRoute
-    {
-        public GeoLine(List<PointLatLng> p_points, string p_name) : base(p_points, p_name) { throw new NotImplementedException("pending"); }
     }
 }
 
