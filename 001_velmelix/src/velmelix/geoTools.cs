@@ -248,7 +248,8 @@ namespace velmelix
 			List<TrackPoint> trackpoints = new List<TrackPoint>();
 			for (int i = 0; i < p_route.Points.Count; i++)
 			{
-				TrackPoint tp = new TrackPoint(p_route.Points[i], MakeGraphic.trackpoint("normal"));
+				TrackPoint tp = new TrackPoint();
+				tp.Position = p_route.Points[i];
 				tp.sequenceNr = i;
 				trackpoints.Add(tp);
 			}
