@@ -61,7 +61,7 @@ namespace velmelix.Tests
                 MainForm.LengthUnit = "imperial";
                 Assert.Equal(10.ToString("N1") + " mi", geoTools.formattedLength(16.09344, "km", 1, false));
                 Assert.Equal(328.ToString("N0") + " ft", geoTools.formattedLength(100, "m", 0, true));
-                Assert.Equal(1.ToString("N0") + " mi²", geoTools.formattedArea(2.59, "km2", 0));
+                Assert.Equal(1.ToString("N0") + " mi²", geoTools.formattedArea(2.59e6, "m2", 0));
             }
             finally
             {

@@ -103,12 +103,12 @@ namespace velmelix
 		}
 
 		/// <summary>
-		/// An area given in p_unit ("m2" or "km2") shown in MainForm.LengthUnit: in m² below one km²
-		/// and in km² above, or in ft² below one mi² and in mi² above.
+		/// An area in m² (p_unit "m2") shown in MainForm.LengthUnit: in m² below one km² and in km²
+		/// above, or in ft² below one mi² and in mi² above.
 		/// </summary>
 		public static string formattedArea(double p_area, string p_unit, int p_decimals)
 		{
-			double m2 = p_unit == "km2" ? p_area * 1e6 : p_area;
+			double m2 = p_area;
 			string format = "N" + p_decimals.ToString();
 			if (MainForm.LengthUnit != "imperial")
 			{
@@ -203,7 +203,6 @@ namespace velmelix
 			for (int i = 0; i < p_track.TrackPoints.Count; i++)
 			{
 				TrackPoint tp = p_track.TrackPoints[i];
-				tp.trackIndex = p_track.Index;
 				tp.Tag = p_track.Index;
 				if (p_gradients && i > 0)
 				{
