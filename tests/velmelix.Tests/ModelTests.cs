@@ -51,6 +51,7 @@ namespace velmelix.Tests
         public void FormattedLengthsFollowTheLengthUnit()
         {
             string unit = MainForm.LengthUnit;
+            GeoSurface square = new GeoSurface(new List<PointLatLng> { new PointLatLng(0, 0), new PointLatLng(1, 0), new PointLatLng(1, 1), new PointLatLng(0, 1) }, "sq", "area");
             try
             {
                 MainForm.LengthUnit = "metric";
@@ -58,10 +59,11 @@ namespace velmelix.Tests
                 Assert.Equal(1.25.ToString("N2") + " km", geoTools.formattedLength(1250, "m", 2));
                 Assert.Equal(123.ToString("N0") + " m", geoTools.formattedLength(123, "m", 0, true));
                 Assert.Equal(5000.ToString("N0") + " m²", geoTools.formattedArea(5000, "m2", 0));
+                Assert.Equal((square.Area / 1e6).ToString("N0") + " km²", square.GetFormattedAreaString(0));
                 MainForm.LengthUnit = "imperial";
                 Assert.Equal(10.ToString("N1") + " mi", geoTools.formattedLength(16.09344, "km", 1, false));
                 Assert.Equal(328.ToString("N0") + " ft", geoTools.formattedLength(100, "m", 0, true));
-                Assert.Equal(1.ToString("N0") + " mi²", geoTools.formattedArea(2.59e6, "m2", 0));
+                Assert.Equal((square.Area / 2589988.110336).ToString("N1") + " mi²", square.GetFormattedAreaString(1));
             }
             finally
             {
