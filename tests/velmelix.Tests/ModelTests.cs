@@ -131,6 +131,20 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void DeletingAWaypointRenumbersTheOnesAfterIt()
+        {
+            WayPoint fourth = new WayPoint("Waypoint 4", Brussels, 4, ValteLor.MakeGraphic.numberBitmap("wpt", 4), "");
+            WayPoint renumbered = geoTools.createNewWaypoint(fourth.WaypointClone(), 3, "c1");
+            Assert.Equal("Waypoint 3", renumbered.Name);
+            Assert.Equal(3, renumbered.SequenceNr);
+            Assert.Equal(3, renumbered.Tag);
+            Assert.Equal("c1", renumbered.CurveId);
+            Assert.Equal((Point)renumbered.BackgroundImage.Tag, renumbered.Offset);
+            fourth.Name = "Station";
+            Assert.Equal("Station", geoTools.createNewWaypoint(fourth, 3, "").Name);
+        }
+
+        [Fact]
         public void ManualPointsBecomeASegmentThatOutlivesTheLooseList()
         {
             List<RoutePoint> loose = new List<RoutePoint> { new RoutePoint(Amsterdam, null) };
