@@ -122,7 +122,7 @@ namespace velmelix
 
 				if (crossmapzzRunning)
 				{
-					cross4.syncRoute(HrMain.GetRouteSegmentByIndex(0));
+					cross4.syncRoute(HrMain.GetRouteSegmentByIndex(moveSequenceNr - 1));
 				}
 				MainMapControl.Invalidate();
 			}

@@ -603,7 +603,7 @@ namespace velmelix
                 infoBox.Display($"This track does not contain time or speed information,\nSpeed chart cannot be calculated", "No time or speed data");
                 return;
             }
-            speedChart spdchrt = new speedChart(TrackList[workTrackIndex], ovlTracks.Routes[0].Distance);
+            speedChart spdchrt = new speedChart(TrackList[workTrackIndex], ovlTracks.Routes[workTrackIndex].Distance);
             spdchrt.ShowDialog();
         }
 
