@@ -25,6 +25,7 @@ namespace velmelix.Tests
             MainForm.self = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
             MainForm.self.showFavTipCategory = true;
             MainForm.self.showFavTipAddress = false;
+            MainForm.self.showFavTipElevation = true;
         }
 
         static void Call(object p_target, string p_method, params object[] p_args)
@@ -59,6 +60,7 @@ namespace velmelix.Tests
             Assert.Equal("Mill", db_manage.getFavName(id.ToString()));
             Assert.Equal("http://mill.example", db_manage.lookupFieldFromId("favourites", "fa_id", "int", id, "fa_link"));
             Assert.StartsWith("Sights\nMill\n", fav.ToolTipText);
+            Assert.Contains("\nElevation 12 m\n", fav.ToolTipText);
             Assert.DoesNotContain("Dyke 1", fav.ToolTipText);
             MainForm.addToWeatherReport(id);
             Assert.Equal("1", Scalar("SELECT fa_weather FROM favourites WHERE fa_id = " + id));

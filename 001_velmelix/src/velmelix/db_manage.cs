@@ -70,9 +70,8 @@ namespace velmelix
 				fav.Name = dr["fa_name"].ToString();
 				fav.Address = dr["fa_address"].ToString();
 				fav.Description = dr["fa_description"].ToString();
-				// An elevation that is missing or not a number counts as unknown (9999).
-				double ele;
-				if (!double.TryParse(dr["fa_elevation"].ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out ele)) ele = 9999;
+				// The REAL column turns numeric text into a number; anything else counts as unknown (9999).
+				double ele = dr["fa_elevation"] is double ? (double)dr["fa_elevation"] : 9999;
 				fav.ToolTipText = makeTooltipText("fav", dr["categories"].ToString(), fav.Name, fav.Address, fav.Description,
 					dr["fa_link"].ToString(), dr["fa_entry_date_string"].ToString(), ele, general.PointLatLonString(pos, " / "));
 				fav.ToolTipMode = MainForm.showFavToolTips ? MarkerTooltipMode.Always : MarkerTooltipMode.OnMouseOver;
