@@ -23,6 +23,7 @@ namespace velmelix.Tests
             mapObjectsManage.dbCreate(mapObjectsManage.MapObjectsDbFile);
             // The tooltip settings are the main window's; a window whose constructor never ran holds them.
             MainForm.self = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(MainForm.self);
             MainForm.self.showFavTipCategory = true;
             MainForm.self.showFavTipAddress = false;
             MainForm.self.showFavTipElevation = true;
