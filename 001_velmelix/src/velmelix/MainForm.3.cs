@@ -422,10 +422,10 @@ namespace velmelix
 
 			switch (Program.versionInfo)
 			{
-				// Closing from here while the constructor is still running; values other than 0 to
-				// 3 leave the title unchanged.
+				// The constructor is still running, so closing is requested for MainFormShown; values
+				// other than 0 to 3 leave the title unchanged.
 				case 0: // no license or no valid license
-					Close();
+					mustClose = true;
 					break;
 				case 3: // freeware
 					Text = appName + ' ' + Program.AppVersion;

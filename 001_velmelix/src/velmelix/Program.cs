@@ -30,12 +30,7 @@ namespace velmelix
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			MainForm mainForm = new MainForm(args);
-			// Without a licence applyLicenseInfo has already closed the form in its constructor.
-			if (!mainForm.IsDisposed)
-			{
-				Application.Run(mainForm);
-			}
+			Application.Run(new MainForm(args));
 		}
 	}
 }
