@@ -156,11 +156,6 @@ namespace velmelix
 		public importWaypoints(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
-	public class InfoForm : Form
-	{
-		public InfoForm(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
 	public class kmlAnalyzer : Form
 	{
 		public kmlAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
@@ -258,12 +253,6 @@ namespace velmelix
 		public string chosen;
 		public GeoRoute SelectedRoute;
 		public selectHybridRoute(GeoRoute p_mapquest, GeoRoute p_google) { throw new NotImplementedException("pending"); }
-	}
-
-	public class selectMapProvider : Form
-	{
-		public int returnIndex;
-		public selectMapProvider(List<jmMapProvider> p_providers, int p_currentIndex) { throw new NotImplementedException("pending"); }
 	}
 
 	public class selectRoute : Form
@@ -872,13 +861,5 @@ namespace fenteno
         public void WriteValue(string p_section, string p_key, string p_value) { throw new NotImplementedException("pending"); }
         public void Flush() { throw new NotImplementedException("pending"); }
         public void Close() { throw new NotImplementedException("pending"); }
-    }
-}
-
-namespace velmelix
-{
-    public partial class Preferences
-    {
-        private void InitializeComponent() { throw new NotImplementedException("pending"); }
     }
 }
