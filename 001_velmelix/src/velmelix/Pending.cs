@@ -149,11 +149,6 @@ namespace velmelix
 		public importWaypoints(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
-	public class InfoForm : Form
-	{
-		public InfoForm(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
 	public class kmlAnalyzer : Form
 	{
 		public kmlAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
@@ -251,12 +246,6 @@ namespace velmelix
 		public string chosen;
 		public GeoRoute SelectedRoute;
 		public selectHybridRoute(GeoRoute p_mapquest, GeoRoute p_google) { throw new NotImplementedException("pending"); }
-	}
-
-	public class selectMapProvider : Form
-	{
-		public int returnIndex;
-		public selectMapProvider(List<jmMapProvider> p_providers, int p_currentIndex) { throw new NotImplementedException("pending"); }
 	}
 
 	public class selectRoute : Form
@@ -393,13 +382,5 @@ namespace velmelix
     public static class LocateIP
     {
         public static object getGeoInfo(string p_item) { throw new NotImplementedException("pending"); }
-    }
-}
-
-namespace velmelix
-{
-    public partial class Preferences
-    {
-        private void InitializeComponent() { throw new NotImplementedException("pending"); }
     }
 }
