@@ -181,8 +181,8 @@ namespace velmelix
 			GoogleTravelTimeDefault = 0;
 			try
 			{
-				WebRequest myReq = WebRequest.Create("https://maps.googleapis.com/maps/api/directions/xml?origin=" + startLat + "," + startLon
-					+ "&destination=" + endLat + "," + endLon + "&mode=" + transportMode + "&key=" + apiKey);
+				WebRequest myReq = WebRequest.Create(InternetConnection.ServiceUrl("https://maps.googleapis.com/maps/api/directions/xml?origin=" + startLat + "," + startLon
+					+ "&destination=" + endLat + "," + endLon + "&mode=" + transportMode + "&key=" + apiKey));
 				MemoryStream ms = new MemoryStream();
 				using (WebResponse myRes = myReq.GetResponse())
 				{

@@ -301,7 +301,7 @@ namespace velmelix
                 }
                 requestString = requestString + "&to=" + to;
 
-                WebRequest myReq = WebRequest.Create(requestString);
+                WebRequest myReq = WebRequest.Create(InternetConnection.ServiceUrl(requestString));
 
                 myReq.Method = "GET";
                 HttpWebResponse myRes = (HttpWebResponse)myReq.GetResponse();

@@ -36,7 +36,7 @@ namespace velmelix
                   general.MakeWebStringFromDouble(infoLon) + "&sensor=false" + "&oe=windows1252" + "&key=" + apiKey;
 
 
-                WebRequest request = WebRequest.Create("https://maps.googleapis.com/maps/api/geocode/xml" + query);
+                WebRequest request = WebRequest.Create(InternetConnection.ServiceUrl("https://maps.googleapis.com/maps/api/geocode/xml" + query));
 
                 WebResponse response = request.GetResponse();
 
@@ -80,7 +80,7 @@ namespace velmelix
                 // The address goes into the query as given, without URL encoding, so spaces, '&'
                 // or '#' in it change the request.
                 string query = "?address=" + p_adres + "&key=" + apiKey;
-                WebRequest request = WebRequest.Create("https://maps.googleapis.com/maps/api/geocode/xml" + query);
+                WebRequest request = WebRequest.Create(InternetConnection.ServiceUrl("https://maps.googleapis.com/maps/api/geocode/xml" + query));
                 WebResponse response = request.GetResponse();
                 Stream data = response.GetResponseStream();
                 Stream dataMemoryStream = new MemoryStream();
@@ -130,7 +130,7 @@ namespace velmelix
                             "&location=" + p_adres.Trim() + "&thumbMaps=false&maxResults=20";
             try
             {
-                WebRequest request = WebRequest.Create(query);
+                WebRequest request = WebRequest.Create(InternetConnection.ServiceUrl(query));
                 WebResponse response = request.GetResponse();
 
                 Stream data = response.GetResponseStream();
@@ -193,7 +193,7 @@ namespace velmelix
 
             try
             {
-                WebRequest request = WebRequest.Create(query);
+                WebRequest request = WebRequest.Create(InternetConnection.ServiceUrl(query));
                 WebResponse response = request.GetResponse();
                 
                 Stream data = response.GetResponseStream();
@@ -256,7 +256,7 @@ namespace velmelix
 
             try
             {
-                WebRequest request = WebRequest.Create(query);
+                WebRequest request = WebRequest.Create(InternetConnection.ServiceUrl(query));
                 request.Timeout = 4000;
                 WebResponse response = request.GetResponse();
                 Stream data = response.GetResponseStream();
@@ -302,7 +302,7 @@ namespace velmelix
             string query = bingTimeZoneUrl + "/" + strLatLon + "?key=" + bingKey + "&output=xml";
             try
             { 
-                WebRequest request = WebRequest.Create(query);
+                WebRequest request = WebRequest.Create(InternetConnection.ServiceUrl(query));
 
                 WebResponse response = request.GetResponse();
 

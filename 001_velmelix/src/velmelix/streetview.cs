@@ -171,7 +171,7 @@ namespace velmelix
                 }
                 lblImageDate.Refresh();
                 string requestString = "https://maps.googleapis.com/maps/api/streetview" + requestParameters;
-                System.Net.WebRequest request = System.Net.WebRequest.Create(requestString);
+                System.Net.WebRequest request = System.Net.WebRequest.Create(InternetConnection.ServiceUrl(requestString));
                 
                 System.Net.WebResponse wresponse = request.GetResponse();
 
@@ -211,7 +211,7 @@ namespace velmelix
             try
             {
                 string requestString = "https://maps.googleapis.com/maps/api/streetview/metadata" + p_requestParameters;
-                System.Net.WebRequest request = System.Net.WebRequest.Create(requestString);
+                System.Net.WebRequest request = System.Net.WebRequest.Create(InternetConnection.ServiceUrl(requestString));
 
                 System.Net.WebResponse wresponse = request.GetResponse();
 

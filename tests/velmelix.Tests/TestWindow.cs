@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace velmelix.Tests
+{
+    /// <summary>
+    /// What the window tests share: a fresh data folder, the main window opened as the start opens it,
+    /// reflection on its private members, answering modal windows, and the local web-service stand-in.
+    /// </summary>
+    static class TestWindow
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        /// <summary>Points the program's ini files and databases at a new temp folder and returns it.</summary>
+        public static string UseTempFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "velmelix-test-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            Program.Velmelix_iniFile = Path.Combine(folder, "velmelix.ini");
+            Program.Velmelix_databaseFile = Path.Combine(folder, "velmelix.db");
+            Program.Crossmapzz_iniFile = Path.Combine(folder, "crossmapzz.ini");
+            return folder;
+        }
+
+        /// <summary>Opens the main window with a licensed edition, on a fresh data folder.</summary>
+        public static MainForm Open(params string[] p_args)
+        {
+            UseTempFolder();
+            Program.versionInfo = 3;
+            MainForm form = new MainForm(p_args);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static object Field(object p_target, string p_name)
+        {
+            Type type = p_target as Type ?? p_target.GetType();
+            for (; type != null; type = type.BaseType)
+            {
+                FieldInfo f = type.GetField(p_name, All);
+                if (f != null) return f.GetValue(p_target is Type ? null : p_target);
+                PropertyInfo p = type.GetProperty(p_name, All);
+                if (p != null) return p.GetValue(p_target is Type ? null : p_target);
+            }
+            throw new MissingMemberException(p_name);
+        }
+
+        /// <summary>Calls a (private) method by name; p_target may be a Type for a static one.</summary>
+        public static object Call(object p_target, string p_method, params object[] p_args)
+        {
+            Type type = p_target as Type ?? p_target.GetType();
+            try
+            {
+                return type.GetMethod(p_method, All).Invoke(p_target is Type ? null : p_target, p_args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Runs p_action while a timer hands each visible window titled p_title to p_answer; returns how often it did.</summary>
+        public static int WithModal(string p_title, Action<Form> p_answer, Action p_action)
+        {
+            int seen = 0;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.Text == p_title && f.Visible) { seen++; p_answer(f); break; }
+                    }
+                };
+                timer.Start();
+                p_action();
+            }
+            return seen;
+        }
+
+        static string services;
+
+        /// <summary>Starts the web-service stand-in (stubs/WebServices) once and points VELMELIX_SERVICES at it.</summary>
+        public static string StartServices()
+        {
+            if (services == null)
+            {
+                System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                services = WebServices.Server.Start(port);
+            }
+            Environment.SetEnvironmentVariable("VELMELIX_SERVICES", services);
+            return services;
+        }
+    }
+}
