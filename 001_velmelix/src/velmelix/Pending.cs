@@ -14,11 +14,6 @@ using ValteLor;
 
 namespace velmelix
 {
-	public class about : Form
-	{
-		public about() { throw new NotImplementedException("pending"); }
-	}
-
 	public class ConvertTracksToMapObjects : Form
 	{
 		public ConvertTracksToMapObjects() { throw new NotImplementedException("pending"); }
@@ -44,18 +39,6 @@ namespace velmelix
 		public void syncSlaveZooms(double p_zoom) { throw new NotImplementedException("pending"); }
 	}
 
-	public class editBookmark : Form
-	{
-		public string BookmarkName;
-		public editBookmark(string p_address) { throw new NotImplementedException("pending"); }
-	}
-
-	public class editBookmarks : Form
-	{
-		public dlgMapPositon gothere;
-		public editBookmarks() { throw new NotImplementedException("pending"); }
-	}
-
 	public class editCategories : Form
 	{
 		public editCategories() { throw new NotImplementedException("pending"); }
@@ -79,18 +62,6 @@ namespace velmelix
 		public EditFavourites() { throw new NotImplementedException("pending"); }
 	}
 
-	public class editWeatherList : Form
-	{
-		public editWeatherList() { throw new NotImplementedException("pending"); }
-	}
-
-
-	public class ElevationProfiler : Form
-	{
-		public Action<string> paintTrack;
-		public Action showAB;
-		public ElevationProfiler() { throw new NotImplementedException("pending"); }
-	}
 
 	public class exportChoices : Form
 	{
@@ -185,11 +156,6 @@ namespace velmelix
 		public void SelectMarkerInList(string p_id) { throw new NotImplementedException("pending"); }
 	}
 
-	public class QrDisplay : Form
-	{
-		public QrDisplay(PointLatLng p_position) { throw new NotImplementedException("pending"); }
-	}
-
 	public class Radius : Form
 	{
 		public Radius(int p_anchorGroupId, PointLatLng p_position, double p_radius) { throw new NotImplementedException("pending"); }
@@ -233,12 +199,6 @@ namespace velmelix
 		public Action<string> zoomMap;
 		public dlgShowWait showMessage;
 		public SearchGooglePois(string p_searchText) { throw new NotImplementedException("pending"); }
-	}
-
-	public class selectBookmark : Form
-	{
-		public dlgMapPositon gotoBookmark;
-		public selectBookmark() { throw new NotImplementedException("pending"); }
 	}
 
 	public class selectHybridRoute : Form
@@ -291,11 +251,6 @@ namespace velmelix
 		public splitSaveTrack(int p_trackIndex, int p_pointIndex) { throw new NotImplementedException("pending"); }
 	}
 
-	public class streetviewSavePicture : Form
-	{
-		public streetviewSavePicture(Bitmap p_picture, string p_address, PointLatLng p_position, string p_source) { throw new NotImplementedException("pending"); }
-	}
-
 	public class TrackEdit : Form
 	{
 		public ComboBox cmbTracks;
@@ -307,12 +262,6 @@ namespace velmelix
 		public void setSelectedIndex(int p_index) { throw new NotImplementedException("pending"); }
 		public void UpdateCmbTracks() { throw new NotImplementedException("pending"); }
 		public void UpdatePropertiesPanelActiveTrack(Track p_track) { throw new NotImplementedException("pending"); }
-	}
-
-	public class trackElevationListGoogle
-	{
-		public trackElevationListGoogle() { throw new NotImplementedException("pending"); }
-		public List<double> getElevationList(Track p_track) { throw new NotImplementedException("pending"); }
 	}
 
 	public class trackInfo : Form
@@ -345,30 +294,10 @@ namespace velmelix
 		public static WayPoint createNewWaypoint(WayPoint p_waypoint, int p_sequenceNr) { throw new NotImplementedException("pending"); }
 	}
 
-	public class weather : Form
-	{
-		public PointLatLng stationLocation;
-		public weather(PointLatLng p_weatherPos) { throw new NotImplementedException("pending"); }
-	}
-
-	public class weatherview : Form
-	{
-		public weatherview() { throw new NotImplementedException("pending"); }
-	}
 }
 
 namespace velmelix
 {
-    public static class altitude
-    {
-        public static string getAltitude(double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class altitudeMapQuest
-    {
-        public static string getAltitude(double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
-    }
-
     public static class ORSRouting
     {
         public static Task<List<PointLatLng>> GetORSRoute(List<PointLatLng> p_waypoints, string p_profile) { throw new NotImplementedException("pending"); }

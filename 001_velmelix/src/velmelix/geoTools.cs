@@ -157,9 +157,12 @@ namespace velmelix
 			return getMapPoint(p_map, p_lat, p_lng, 0, 0);
 		}
 
+		// Elevation (m) of one point from the Google Elevation service; 0 when it gives none, the
+		// assumption getElevation makes too.
 		public static double get1Elevation(double p_lat, double p_lng)
 		{
-			throw new NotImplementedException("pending");
+			List<double> elevations = trackElevationListGoogle.getElevations(new List<PointLatLng> { new PointLatLng(p_lat, p_lng) });
+			return elevations.Count == 1 ? elevations[0] : 0;
 		}
 
 		// Length of a track in km along its points.
