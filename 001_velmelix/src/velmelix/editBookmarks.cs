@@ -19,7 +19,7 @@ namespace velmelix
 		public editBookmarks()
 		{
 			InitializeComponent();
-			fillList(-1);
+			fillList(0);
 		}
 
 		void fillList(int p_selectIndex)
