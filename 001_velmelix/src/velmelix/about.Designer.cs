@@ -49,7 +49,7 @@ namespace velmelix
 			// 
 			this.lblCredits.Location = new System.Drawing.Point(12, 92);
 			this.lblCredits.Name = "lblCredits";
-			this.lblCredits.Size = new System.Drawing.Size(296, 96);
+			this.lblCredits.Size = new System.Drawing.Size(296, 124);
 			this.lblCredits.TabIndex = 3;
 			this.lblCredits.Text = "Maps through GMap.NET; map data © OpenStreetMap contributors and the other map sources named on the map.\n"
 				+ "Routing, geocoding, elevation and weather from MapQuest, Google, Bing, openrouteservice and GeoNames.\n"
@@ -57,7 +57,7 @@ namespace velmelix
 			// 
 			// btnOk
 			// 
-			this.btnOk.Location = new System.Drawing.Point(232, 196);
+			this.btnOk.Location = new System.Drawing.Point(232, 224);
 			this.btnOk.Name = "btnOk";
 			this.btnOk.Size = new System.Drawing.Size(76, 24);
 			this.btnOk.TabIndex = 4;
@@ -68,7 +68,7 @@ namespace velmelix
 			// 
 			this.AcceptButton = this.btnOk;
 			this.CancelButton = this.btnOk;
-			this.ClientSize = new System.Drawing.Size(320, 228);
+			this.ClientSize = new System.Drawing.Size(320, 256);
 			this.Controls.Add(this.lblProduct);
 			this.Controls.Add(this.lblVersion);
 			this.Controls.Add(this.lnkWebsite);

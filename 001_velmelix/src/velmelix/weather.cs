@@ -118,7 +118,7 @@ namespace velmelix
 		internal static ColumnHeader[] ObservationColumns(string p_first, int p_firstWidth)
 		{
 			string[] names = { p_first, "Station", "Distance", "Observed", "Temperature", "Humidity", "Wind", "Clouds", "Pressure" };
-			int[] widths = { p_firstWidth, 110, 64, 84, 76, 62, 90, 96, 70 };
+			int[] widths = { p_firstWidth, 110, 64, 84, 88, 62, 90, 96, 70 };
 			ColumnHeader[] columns = new ColumnHeader[names.Length];
 			for (int i = 0; i < names.Length; i++)
 			{
