@@ -216,7 +216,14 @@ namespace velmelix.Tests
                 elevationChart chart = Application.OpenForms.OfType<elevationChart>().Single();
                 chart.Close();
             }
-            finally { MainForm.TrackList.Clear(); MainForm.ovlTracks.Routes.Clear(); form.Close(); }
+            finally
+            {
+                MainForm.ovlRouteMarkers.Markers.Remove(MainForm.markRouteA);
+                MainForm.ovlRouteMarkers.Markers.Remove(MainForm.markRouteB);
+                MainForm.TrackList.Clear();
+                MainForm.ovlTracks.Routes.Clear();
+                form.Close();
+            }
         }
 
         [Fact]
