@@ -48,6 +48,29 @@ namespace WebServices
             return Places.OrderBy(p => Distance(p_lat, p_lon, p.Lat, p.Lon)).First();
         }
 
+        /// <summary>The place nearest to a position if it lies within p_metres, else null.</summary>
+        public static Place Nearest(double p_lat, double p_lon, double p_metres)
+        {
+            Place p = Nearest(p_lat, p_lon);
+            return Distance(p_lat, p_lon, p.Lat, p.Lon) <= p_metres ? p : null;
+        }
+
+        /// <summary>"lat,lon" (as a service takes it) as two numbers, or null.</summary>
+        public static double[] LatLon(string p_text)
+        {
+            string[] f = (p_text ?? "").Split(',');
+            double lat, lon;
+            if (f.Length != 2 || !double.TryParse(f[0], NumberStyles.Float, CultureInfo.InvariantCulture, out lat)
+                || !double.TryParse(f[1], NumberStyles.Float, CultureInfo.InvariantCulture, out lon)) return null;
+            return new[] { lat, lon };
+        }
+
+        /// <summary>A number as services write it ("." decimals).</summary>
+        public static string Text(double p_value)
+        {
+            return p_value.ToString("0.#######", CultureInfo.InvariantCulture);
+        }
+
         /// <summary>Great-circle distance in metres.</summary>
         public static double Distance(double p_lat1, double p_lon1, double p_lat2, double p_lon2)
         {

@@ -11,7 +11,7 @@ namespace velmelix {
         // opens the pdf in the default viewer, at the named destination when one is given
         public static void ShowHelpPdf(string p_pdfPath, string p_namedDestination) {
             string target = p_namedDestination == "" ? p_pdfPath : new Uri(p_pdfPath).AbsoluteUri + "#nameddest=" + p_namedDestination;
-            Process.Start(new ProcessStartInfo(target) { UseShellExecute = true });
+            InternetConnection.OpenLink(target);
         }
     }
 }

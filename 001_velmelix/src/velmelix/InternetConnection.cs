@@ -16,9 +16,11 @@ namespace velmelix {
             return services.TrimEnd('/') + "/" + p_url.Substring(p_url.IndexOf("://") + 3);
         }
 
-        // opens the page in the default browser
+        // opens the page (or a document, a mailto:) in the default program; Mono's shell execute never runs xdg-open,
+        // so under Mono xdg-open is run here
         public static void OpenLink(string p_url) {
-            Process.Start(p_url);
+            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start(new ProcessStartInfo("xdg-open", "\"" + p_url.Replace("\"", "%22") + "\"") { UseShellExecute = false });
+            else Process.Start(p_url);
         }
     }
 }

@@ -6,7 +6,7 @@ namespace velmelix {
 
         // a mailto: to the default mail program; the body comes already encoded (%0A line breaks)
         public static void SendMessage(string p_to, string p_subject, string p_body) {
-            Process.Start("mailto:" + p_to + "?subject=" + Uri.EscapeDataString(p_subject) + "&body=" + p_body.Replace(" ", "%20"));
+            InternetConnection.OpenLink("mailto:" + p_to + "?subject=" + Uri.EscapeDataString(p_subject) + "&body=" + p_body.Replace(" ", "%20"));
         }
     }
 }

@@ -85,6 +85,7 @@ namespace velmelix
                 Stream data = response.GetResponseStream();
                 Stream dataMemoryStream = new MemoryStream();
                 data.CopyTo(dataMemoryStream);
+                response.Close();
 
                 System.Xml.XmlDocument XmlDoc = new System.Xml.XmlDocument();
                 dataMemoryStream.Position = 0;
@@ -136,6 +137,7 @@ namespace velmelix
                 Stream data = response.GetResponseStream();
                 Stream dataMemoryStream = new MemoryStream();
                 data.CopyTo(dataMemoryStream);
+                response.Close();
 
                 System.Xml.XmlDocument XmlDoc = new System.Xml.XmlDocument();
                 dataMemoryStream.Position = 0;
@@ -199,6 +201,7 @@ namespace velmelix
                 Stream data = response.GetResponseStream();
                 Stream dataMemoryStream = new MemoryStream();
                 data.CopyTo(dataMemoryStream);
+                response.Close();
 
                 System.Xml.XmlDocument XmlDoc = new System.Xml.XmlDocument();
                 dataMemoryStream.Position = 0;
@@ -262,6 +265,7 @@ namespace velmelix
                 Stream data = response.GetResponseStream();
                 Stream dataMemoryStream = new MemoryStream();
                 data.CopyTo(dataMemoryStream);
+                response.Close();
 
                 System.Xml.XmlDocument XmlDoc = new System.Xml.XmlDocument();
                 dataMemoryStream.Position = 0;
@@ -309,6 +313,7 @@ namespace velmelix
                 Stream data = response.GetResponseStream();
                 Stream dataMemoryStream = new MemoryStream();
                 data.CopyTo(dataMemoryStream);
+                response.Close();
 
                 System.Xml.XmlDocument XmlDoc = new System.Xml.XmlDocument();
                 dataMemoryStream.Position = 0;

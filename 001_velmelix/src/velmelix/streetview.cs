@@ -176,6 +176,7 @@ namespace velmelix
                 System.Net.WebResponse wresponse = request.GetResponse();
 
                 this.StreetPic = new Bitmap(wresponse.GetResponseStream());
+                wresponse.Close();
                 this.pnlBrowser.BackgroundImage = (Image)StreetPic;
                 // Both the checkbox and the caller must ask for an address lookup.
                 if (chkAdresLookup.Checked & p_addressLookup)
@@ -218,6 +219,7 @@ namespace velmelix
                 Stream requestStream = wresponse.GetResponseStream();
                 StreamReader reader = new StreamReader(requestStream);
                 string result = reader.ReadToEnd();
+                wresponse.Close();
 
                 StreetviewMetadata results = (StreetviewMetadata)JsonConvert.DeserializeObject(result, typeof(StreetviewMetadata));
                 
