@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -80,8 +81,9 @@ namespace velmelix.Tests
 
                 // Time zones by longitude: 139.65 E is UTC+9.
                 form.clickPosition = new PointLatLng(35.6762, 139.6503);
+                string before = DateTime.UtcNow.AddHours(9).ToString("HH:mm");
                 TestWindow.Call(form, "ShowLocalTime_Click", null, EventArgs.Empty);
-                Assert.Equal("Local time: " + DateTime.UtcNow.AddHours(9).ToString("HH:mm") + " (UTC +9:00)", info.Text);
+                Assert.Contains(info.Text, new[] { before, DateTime.UtcNow.AddHours(9).ToString("HH:mm") }.Select(t => "Local time: " + t + " (UTC +9:00)"));
 
                 // The proposed bookmark name is the town (Bing's Locality); none far from any town.
                 Assert.Equal("Tokyo", geocode.getAddressFromLatLonBing(form.clickPosition));
