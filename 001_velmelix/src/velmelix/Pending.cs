@@ -56,29 +56,6 @@ namespace velmelix
 		public editBookmarks() { throw new NotImplementedException("pending"); }
 	}
 
-	public class editCategories : Form
-	{
-		public editCategories() { throw new NotImplementedException("pending"); }
-	}
-
-	public class editFavCats : Form
-	{
-		public editFavCats() { throw new NotImplementedException("pending"); }
-	}
-
-	public class editFavourite : Form
-	{
-		public dlgShowWait showMessage;
-		public editFavourite(PointLatLng p_position, string p_name, string p_address, string p_description) { throw new NotImplementedException("pending"); }
-		public editFavourite(Favourite p_favourite) { throw new NotImplementedException("pending"); }
-	}
-
-	public class EditFavourites : Form
-	{
-		public dlgMapPositon gotoFav;
-		public EditFavourites() { throw new NotImplementedException("pending"); }
-	}
-
 	public class editWeatherList : Form
 	{
 		public editWeatherList() { throw new NotImplementedException("pending"); }
@@ -206,27 +183,6 @@ namespace velmelix
 		public SaveHybridRoute() { throw new NotImplementedException("pending"); }
 	}
 
-	public class saveMapObjectsAsFavourites : Form
-	{
-		public saveMapObjectsAsFavourites() { throw new NotImplementedException("pending"); }
-	}
-
-	public class saveOsmMarkersAsFavourites : Form
-	{
-		public saveOsmMarkersAsFavourites() { throw new NotImplementedException("pending"); }
-	}
-
-	public class savePoisAsFavourites : Form
-	{
-		public savePoisAsFavourites() { throw new NotImplementedException("pending"); }
-	}
-
-	public class searchFavourites : Form
-	{
-		public dlgMapPositon locateFavourite;
-		public searchFavourites() { throw new NotImplementedException("pending"); }
-	}
-
 	public class SearchGooglePois : Form
 	{
 		public dlgMapPositon locatePlace;
@@ -260,11 +216,6 @@ namespace velmelix
 		public selectSearchResult(List<MapquestLocation> p_locations, PointLatLng p_position, string p_searchText, int p_top) { throw new NotImplementedException("pending"); }
 	}
 
-	public class ShowCategories : Form
-	{
-		public ShowCategories() { throw new NotImplementedException("pending"); }
-	}
-
 	public class ShowHideMapObjects : Form
 	{
 		public dlgMapPositon gotoObject;
@@ -274,11 +225,6 @@ namespace velmelix
 	public class showPictures : Form
 	{
 		public showPictures(int p_groupId) { throw new NotImplementedException("pending"); }
-	}
-
-	public class ShowTips : Form
-	{
-		public ShowTips() { throw new NotImplementedException("pending"); }
 	}
 
 	public class speedChart : Form
