@@ -75,11 +75,6 @@ namespace velmelix
 		public exportChoices(string p_file, string p_type, bool p_flag) { throw new NotImplementedException("pending"); }
 	}
 
-	public class exportFavourites : Form
-	{
-		public exportFavourites() { throw new NotImplementedException("pending"); }
-	}
-
 	public class exportRoute : Form
 	{
 		public exportRoute(string p_message) { throw new NotImplementedException("pending"); }
@@ -129,11 +124,6 @@ namespace velmelix
 	public class kmlAnalyzer : Form
 	{
 		public kmlAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
-	public class MakeTextLabel : Form
-	{
-		public MakeTextLabel(string p_text) { throw new NotImplementedException("pending"); }
 	}
 
 	public class OsmIds : Form
@@ -220,11 +210,6 @@ namespace velmelix
 	{
 		public dlgMapPositon gotoObject;
 		public ShowHideMapObjects() { throw new NotImplementedException("pending"); }
-	}
-
-	public class showPictures : Form
-	{
-		public showPictures(int p_groupId) { throw new NotImplementedException("pending"); }
 	}
 
 	public class speedChart : Form
