@@ -83,13 +83,14 @@ namespace velmelix
 			if (cmbCategory.SelectedIndex < 0) { lblResult.Text = "Please make a category first"; return; }
 			if (txbText.Text.Trim() == string.Empty) { lblResult.Text = "Please type the text of the label"; return; }
 			DataRow dr = dtCats.Rows[cmbCategory.SelectedIndex];
-			string folder = Path.Combine(MainForm.favouritesFolder, "labels");
+			// The picture is written and read by GDI+, which takes no backslashes for folders on Mono.
+			string folder = Path.GetFullPath(Path.Combine(MainForm.favouritesFolder, "labels")).Replace('\\', Path.DirectorySeparatorChar);
 			Directory.CreateDirectory(folder);
 			// A new file each time: the map may still hold the last one open.
 			string file = general.nonExistentFilename(Path.Combine(folder, "label" + dr["ca_id"] + ".png"));
 			using (Bitmap bmp = makeLabel(txbText.Text.Trim(), (float)nudSize.Value, pnlTextColor.BackColor, pnlBackColor.BackColor))
 				bmp.Save(file, ImageFormat.Png);
-			editCategories.scalar("UPDATE categories SET ca_icon_filename = @p0 WHERE ca_id = @p1;", Path.GetFullPath(file), dr["ca_id"]);
+			editCategories.scalar("UPDATE categories SET ca_icon_filename = @p0 WHERE ca_id = @p1;", file, dr["ca_id"]);
 			db_manage.readFavourites(1, 0, -1);
 			lblResult.Text = "Icon of '" + dr["ca_name"] + "' saved";
 		}
