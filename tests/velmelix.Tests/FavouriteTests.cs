@@ -164,7 +164,7 @@ namespace velmelix.Tests
                         DataGridView grid = Find<DataGridView>(f, "dgvFavourites");
                         Assert.Equal("Harbour", grid.Rows[0].Cells[1].Value);
                         grid.CurrentCell = grid.Rows[0].Cells[1];
-                        ((System.Data.DataRowView)grid.Rows[0].DataBoundItem)["fa_name"] = "Port";
+                        ((System.Data.DataRowView)grid.Rows[0].DataBoundItem)["Name"] = "Port";
                         Click(f, "BtnSaveClick");
                         Assert.StartsWith("1 saved", Find<Label>(f, "lblCount").Text);
                         Click(f, "BtnGotoClick");

@@ -23,12 +23,10 @@ namespace velmelix
 
 		void fillGrid()
 		{
-			dtFavs = editCategories.query("SELECT fa_id, fa_name, fa_address, fa_description, fa_link, fa_elevation, fa_latitude, fa_longitude "
-				+ "FROM favourites ORDER BY fa_name COLLATE NOCASE;");
-			string[] headers = { "Id", "Name", "Address", "Description", "Link", "Elevation", "Latitude", "Longitude" };
+			dtFavs = editCategories.query("SELECT fa_id AS Id, fa_name AS Name, fa_address AS Address, fa_description AS Description, fa_link AS Link, "
+				+ "fa_elevation AS Elevation, fa_latitude AS Latitude, fa_longitude AS Longitude FROM favourites ORDER BY fa_name COLLATE NOCASE;");
+			dtFavs.Columns["Id"].ReadOnly = true;
 			dgvFavourites.DataSource = dtFavs;
-			foreach (DataGridViewColumn col in dgvFavourites.Columns) col.HeaderText = headers[col.Index];
-			dgvFavourites.Columns[0].ReadOnly = true;
 			lblCount.Text = dtFavs.Rows.Count + " favourites";
 		}
 
@@ -36,7 +34,7 @@ namespace velmelix
 		{
 			if (dgvFavourites.CurrentRow == null || gotoFav == null) return;
 			DataRowView row = (DataRowView)dgvFavourites.CurrentRow.DataBoundItem;
-			gotoFav(new PointLatLng(Convert.ToDouble(row["fa_latitude"]), Convert.ToDouble(row["fa_longitude"])), 15, true);
+			gotoFav(new PointLatLng(Convert.ToDouble(row["Latitude"]), Convert.ToDouble(row["Longitude"])), 15, true);
 		}
 
 		void DgvFavouritesCellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -55,7 +53,7 @@ namespace velmelix
 			foreach (DataRow dr in dtFavs.Rows)
 			{
 				if (dr.RowState != DataRowState.Modified) continue;
-				if (dr["fa_name"].ToString().Trim() == string.Empty || dr["fa_latitude"] == DBNull.Value || dr["fa_longitude"] == DBNull.Value)
+				if (dr["Name"].ToString().Trim() == string.Empty || dr["Latitude"] == DBNull.Value || dr["Longitude"] == DBNull.Value)
 				{
 					infoBox.Display("A favourite needs a name, a latitude and a longitude", "Not saved");
 					return;
@@ -65,8 +63,8 @@ namespace velmelix
 			{
 				if (dr.RowState != DataRowState.Modified) continue;
 				editCategories.scalar("UPDATE favourites SET fa_name = @p0, fa_address = @p1, fa_description = @p2, fa_link = @p3, fa_elevation = @p4, "
-					+ "fa_latitude = @p5, fa_longitude = @p6 WHERE fa_id = @p7;", dr["fa_name"].ToString().Trim(), dr["fa_address"], dr["fa_description"],
-					dr["fa_link"], dr["fa_elevation"], dr["fa_latitude"], dr["fa_longitude"], dr["fa_id"]);
+					+ "fa_latitude = @p5, fa_longitude = @p6 WHERE fa_id = @p7;", dr["Name"].ToString().Trim(), dr["Address"], dr["Description"],
+					dr["Link"], dr["Elevation"], dr["Latitude"], dr["Longitude"], dr["Id"]);
 				saved++;
 			}
 			dtFavs.AcceptChanges();
@@ -83,7 +81,7 @@ namespace velmelix
 			if (dgvFavourites.SelectedRows.Count == 0) return;
 			if (infoBox.Display("Delete the " + dgvFavourites.SelectedRows.Count + " selected favourite(s)?", "Delete favourites", "Yes", "No", 2) != DialogResult.Yes) return;
 			foreach (DataGridViewRow row in dgvFavourites.SelectedRows)
-				db_manage.deleteFavourite(Convert.ToInt32(((DataRowView)row.DataBoundItem)["fa_id"]), true);
+				db_manage.deleteFavourite(Convert.ToInt32(((DataRowView)row.DataBoundItem)["Id"]), true);
 			MainForm.favCollectionChanged = true;
 			db_manage.readFavourites(1, 0, -1);
 			fillGrid();

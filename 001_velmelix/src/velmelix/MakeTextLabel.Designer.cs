@@ -119,9 +119,9 @@ namespace velmelix
 			// cmbCategory
 			// 
 			this.cmbCategory.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbCategory.Location = new System.Drawing.Point(100, 148);
+			this.cmbCategory.Location = new System.Drawing.Point(110, 148);
 			this.cmbCategory.Name = "cmbCategory";
-			this.cmbCategory.Size = new System.Drawing.Size(150, 21);
+			this.cmbCategory.Size = new System.Drawing.Size(140, 21);
 			this.cmbCategory.TabIndex = 5;
 			this.cmbCategory.SelectedIndexChanged += new System.EventHandler(this.CmbCategorySelectedIndexChanged);
 			// 

@@ -74,7 +74,7 @@ namespace velmelix
 			this.lblIcon.AutoSize = true;
 			this.lblIcon.Location = new System.Drawing.Point(200, 102);
 			this.lblIcon.Name = "lblIcon";
-			this.lblIcon.Text = "Icon file (empty: a dot in the colour)";
+			this.lblIcon.Text = "Icon file (else a dot in the colour)";
 			// 
 			// txbIcon
 			// 

@@ -30,7 +30,7 @@ namespace velmelix
 			this.lblItems.AutoSize = true;
 			this.lblItems.Location = new System.Drawing.Point(8, 8);
 			this.lblItems.Name = "lblItems";
-			this.lblItems.Text = "Ticked Map objects are saved";
+			this.lblItems.Text = "Ticked map objects are saved";
 			// 
 			// clbItems
 			// 
