@@ -14,6 +14,7 @@ using ValteLor;
 
 namespace velmelix
 {
+
 	public class ConvertTracksToMapObjects : Form
 	{
 		public ConvertTracksToMapObjects() { throw new NotImplementedException("pending"); }
@@ -39,39 +40,10 @@ namespace velmelix
 		public void syncSlaveZooms(double p_zoom) { throw new NotImplementedException("pending"); }
 	}
 
-	public class editCategories : Form
-	{
-		public editCategories() { throw new NotImplementedException("pending"); }
-	}
-
-	public class editFavCats : Form
-	{
-		public editFavCats() { throw new NotImplementedException("pending"); }
-	}
-
-	public class editFavourite : Form
-	{
-		public dlgShowWait showMessage;
-		public editFavourite(PointLatLng p_position, string p_name, string p_address, string p_description) { throw new NotImplementedException("pending"); }
-		public editFavourite(Favourite p_favourite) { throw new NotImplementedException("pending"); }
-	}
-
-	public class EditFavourites : Form
-	{
-		public dlgMapPositon gotoFav;
-		public EditFavourites() { throw new NotImplementedException("pending"); }
-	}
-
-
 	public class exportChoices : Form
 	{
 		public string choice;
 		public exportChoices(string p_file, string p_type, bool p_flag) { throw new NotImplementedException("pending"); }
-	}
-
-	public class exportFavourites : Form
-	{
-		public exportFavourites() { throw new NotImplementedException("pending"); }
 	}
 
 	public class exportRoute : Form
@@ -125,11 +97,6 @@ namespace velmelix
 		public kmlAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
-	public class MakeTextLabel : Form
-	{
-		public MakeTextLabel(string p_text) { throw new NotImplementedException("pending"); }
-	}
-
 	public class OsmIds : Form
 	{
 		public dlgShowWait showMessage;
@@ -172,27 +139,6 @@ namespace velmelix
 		public SaveHybridRoute() { throw new NotImplementedException("pending"); }
 	}
 
-	public class saveMapObjectsAsFavourites : Form
-	{
-		public saveMapObjectsAsFavourites() { throw new NotImplementedException("pending"); }
-	}
-
-	public class saveOsmMarkersAsFavourites : Form
-	{
-		public saveOsmMarkersAsFavourites() { throw new NotImplementedException("pending"); }
-	}
-
-	public class savePoisAsFavourites : Form
-	{
-		public savePoisAsFavourites() { throw new NotImplementedException("pending"); }
-	}
-
-	public class searchFavourites : Form
-	{
-		public dlgMapPositon locateFavourite;
-		public searchFavourites() { throw new NotImplementedException("pending"); }
-	}
-
 	public class SearchGooglePois : Form
 	{
 		public dlgMapPositon locatePlace;
@@ -220,25 +166,10 @@ namespace velmelix
 		public selectSearchResult(List<MapquestLocation> p_locations, PointLatLng p_position, string p_searchText, int p_top) { throw new NotImplementedException("pending"); }
 	}
 
-	public class ShowCategories : Form
-	{
-		public ShowCategories() { throw new NotImplementedException("pending"); }
-	}
-
 	public class ShowHideMapObjects : Form
 	{
 		public dlgMapPositon gotoObject;
 		public ShowHideMapObjects() { throw new NotImplementedException("pending"); }
-	}
-
-	public class showPictures : Form
-	{
-		public showPictures(int p_groupId) { throw new NotImplementedException("pending"); }
-	}
-
-	public class ShowTips : Form
-	{
-		public ShowTips() { throw new NotImplementedException("pending"); }
 	}
 
 	public class speedChart : Form
@@ -298,6 +229,7 @@ namespace velmelix
 
 namespace velmelix
 {
+
     public static class ORSRouting
     {
         public static Task<List<PointLatLng>> GetORSRoute(List<PointLatLng> p_waypoints, string p_profile) { throw new NotImplementedException("pending"); }
