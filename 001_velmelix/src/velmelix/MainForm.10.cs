@@ -163,7 +163,7 @@ namespace velmelix
 
 		private void OpenWebsiteClick(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("https://www.mapmaker.example/velmelix");
+			InternetConnection.OpenLink("https://www.mapmaker.example/velmelix");
 		}
 
 		/// <summary>

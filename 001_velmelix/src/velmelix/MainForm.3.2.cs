@@ -175,7 +175,7 @@ namespace velmelix
 			string selIg = " & show_ign = 1 & show_tmpign = 1";
 
 			string url = "?zoom=" + selZm + "&lat=" + selLt + "&lon=" + selLg + selLy + selIg;
-			System.Diagnostics.Process.Start("https://www.keepright.at/report_map.php" + url);
+			InternetConnection.OpenLink("https://www.keepright.at/report_map.php" + url);
 		}
 
 		private void openTagFinderToolStripMenuItem_Click(object sender, EventArgs e)
@@ -186,7 +186,7 @@ namespace velmelix
 				return;
 			}
 
-			System.Diagnostics.Process.Start("https://tagfinder.osm.ch/");
+			InternetConnection.OpenLink("https://tagfinder.osm.ch/");
 		}
 
 
@@ -213,7 +213,7 @@ namespace velmelix
 			selZm = selZm + "/" + selLt + "/" + selLg;
 
 			string url = "https://www.openstreetmap.org/edit?editor=id#map=" + selZm;
-			System.Diagnostics.Process.Start(url);
+			InternetConnection.OpenLink(url);
 		}
 
 

@@ -335,7 +335,7 @@ namespace velmelix
 
 		private void checkForUpdate(bool p_showNoUpdate)
 		{             
-			Process.Start("https://www.mapsoftware.example/download");
+			InternetConnection.OpenLink("https://www.mapsoftware.example/download");
 		}
 
 		// ------------------------------------------------

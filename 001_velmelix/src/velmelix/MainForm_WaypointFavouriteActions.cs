@@ -118,11 +118,11 @@ namespace velmelix
                 // link field.
                 int dbId = Convert.ToInt32(editedFavourite.Tag);
                 string link = db_manage.lookupFieldFromId("favourites", "fa_id", "int", dbId, "fa_link");
-                // An empty field means no link. Otherwise Process.Start hands the text to the
+                // An empty field means no link. Otherwise OpenLink hands the text to the
                 // shell, which opens it with the default handler.
                 if (link != String.Empty)       // link present
                 {
-                    Process.Start(link);
+                    InternetConnection.OpenLink(link);
                 }
             }
         }
