@@ -24,26 +24,6 @@ namespace velmelix
 		public ConvertTracksToMapObjects() { throw new NotImplementedException("pending"); }
 	}
 
-	public class CrossMainForm : Form
-	{
-		public static List<jmMapProvider> jmMapProviderListCrossmapzz;
-		public double mainMapZoom;
-		public CrossMainForm(PointLatLng p_position, double p_zoom, RectLatLng p_selection, List<jmMapProvider> p_providers, bool p_showTips) { throw new NotImplementedException("pending"); }
-		public void clearAllRouteMarkers() { throw new NotImplementedException("pending"); }
-		public void clearAllRoutes() { throw new NotImplementedException("pending"); }
-		public void clearHRoutemarkerByTag(int p_tag) { throw new NotImplementedException("pending"); }
-		public void DefineMapCenterMarker() { throw new NotImplementedException("pending"); }
-		public void PositionAllMaps(PointLatLng p_position) { throw new NotImplementedException("pending"); }
-		public void saveSettings() { throw new NotImplementedException("pending"); }
-		public void syncAllRouteMarkers() { throw new NotImplementedException("pending"); }
-		public void syncCursors(PointLatLng p_position) { throw new NotImplementedException("pending"); }
-		public void syncHRouteWaypoints() { throw new NotImplementedException("pending"); }
-		public void syncMapPositions(PointLatLng p_position, PointLatLng p_mousePosition, bool p_clicked) { throw new NotImplementedException("pending"); }
-		public void syncRoute(GeoRoute p_route) { throw new NotImplementedException("pending"); }
-		public void syncSelections(RectLatLng p_selection) { throw new NotImplementedException("pending"); }
-		public void syncSlaveZooms(double p_zoom) { throw new NotImplementedException("pending"); }
-	}
-
 	public class editBookmark : Form
 	{
 		public string BookmarkName;
