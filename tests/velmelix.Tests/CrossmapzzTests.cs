@@ -168,8 +168,7 @@ namespace velmelix.Tests
             Application.DoEvents();
             Assert.True(File.Exists(Program.Crossmapzz_iniFile));
 
-            // The next start opens the window by itself when the main settings say it was running.
-            File.WriteAllText(Program.Velmelix_iniFile, File.ReadAllText(Program.Velmelix_iniFile).Replace("runCrossmapzz=False", "runCrossmapzz=True"));
+            // It was running at exit, so the next start opens it by itself.
             Program.versionInfo = 3;
             main = new MainForm(new string[0]);
             main.Show();

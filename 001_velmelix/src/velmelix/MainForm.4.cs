@@ -407,16 +407,16 @@ namespace velmelix
 
 		void MainFormFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
+			// Settings are written before any unsaved-data prompt, so they are saved even if the
+			// user then cancels closing.
+			saveSettings();
+
 			if (crossmapzzRunning){
 				// The situational map saves its own settings before it is closed.
 				cross4.saveSettings();
 				cross4.Close();
 			}
 				
-			// Settings are written before any unsaved-data prompt, so they are saved even if the
-			// user then cancels closing.
-			saveSettings();
-
 			// Check if there's unsaved data
 
 			if (confirmCloseIfUnsavedData)
