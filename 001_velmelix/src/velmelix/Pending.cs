@@ -124,11 +124,6 @@ namespace velmelix
 		public generateWaypoints() { throw new NotImplementedException("pending"); }
 	}
 
-	public class glueRelationWays : Form
-	{
-		public glueRelationWays() { throw new NotImplementedException("pending"); }
-	}
-
 	public class gpxAnalyzer : Form
 	{
 		public gpxAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
@@ -157,32 +152,6 @@ namespace velmelix
 	public class MakeTextLabel : Form
 	{
 		public MakeTextLabel(string p_text) { throw new NotImplementedException("pending"); }
-	}
-
-	public class OsmIds : Form
-	{
-		public dlgShowWait showMessage;
-		public dlgMapPositon locatePlace;
-		public OsmIds() { throw new NotImplementedException("pending"); }
-		public void SelectMarkerInList(string p_id) { throw new NotImplementedException("pending"); }
-	}
-
-	public class OsmStreets : Form
-	{
-		public dlgShowWait showMessage;
-		public dlgMapPositon locatePlace;
-		public Action<double> zoomMap;
-		public Action<string> zoomFitMap;
-		public OsmStreets(string p_mode, RectLatLng p_area) { throw new NotImplementedException("pending"); }
-		public void SelectMarkerInList(string p_id) { throw new NotImplementedException("pending"); }
-	}
-
-	public class Overpass : Form
-	{
-		public dlgShowWait showMessage;
-		public dlgMapPositon locatePlace;
-		public Overpass(string p_mode, RectLatLng p_area) { throw new NotImplementedException("pending"); }
-		public void SelectMarkerInList(string p_id) { throw new NotImplementedException("pending"); }
 	}
 
 	public class QrDisplay : Form
