@@ -54,6 +54,192 @@ namespace velmelix.Tests
             Application.DoEvents();
         }
 
+        static MapObject AddMapObject(string p_type, string p_name, params PointLatLng[] p_points)
+        {
+            MapObject mo = new MapObject { Type = p_type, Name = p_name, Description = "test " + p_type, LineColor = "#FF0000", LineWidth = 3,
+                LineStyle = MapObject.lineStyles.Dash, FillColor = "#400000FF", FillStyle = MapObject.fillStyles.Hatch45deg, Active = true };
+            mo.Points.AddRange(p_points);
+            mo.CenterPosition = p_points[0];
+            mapObjectsManage.addObject(mo);
+            mapObjectsManage.LoadMapObjects(false);
+            return mo;
+        }
+
+        // Answers a modal window once: a timer tick may come again while the answer itself waits in a dialog.
+        static Action<Form> Once(Action<Form> p_answer)
+        {
+            bool done = false;
+            return f => { if (!done) { done = true; p_answer(f); } };
+        }
+
+        static Track AddTrack(string p_name, params PointLatLng[] p_points)
+        {
+            Track track = new Track(p_points.Select((p, i) => new TrackPoint(p, MakeGraphic.trackpoint("normal")) { sequenceNr = i, trackIndex = MainForm.TrackList.Count }).ToList(), p_name);
+            track.Index = MainForm.TrackList.Count;
+            MainForm.TrackList.Add(track);
+            return track;
+        }
+
+        [Fact]
+        public void MapObjectsExportedAreImportedAgainFromTheCommandLine()
+        {
+            AddMapObject("line", "Canal walk", dam, new PointLatLng(52.3740, 4.8900), new PointLatLng(52.3750, 4.8880));
+            AddMapObject("area", "Square", dam, new PointLatLng(52.3735, 4.8930), new PointLatLng(52.3728, 4.8935));
+            string file = Path.Combine(Path.GetDirectoryName(Program.Velmelix_databaseFile), "export.mobc");
+            for (int i = 0; i < 2; i++)
+            {
+                // The second time the file is there, and a new name is chosen.
+                int asked = 0;
+                WithModal("Export map objects", Once(f =>
+                {
+                    Control<TextBox>(f, "txbFile").Text = file;
+                    asked = WithModal("File exists", g => Call(g, "btnNewName_Click", null, EventArgs.Empty), () => Call(f, "BtnOkClick", null, EventArgs.Empty));
+                }), () => Call(form, "exportMapObjectsToolStripMenuItem_Click", null, EventArgs.Empty));
+                Assert.Equal(i, asked);
+            }
+            string second = Path.Combine(Path.GetDirectoryName(file), "export(1).mobc");
+            Assert.True(File.Exists(second));
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(second));
+
+            // A new window on a fresh data folder, started with the file, imports both objects.
+            form.Close();
+            MainForm next = null;
+            int imports = WithModal("Import map objects", Once(f => Call(f, "btnOk_Click", null, EventArgs.Empty)), () => next = Open(second));
+            try
+            {
+                Assert.Equal(1, imports);
+                Assert.Equal(new[] { "Canal walk", "Square" }, MainForm.MapObjectList.Select(m => m.Name));
+                MapObject square = MainForm.MapObjectList[1];
+                Assert.Equal("area", square.Type);
+                Assert.Equal(MapObject.fillStyles.Hatch45deg, square.FillStyle);
+                Assert.Equal("#400000FF", square.FillColor);
+                Assert.Equal(new PointLatLng(52.3735, 4.8930), square.Points[1]);
+                Assert.True(square.Active);
+                Assert.Single(MainForm.ovlMapObjects.Routes);
+                Assert.Single(MainForm.ovlMapObjects.Polygons);
+
+                // A file that is no map objects file, and one that is not XML, are told and import nothing.
+                string gpx = Path.Combine(Path.GetDirectoryName(file), "other.mobc");
+                File.WriteAllText(gpx, "<gpx><wpt lat=\"1\" lon=\"2\"/></gpx>");
+                string broken = Path.Combine(Path.GetDirectoryName(file), "broken.mobc");
+                File.WriteAllText(broken, "<mobc><maplines>");
+                List<string> told = new List<string>();
+                foreach (string bad in new[] { gpx, broken })
+                    WithModal("Map objects file", f => { told.Add(f.Controls[0].Controls.OfType<Label>().First().Text); f.Close(); }, () => next.ImportMabObjectFile(bad));
+                Assert.StartsWith("No map objects in ", told[0]);
+                Assert.StartsWith("Cannot read ", told[1]);
+                Assert.Equal(2, MainForm.MapObjectList.Count);
+            }
+            finally
+            {
+                next?.Close();
+            }
+        }
+
+        [Fact]
+        public void MapObjectIsHiddenShownAgainAndGoneTo()
+        {
+            MapObject mo = AddMapObject("area", "Hide me", new PointLatLng(52.0, 4.0), new PointLatLng(52.0, 4.1), new PointLatLng(52.1, 4.1));
+            int index = MainForm.MapObjectList.FindIndex(m => m.Name == "Hide me");
+            int id = MainForm.MapObjectList[index].Id;
+            Call(form, "ShowHideMapObjectsToolStripMenuItem_Click", null, EventArgs.Empty);
+            ShowHideMapObjects show = OpenForm<ShowHideMapObjects>();
+            CheckedListBox list = Control<CheckedListBox>(show, "clbObjects");
+            Assert.True(list.GetItemChecked(index));
+
+            list.SetItemChecked(index, false);
+            Assert.DoesNotContain(MainForm.ovlMapObjects.Polygons, p => p.Name == "Hide me");
+            Assert.False(mapObjectsManage.GetMapObject(id, true).Active);
+
+            list.SetItemChecked(index, true);
+            Assert.Contains(MainForm.ovlMapObjects.Polygons, p => p.Name == "Hide me");
+            Assert.True(mapObjectsManage.GetMapObject(id, true).Active);
+
+            list.SelectedIndex = index;
+            Call(show, "clbObjects_DoubleClick", null, EventArgs.Empty);
+            Assert.Equal(new PointLatLng(52.0, 4.0), form.MainMapControl.Position);
+        }
+
+        [Fact]
+        public void TracksBecomeMapObjectsAndTooShortAreasAreLeftOut()
+        {
+            AddTrack("Tour", dam, new PointLatLng(52.3740, 4.8900), new PointLatLng(52.3750, 4.8950), new PointLatLng(52.3720, 4.8960));
+            AddTrack("Stub", dam, new PointLatLng(52.3740, 4.8900));
+            int before = MainForm.MapObjectList.Count;
+            WithModal("Add map objects from tracks", Once(f =>
+            {
+                Control<RadioButton>(f, "rbnArea").Checked = true;
+                Call(f, "btnOk_Click", null, EventArgs.Empty);
+            }), () => Call(form, "addNewObjectToolStripMenuItem_Click", null, EventArgs.Empty));
+
+            // Two points make no area: only the tour is added, and drawn.
+            Assert.Equal(before + 1, MainForm.MapObjectList.Count);
+            MapObject tour = MainForm.MapObjectList.Single(m => m.Name == "Tour");
+            Assert.Equal("area", tour.Type);
+            Assert.Equal(4, tour.Points.Count);
+            Assert.Contains(MainForm.ovlMapObjects.Polygons, p => p.Name == "Tour");
+        }
+
+        [Fact]
+        public void PoisNearTheMapCentreAreShownWithTheirIcons()
+        {
+            ((ComboBox)Field(form, "cmbSearch")).Text = "museum";
+            Call(form, "BtnSearchPoisClick", null, EventArgs.Empty);
+            SearchGooglePois pois = OpenForm<SearchGooglePois>();
+
+            // Nearest first, each a favourite marker with its 24-pixel place icon.
+            Favourite[] found = MainForm.ovlGooglePlaces.Markers.Cast<Favourite>().ToArray();
+            Assert.Equal(new[] { "Madame Tussauds Amsterdam", "Museum Ons' Lieve Heer op Solder" }, found.Select(f => f.Name));
+            Assert.StartsWith("Rokin, 1012 Amsterdam", found[0].Address);
+            Assert.Equal(new System.Drawing.Size(24, 24), found[0].Size);
+            Select(Control<ListView>(pois, "lvwPois"), "Museum Ons' Lieve Heer op Solder");
+            Assert.Equal(found[1].Position, form.MainMapControl.Position);
+
+            // Far from the extract nothing is near: that is told and the old markers go.
+            List<string> messages = new List<string>();
+            pois.showMessage = (m, t) => messages.Add(m);
+            form.MainMapControl.Position = new PointLatLng(48.8566, 2.3522);
+            Call(pois, "btnSearch_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "No places found near the map centre" }, messages);
+            Assert.Empty(MainForm.ovlGooglePlaces.Markers);
+        }
+
+        [Fact]
+        public void SearchWithSeveralResultsListsThemAndTheChosenOneIsShown()
+        {
+            ((ComboBox)Field(form, "cmbSearch")).Text = "Li";
+            Call(form, "BtnSearchLocationClick", null, EventArgs.Empty);
+            selectSearchResult results = OpenForm<selectSearchResult>();
+            ListView list = Control<ListView>(results, "lvwResults");
+            Assert.Equal("Li", results.Text);
+            Assert.Equal(3, list.Items.Count);
+
+            Select(list, list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith("Lille")).Text);
+            Assert.Equal(50.6292, form.MainMapControl.Position.Lat, 4);
+            Assert.Equal(3.0573, form.MainMapControl.Position.Lng, 4);
+            Assert.True(form.MainMapControl.Zoom >= 10);
+        }
+
+        [Fact]
+        public void DeviceLocationComesFromTheIpAndNearZeroZeroIsRefused()
+        {
+            try
+            {
+                Environment.SetEnvironmentVariable("VELMELIX_IP_LOCATION", "50.8467,4.3525");
+                Call(form, "btnDeviceLocation_Click", null, EventArgs.Empty);
+                Assert.Equal(new PointLatLng(50.8467, 4.3525), form.MainMapControl.Position);
+                Assert.Equal("Brussels", LocateIP.getGeoInfo("city"));
+
+                Environment.SetEnvironmentVariable("VELMELIX_IP_LOCATION", "0.5,-0.2");
+                Call(form, "btnDeviceLocation_Click", null, EventArgs.Empty);
+                Assert.Equal(new PointLatLng(50.8467, 4.3525), form.MainMapControl.Position);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("VELMELIX_IP_LOCATION", null);
+            }
+        }
+
         [Fact]
         public void StreetsOfTheViewAreFoundDrawnAndOneIsLocated()
         {

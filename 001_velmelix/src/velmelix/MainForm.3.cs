@@ -229,6 +229,7 @@ namespace velmelix
 			if ((p_args?.Length > 0) && p_args[0].ToLower().Contains(".mobc"))
 			{
 				startMapObject = p_args[0];
+				startTrack = "";
 			}
 
 			// if the crossmapzz form is opened via commandlime flag

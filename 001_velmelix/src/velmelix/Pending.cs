@@ -19,11 +19,6 @@ namespace velmelix
 		public about() { throw new NotImplementedException("pending"); }
 	}
 
-	public class ConvertTracksToMapObjects : Form
-	{
-		public ConvertTracksToMapObjects() { throw new NotImplementedException("pending"); }
-	}
-
 	public class CrossMainForm : Form
 	{
 		public static List<jmMapProvider> jmMapProviderListCrossmapzz;
@@ -92,12 +87,6 @@ namespace velmelix
 		public ElevationProfiler() { throw new NotImplementedException("pending"); }
 	}
 
-	public class exportChoices : Form
-	{
-		public string choice;
-		public exportChoices(string p_file, string p_type, bool p_flag) { throw new NotImplementedException("pending"); }
-	}
-
 	public class exportFavourites : Form
 	{
 		public exportFavourites() { throw new NotImplementedException("pending"); }
@@ -132,11 +121,6 @@ namespace velmelix
 	public class importKmlPoints : Form
 	{
 		public importKmlPoints(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
-	public class importMapObjects : Form
-	{
-		public importMapObjects(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
 	public class importWaypoints : Form
@@ -196,14 +180,6 @@ namespace velmelix
 		public searchFavourites() { throw new NotImplementedException("pending"); }
 	}
 
-	public class SearchGooglePois : Form
-	{
-		public dlgMapPositon locatePlace;
-		public Action<string> zoomMap;
-		public dlgShowWait showMessage;
-		public SearchGooglePois(string p_searchText) { throw new NotImplementedException("pending"); }
-	}
-
 	public class selectBookmark : Form
 	{
 		public dlgMapPositon gotoBookmark;
@@ -223,21 +199,9 @@ namespace velmelix
 		public selectRoute() { throw new NotImplementedException("pending"); }
 	}
 
-	public class selectSearchResult : Form
-	{
-		public dlgMapPositon locatePlace;
-		public selectSearchResult(List<MapquestLocation> p_locations, PointLatLng p_position, string p_searchText, int p_top) { throw new NotImplementedException("pending"); }
-	}
-
 	public class ShowCategories : Form
 	{
 		public ShowCategories() { throw new NotImplementedException("pending"); }
-	}
-
-	public class ShowHideMapObjects : Form
-	{
-		public dlgMapPositon gotoObject;
-		public ShowHideMapObjects() { throw new NotImplementedException("pending"); }
 	}
 
 	public class showPictures : Form
@@ -346,10 +310,5 @@ namespace velmelix
     public static class ORSIsoline
     {
         public static Task<List<PointLatLng>> GetORSIsoline(PointLatLng p_position, string p_mode, string p_value, string p_transport) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class LocateIP
-    {
-        public static object getGeoInfo(string p_item) { throw new NotImplementedException("pending"); }
     }
 }
