@@ -207,8 +207,9 @@ namespace velmelix.Tests
         [Fact]
         public void SearchWithSeveralResultsListsThemAndTheChosenOneIsShown()
         {
+            // The search itself is the MapQuest geocoding stand-in's; a failed lookup's message box is closed, not waited for.
             ((ComboBox)Field(form, "cmbSearch")).Text = "Li";
-            Call(form, "BtnSearchLocationClick", null, EventArgs.Empty);
+            Assert.Equal(0, WithModal(Program.ProductName, f => f.Close(), () => Call(form, "BtnSearchLocationClick", null, EventArgs.Empty)));
             selectSearchResult results = OpenForm<selectSearchResult>();
             ListView list = Control<ListView>(results, "lvwResults");
             Assert.Equal("Li", results.Text);
