@@ -59,8 +59,11 @@ namespace velmelix
 
 		public static string Tag(XmlElement p_element, string p_key)
 		{
-			XmlNode tag = p_element.SelectSingleNode("tag[@k='" + p_key + "']");
-			return tag == null ? "" : tag.Attributes["v"].Value;
+			foreach (XmlElement tag in p_element.SelectNodes("tag"))
+			{
+				if (tag.GetAttribute("k") == p_key) return tag.GetAttribute("v");
+			}
+			return "";
 		}
 
 		/// <summary>The name, else the element's kind and id.</summary>

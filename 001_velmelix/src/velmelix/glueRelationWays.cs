@@ -82,7 +82,7 @@ namespace velmelix
 			if (areas > 0) mapObjectsManage.LoadMapObjects(false);
 			MainForm main = Application.OpenForms.OfType<MainForm>().FirstOrDefault();
 			if (tracks > 0 && main != null) main.PaintAllTracks(true, MainForm.TrackList.Count - 1);
-			lblResult.Text = ways.Count + " ways glued: " + areas + " areas in the map objects, " + tracks + " tracks";
+			lblResult.Text = ways.Count + " ways glued into " + areas + " area(s) in the map objects and " + tracks + " track(s)";
 		}
 
 		/// <summary>
