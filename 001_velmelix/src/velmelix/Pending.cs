@@ -15,17 +15,6 @@ using ValteLor;
 namespace velmelix
 {
 
-	public class ConvertTracksToMapObjects : Form
-	{
-		public ConvertTracksToMapObjects() { throw new NotImplementedException("pending"); }
-	}
-
-	public class exportChoices : Form
-	{
-		public string choice;
-		public exportChoices(string p_file, string p_type, bool p_flag) { throw new NotImplementedException("pending"); }
-	}
-
 	public class exportRoute : Form
 	{
 		public exportRoute(string p_message) { throw new NotImplementedException("pending"); }
@@ -47,11 +36,6 @@ namespace velmelix
 		public generateWaypoints() { throw new NotImplementedException("pending"); }
 	}
 
-	public class glueRelationWays : Form
-	{
-		public glueRelationWays() { throw new NotImplementedException("pending"); }
-	}
-
 	public class gpxAnalyzer : Form
 	{
 		public gpxAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
@@ -62,11 +46,6 @@ namespace velmelix
 		public importKmlPoints(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
-	public class importMapObjects : Form
-	{
-		public importMapObjects(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
 	public class importWaypoints : Form
 	{
 		public importWaypoints(string p_file) { throw new NotImplementedException("pending"); }
@@ -75,32 +54,6 @@ namespace velmelix
 	public class kmlAnalyzer : Form
 	{
 		public kmlAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
-	public class OsmIds : Form
-	{
-		public dlgShowWait showMessage;
-		public dlgMapPositon locatePlace;
-		public OsmIds() { throw new NotImplementedException("pending"); }
-		public void SelectMarkerInList(string p_id) { throw new NotImplementedException("pending"); }
-	}
-
-	public class OsmStreets : Form
-	{
-		public dlgShowWait showMessage;
-		public dlgMapPositon locatePlace;
-		public Action<double> zoomMap;
-		public Action<string> zoomFitMap;
-		public OsmStreets(string p_mode, RectLatLng p_area) { throw new NotImplementedException("pending"); }
-		public void SelectMarkerInList(string p_id) { throw new NotImplementedException("pending"); }
-	}
-
-	public class Overpass : Form
-	{
-		public dlgShowWait showMessage;
-		public dlgMapPositon locatePlace;
-		public Overpass(string p_mode, RectLatLng p_area) { throw new NotImplementedException("pending"); }
-		public void SelectMarkerInList(string p_id) { throw new NotImplementedException("pending"); }
 	}
 
 	public class Radius : Form
@@ -119,14 +72,6 @@ namespace velmelix
 		public SaveHybridRoute() { throw new NotImplementedException("pending"); }
 	}
 
-	public class SearchGooglePois : Form
-	{
-		public dlgMapPositon locatePlace;
-		public Action<string> zoomMap;
-		public dlgShowWait showMessage;
-		public SearchGooglePois(string p_searchText) { throw new NotImplementedException("pending"); }
-	}
-
 	public class selectHybridRoute : Form
 	{
 		public string chosen;
@@ -138,18 +83,6 @@ namespace velmelix
 	{
 		public GeoRoute ReturnRoute;
 		public selectRoute() { throw new NotImplementedException("pending"); }
-	}
-
-	public class selectSearchResult : Form
-	{
-		public dlgMapPositon locatePlace;
-		public selectSearchResult(List<MapquestLocation> p_locations, PointLatLng p_position, string p_searchText, int p_top) { throw new NotImplementedException("pending"); }
-	}
-
-	public class ShowHideMapObjects : Form
-	{
-		public dlgMapPositon gotoObject;
-		public ShowHideMapObjects() { throw new NotImplementedException("pending"); }
 	}
 
 	public class speedChart : Form
@@ -220,8 +153,4 @@ namespace velmelix
         public static Task<List<PointLatLng>> GetORSIsoline(PointLatLng p_position, string p_mode, string p_value, string p_transport) { throw new NotImplementedException("pending"); }
     }
 
-    public static class LocateIP
-    {
-        public static object getGeoInfo(string p_item) { throw new NotImplementedException("pending"); }
-    }
 }
