@@ -108,11 +108,6 @@ namespace velmelix
 		public exportRoute(string p_message) { throw new NotImplementedException("pending"); }
 	}
 
-	public class exportTracks : Form
-	{
-		public exportTracks() { throw new NotImplementedException("pending"); }
-	}
-
 	public class exportWaypoints : Form
 	{
 		public exportWaypoints(string p_source) { throw new NotImplementedException("pending"); }
@@ -129,11 +124,6 @@ namespace velmelix
 		public glueRelationWays() { throw new NotImplementedException("pending"); }
 	}
 
-	public class gpxAnalyzer : Form
-	{
-		public gpxAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
 	public class importKmlPoints : Form
 	{
 		public importKmlPoints(string p_file) { throw new NotImplementedException("pending"); }
@@ -147,11 +137,6 @@ namespace velmelix
 	public class importWaypoints : Form
 	{
 		public importWaypoints(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
-	public class kmlAnalyzer : Form
-	{
-		public kmlAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
 	public class MakeTextLabel : Form
@@ -281,43 +266,15 @@ namespace velmelix
 		public ShowTips() { throw new NotImplementedException("pending"); }
 	}
 
-	public class speedChart : Form
-	{
-		public speedChart(Track p_track, double p_distance) { throw new NotImplementedException("pending"); }
-	}
-
-	public class splitSaveTrack : Form
-	{
-		public splitSaveTrack(int p_trackIndex, int p_pointIndex) { throw new NotImplementedException("pending"); }
-	}
-
 	public class streetviewSavePicture : Form
 	{
 		public streetviewSavePicture(Bitmap p_picture, string p_address, PointLatLng p_position, string p_source) { throw new NotImplementedException("pending"); }
-	}
-
-	public class TrackEdit : Form
-	{
-		public ComboBox cmbTracks;
-		public CheckBox chkShowGradients;
-		public CheckBox chkShowTrackpoints;
-		public Action<string> trackDlg;
-		public TrackEdit() { throw new NotImplementedException("pending"); }
-		public void SaveOptimized() { throw new NotImplementedException("pending"); }
-		public void setSelectedIndex(int p_index) { throw new NotImplementedException("pending"); }
-		public void UpdateCmbTracks() { throw new NotImplementedException("pending"); }
-		public void UpdatePropertiesPanelActiveTrack(Track p_track) { throw new NotImplementedException("pending"); }
 	}
 
 	public class trackElevationListGoogle
 	{
 		public trackElevationListGoogle() { throw new NotImplementedException("pending"); }
 		public List<double> getElevationList(Track p_track) { throw new NotImplementedException("pending"); }
-	}
-
-	public class trackInfo : Form
-	{
-		public trackInfo() { throw new NotImplementedException("pending"); }
 	}
 
 	public class waypointEdit : Form
