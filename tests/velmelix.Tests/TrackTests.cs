@@ -13,22 +13,29 @@ namespace velmelix.Tests
     /// The Tracks menu, the track context menu, the tracks panel and the command line, as MainForm calls
     /// gpxAnalyzer, kmlAnalyzer, exportTracks, TrackEdit, trackInfo, splitSaveTrack and speedChart.
     /// </summary>
-    public class TrackTests
+    public class TrackTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "velmelix-tracks-" + Guid.NewGuid().ToString("N"));
 
         public TrackTests()
         {
             Directory.CreateDirectory(folder);
+            Dispose();
+        }
+
+        // TrackList and the overlays are static: no test starts or leaves them with tracks or waypoints.
+        public void Dispose()
+        {
             Application.OpenForms["TrackEdit"]?.Close();
-            // TrackList and the overlays are static: every test starts without tracks.
             MainForm.TrackList.Clear();
             MainForm.ovlTracks.Routes.Clear();
             MainForm.ovlRouteAccent.Routes.Clear();
             MainForm.ovlPointsOverTracks.Markers.Clear();
             MainForm.ovlWaypoints.Markers.Clear();
+            MainForm.WaypointList?.Clear();
             MainForm.workTrackIndex = 0;
             MainForm.drawLock = false;
+            MainForm.ShowGradients = false;
             MainForm.LengthUnit = "metric";
         }
 
@@ -281,15 +288,15 @@ namespace velmelix.Tests
             TestWindow.Call(form, "AddATrackpointToolStripMenuItemClick", null, EventArgs.Empty);
             Assert.Equal(5, MainForm.TrackList[0].TrackPoints.Count);
             Assert.Equal(52.0015, MainForm.TrackList[0].TrackPoints[2].Position.Lat, 6);
-            Assert.Contains("Points:\t\t5", facts(te));
+            Assert.Contains("Points:           5", facts(te));
 
             TestWindow.Call(form, "UndoLastEditToolStripMenuItemClick", null, EventArgs.Empty);
             Assert.Equal(4, MainForm.TrackList[0].TrackPoints.Count);
-            Assert.Contains("Points:\t\t4", facts(te));
+            Assert.Contains("Points:           4", facts(te));
 
             TestWindow.Call(form, "RedoLastUndoRToolStripMenuItemClick", null, EventArgs.Empty);
             Assert.Equal(5, MainForm.TrackList[0].TrackPoints.Count);
-            Assert.Contains("Points:\t\t5", facts(te));
+            Assert.Contains("Points:           5", facts(te));
             close(form);
         }
 
@@ -310,6 +317,12 @@ namespace velmelix.Tests
             click(te, "btnApply");
             Assert.Equal("Dawn", MainForm.TrackList[0].Name);
             Assert.Equal("Dawn", te.cmbTracks.Items[0]);
+
+            // the panel's toggle reaches MainForm's flag and its menu check
+            te.chkShowGradients.Checked = true;
+            Assert.True(MainForm.ShowGradients);
+            Assert.True(((ToolStripMenuItem)TestWindow.Field(form, "showGradientsToolStripMenuItem")).Checked);
+            te.chkShowGradients.Checked = false;
 
             // a straight line: within 1000 m only the ends of each run stay
             ((NumericUpDown)te.Controls.Find("nudDistance", true)[0]).Value = 1000;
@@ -362,10 +375,10 @@ namespace velmelix.Tests
                 text = f.Controls.Find("txbFacts", true)[0].Text;
                 f.Close();
             }, () => TestWindow.Call(form, "TrackInfoToolStripMenuItemClick", null, EventArgs.Empty));
-            Assert.Contains("Points:\t\t4", text);
-            Assert.Contains("Lowest / highest:\t10 m / 30 m", text);
-            Assert.Contains("Ascent / descent:\t25 m / 10 m", text);
-            Assert.Contains("Duration:\t\t0:03:00", text);
+            Assert.Contains("Points:           4", text);
+            Assert.Contains("Lowest / highest: 10 m / 30 m", text);
+            Assert.Contains("Ascent / descent: 25 m / 10 m", text);
+            Assert.Contains("Duration:         0:03:00", text);
             close(form);
         }
     }

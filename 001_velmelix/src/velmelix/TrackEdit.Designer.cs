@@ -133,6 +133,7 @@ namespace velmelix
 			// 
 			// lblFacts
 			// 
+			this.lblFacts.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 7.5F);
 			this.lblFacts.Location = new System.Drawing.Point(12, 126);
 			this.lblFacts.Name = "lblFacts";
 			this.lblFacts.Size = new System.Drawing.Size(266, 112);

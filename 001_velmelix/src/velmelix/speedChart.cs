@@ -100,7 +100,7 @@ namespace velmelix
 			}
 			float first = profile[0].X;
 			float length = Math.Max(profile[profile.Count - 1].X - first, 0.001f);
-			float top = Math.Max(maxSpeed, 1);
+			float top = Math.Max(maxSpeed * 1.2f, 1);
 			PointF[] line = new PointF[profile.Count];
 			for (int i = 0; i < profile.Count; i++)
 			{
@@ -111,8 +111,8 @@ namespace velmelix
 			g.DrawLines(new Pen(Color.DarkGreen, 2), line);
 			float avgY = area.Bottom - (float)averageSpeed / top * area.Height;
 			g.DrawLine(new Pen(Color.Red, 1) { DashStyle = DashStyle.Dash }, area.Left, avgY, area.Right, avgY);
-			g.DrawString("average " + averageSpeed.ToString("0.0") + " " + SpeedUnit, Font, Brushes.Red, area.Left + 4, avgY - Font.Height);
-			g.DrawString(maxSpeed.ToString("0.0") + " " + SpeedUnit, Font, Brushes.Black, 2, area.Top);
+			g.DrawString("average " + averageSpeed.ToString("0.0") + " " + SpeedUnit, Font, Brushes.Red, area.Left + 4, avgY + 2);
+			g.DrawString(maxSpeed.ToString("0.0") + " " + SpeedUnit, Font, Brushes.Black, 2, area.Bottom - maxSpeed / top * area.Height - Font.Height / 2);
 			g.DrawString("0 " + SpeedUnit, Font, Brushes.Black, 2, area.Bottom - Font.Height);
 			g.DrawString(geoTools.formattedLength(profile[profile.Count - 1].X, "km", 1), Font, Brushes.Black, area.Right - 50, area.Bottom + 4);
 		}

@@ -28,6 +28,7 @@ namespace velmelix
 						| System.Windows.Forms.AnchorStyles.Left) 
 						| System.Windows.Forms.AnchorStyles.Right)));
 			this.txbFacts.BackColor = System.Drawing.Color.White;
+			this.txbFacts.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericMonospace, 8.25F);
 			this.txbFacts.Location = new System.Drawing.Point(12, 12);
 			this.txbFacts.Multiline = true;
 			this.txbFacts.Name = "txbFacts";

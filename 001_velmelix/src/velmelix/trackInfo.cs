@@ -17,7 +17,7 @@ namespace velmelix
 			InitializeComponent();
 			Track t = MainForm.TrackList[MainForm.workTrackIndex];
 			Text = "Track info: " + t.Name;
-			txbFacts.Text = "Name:\t\t" + t.Name + "\r\nDescription:\t" + t.Description + "\r\n" + facts(t);
+			txbFacts.Text = fact("Name", t.Name) + fact("Description", t.Description) + facts(t);
 			txbFacts.Select(0, 0);
 		}
 
@@ -30,8 +30,8 @@ namespace velmelix
 			StringBuilder sb = new StringBuilder();
 			List<TrackPoint> points = p_track.TrackPoints;
 			double km = geoTools.wholeTrackDistance(p_track);
-			sb.Append("Points:\t\t" + points.Count + "\r\n");
-			sb.Append("Length:\t\t" + geoTools.formattedLength(km, "km", 2) + "\r\n");
+			sb.Append(fact("Points", points.Count.ToString()));
+			sb.Append(fact("Length", geoTools.formattedLength(km, "km", 2)));
 			if (points.Any(p => p.elevation != 0))
 			{
 				double ascent = 0, descent = 0;
@@ -40,19 +40,25 @@ namespace velmelix
 					double step = points[i].elevation - points[i - 1].elevation;
 					if (step > 0) ascent += step; else descent -= step;
 				}
-				sb.Append("Lowest / highest:\t" + metres(points.Min(p => p.elevation)) + " / " + metres(points.Max(p => p.elevation)) + "\r\n");
-				sb.Append("Ascent / descent:\t" + metres(ascent) + " / " + metres(descent) + "\r\n");
+				sb.Append(fact("Lowest / highest", metres(points.Min(p => p.elevation)) + " / " + metres(points.Max(p => p.elevation))));
+				sb.Append(fact("Ascent / descent", metres(ascent) + " / " + metres(descent)));
 			}
 			List<DateTime> times = points.Select(p => speedChart.parseTime(p.time)).Where(t => t.HasValue).Select(t => t.Value).ToList();
 			if (times.Count > 1 && times[times.Count - 1] > times[0])
 			{
 				TimeSpan duration = times[times.Count - 1] - times[0];
-				sb.Append("Start:\t\t" + times[0].ToString("yyyy-MM-dd HH:mm:ss") + " UTC\r\n");
-				sb.Append("End:\t\t" + times[times.Count - 1].ToString("yyyy-MM-dd HH:mm:ss") + " UTC\r\n");
-				sb.Append("Duration:\t\t" + ((int)duration.TotalHours).ToString() + duration.ToString(@"\:mm\:ss") + "\r\n");
-				sb.Append("Average speed:\t" + (km / duration.TotalHours * speedChart.SpeedFactor).ToString("0.0") + " " + speedChart.SpeedUnit + "\r\n");
+				sb.Append(fact("Start", times[0].ToString("yyyy-MM-dd HH:mm:ss") + " UTC"));
+				sb.Append(fact("End", times[times.Count - 1].ToString("yyyy-MM-dd HH:mm:ss") + " UTC"));
+				sb.Append(fact("Duration", ((int)duration.TotalHours).ToString() + duration.ToString(@"\:mm\:ss")));
+				sb.Append(fact("Average speed", (km / duration.TotalHours * speedChart.SpeedFactor).ToString("0.0") + " " + speedChart.SpeedUnit));
 			}
 			return sb.ToString();
+		}
+
+		// label and value in two columns (the facts are shown in a fixed-width font)
+		static string fact(string p_label, string p_value)
+		{
+			return (p_label + ":").PadRight(18) + p_value + "\r\n";
 		}
 
 		static string metres(double p_metres)
