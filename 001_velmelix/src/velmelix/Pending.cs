@@ -20,11 +20,6 @@ namespace velmelix
 		public exportRoute(string p_message) { throw new NotImplementedException("pending"); }
 	}
 
-	public class exportTracks : Form
-	{
-		public exportTracks() { throw new NotImplementedException("pending"); }
-	}
-
 	public class exportWaypoints : Form
 	{
 		public exportWaypoints(string p_source) { throw new NotImplementedException("pending"); }
@@ -36,11 +31,6 @@ namespace velmelix
 		public generateWaypoints() { throw new NotImplementedException("pending"); }
 	}
 
-	public class gpxAnalyzer : Form
-	{
-		public gpxAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
 	public class importKmlPoints : Form
 	{
 		public importKmlPoints(string p_file) { throw new NotImplementedException("pending"); }
@@ -49,11 +39,6 @@ namespace velmelix
 	public class importWaypoints : Form
 	{
 		public importWaypoints(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
-	public class kmlAnalyzer : Form
-	{
-		public kmlAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
 	public class Radius : Form
@@ -83,34 +68,6 @@ namespace velmelix
 	{
 		public GeoRoute ReturnRoute;
 		public selectRoute() { throw new NotImplementedException("pending"); }
-	}
-
-	public class speedChart : Form
-	{
-		public speedChart(Track p_track, double p_distance) { throw new NotImplementedException("pending"); }
-	}
-
-	public class splitSaveTrack : Form
-	{
-		public splitSaveTrack(int p_trackIndex, int p_pointIndex) { throw new NotImplementedException("pending"); }
-	}
-
-	public class TrackEdit : Form
-	{
-		public ComboBox cmbTracks;
-		public CheckBox chkShowGradients;
-		public CheckBox chkShowTrackpoints;
-		public Action<string> trackDlg;
-		public TrackEdit() { throw new NotImplementedException("pending"); }
-		public void SaveOptimized() { throw new NotImplementedException("pending"); }
-		public void setSelectedIndex(int p_index) { throw new NotImplementedException("pending"); }
-		public void UpdateCmbTracks() { throw new NotImplementedException("pending"); }
-		public void UpdatePropertiesPanelActiveTrack(Track p_track) { throw new NotImplementedException("pending"); }
-	}
-
-	public class trackInfo : Form
-	{
-		public trackInfo() { throw new NotImplementedException("pending"); }
 	}
 
 	public class waypointEdit : Form
