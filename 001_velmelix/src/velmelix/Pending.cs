@@ -369,15 +369,7 @@ namespace velmelix
         public static string getAltitude(double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
     }
 
-    public static class ORSRouting
-    {
-        public static Task<List<PointLatLng>> GetORSRoute(List<PointLatLng> p_waypoints, string p_profile) { throw new NotImplementedException("pending"); }
-    }
 
-    public static class ORSIsoline
-    {
-        public static Task<List<PointLatLng>> GetORSIsoline(PointLatLng p_position, string p_mode, string p_value, string p_transport) { throw new NotImplementedException("pending"); }
-    }
 
     public static class LocateIP
     {
