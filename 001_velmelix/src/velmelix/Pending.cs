@@ -103,10 +103,6 @@ namespace velmelix
 		public exportFavourites() { throw new NotImplementedException("pending"); }
 	}
 
-	public class exportRoute : Form
-	{
-		public exportRoute(string p_message) { throw new NotImplementedException("pending"); }
-	}
 
 	public class exportTracks : Form
 	{
@@ -118,11 +114,6 @@ namespace velmelix
 		public exportWaypoints(string p_source) { throw new NotImplementedException("pending"); }
 	}
 
-	public class generateWaypoints : Form
-	{
-		public Action showWps;
-		public generateWaypoints() { throw new NotImplementedException("pending"); }
-	}
 
 	public class glueRelationWays : Form
 	{
@@ -190,15 +181,7 @@ namespace velmelix
 		public QrDisplay(PointLatLng p_position) { throw new NotImplementedException("pending"); }
 	}
 
-	public class Radius : Form
-	{
-		public Radius(int p_anchorGroupId, PointLatLng p_position, double p_radius) { throw new NotImplementedException("pending"); }
-	}
 
-	public class routeAnalyzer : Form
-	{
-		public routeAnalyzer() { throw new NotImplementedException("pending"); }
-	}
 
 	public class SaveHybridRoute : Form
 	{
@@ -248,11 +231,6 @@ namespace velmelix
 		public selectHybridRoute(GeoRoute p_mapquest, GeoRoute p_google) { throw new NotImplementedException("pending"); }
 	}
 
-	public class selectRoute : Form
-	{
-		public GeoRoute ReturnRoute;
-		public selectRoute() { throw new NotImplementedException("pending"); }
-	}
 
 	public class selectSearchResult : Form
 	{
