@@ -65,7 +65,7 @@ namespace velmelix
 			}
 			catch (Exception ex)
 			{
-				infoBox.Display("Elevations cannot be retrieved: " + ex.Message, "Analyze routes");
+				infoBox.Display("Elevations cannot be retrieved: " + ex.Message, "Climb and descent");
 			}
 			finally
 			{
