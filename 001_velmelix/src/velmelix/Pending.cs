@@ -103,7 +103,6 @@ namespace velmelix
 		public exportFavourites() { throw new NotImplementedException("pending"); }
 	}
 
-
 	public class exportTracks : Form
 	{
 		public exportTracks() { throw new NotImplementedException("pending"); }
@@ -113,7 +112,6 @@ namespace velmelix
 	{
 		public exportWaypoints(string p_source) { throw new NotImplementedException("pending"); }
 	}
-
 
 	public class glueRelationWays : Form
 	{
@@ -181,8 +179,6 @@ namespace velmelix
 		public QrDisplay(PointLatLng p_position) { throw new NotImplementedException("pending"); }
 	}
 
-
-
 	public class SaveHybridRoute : Form
 	{
 		public hybridRouting.dlgShowMessage showMessageHR;
@@ -230,7 +226,6 @@ namespace velmelix
 		public GeoRoute SelectedRoute;
 		public selectHybridRoute(GeoRoute p_mapquest, GeoRoute p_google) { throw new NotImplementedException("pending"); }
 	}
-
 
 	public class selectSearchResult : Form
 	{
@@ -346,8 +341,6 @@ namespace velmelix
     {
         public static string getAltitude(double p_lat, double p_lng) { throw new NotImplementedException("pending"); }
     }
-
-
 
     public static class LocateIP
     {
