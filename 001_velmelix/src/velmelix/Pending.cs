@@ -15,20 +15,9 @@ using ValteLor;
 namespace velmelix
 {
 
-	public class exportRoute : Form
-	{
-		public exportRoute(string p_message) { throw new NotImplementedException("pending"); }
-	}
-
 	public class exportWaypoints : Form
 	{
 		public exportWaypoints(string p_source) { throw new NotImplementedException("pending"); }
-	}
-
-	public class generateWaypoints : Form
-	{
-		public Action showWps;
-		public generateWaypoints() { throw new NotImplementedException("pending"); }
 	}
 
 	public class importKmlPoints : Form
@@ -39,16 +28,6 @@ namespace velmelix
 	public class importWaypoints : Form
 	{
 		public importWaypoints(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
-	public class Radius : Form
-	{
-		public Radius(int p_anchorGroupId, PointLatLng p_position, double p_radius) { throw new NotImplementedException("pending"); }
-	}
-
-	public class routeAnalyzer : Form
-	{
-		public routeAnalyzer() { throw new NotImplementedException("pending"); }
 	}
 
 	public class SaveHybridRoute : Form
@@ -62,12 +41,6 @@ namespace velmelix
 		public string chosen;
 		public GeoRoute SelectedRoute;
 		public selectHybridRoute(GeoRoute p_mapquest, GeoRoute p_google) { throw new NotImplementedException("pending"); }
-	}
-
-	public class selectRoute : Form
-	{
-		public GeoRoute ReturnRoute;
-		public selectRoute() { throw new NotImplementedException("pending"); }
 	}
 
 	public class waypointEdit : Form
@@ -99,15 +72,5 @@ namespace velmelix
 
 namespace velmelix
 {
-
-    public static class ORSRouting
-    {
-        public static Task<List<PointLatLng>> GetORSRoute(List<PointLatLng> p_waypoints, string p_profile) { throw new NotImplementedException("pending"); }
-    }
-
-    public static class ORSIsoline
-    {
-        public static Task<List<PointLatLng>> GetORSIsoline(PointLatLng p_position, string p_mode, string p_value, string p_transport) { throw new NotImplementedException("pending"); }
-    }
 
 }
