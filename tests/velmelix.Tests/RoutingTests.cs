@@ -309,7 +309,7 @@ namespace velmelix.Tests
         }
 
         [Fact]
-        public void ElevationChartAsksWhichRouteAndStopsWhenNoneIsChosen()
+        public void ElevationChartAsksWhichRouteAndChartsTheChosenOne()
         {
             MainForm form = OpenWithAB();
             try
@@ -317,7 +317,8 @@ namespace velmelix.Tests
                 MainForm.useRoutingMapQuestBic = MainForm.useRoutingGoogleBic = true;
                 TestWindow.Call(form, "BtnRoutingBicycleClick", null, EventArgs.Empty);
                 string[] items = null;
-                int seen = TestWindow.WithModal("Select route", f =>
+                // None chosen: the chart stops with a message.
+                TestWindow.WithModal("Select route", f =>
                 {
                     items = Find<ComboBox>(f, "cmbRoutes").Items.Cast<string>().ToArray();
                     TestWindow.Call(f, "BtnCancelClick", null, EventArgs.Empty);
@@ -326,6 +327,18 @@ namespace velmelix.Tests
                 Assert.Equal(2, items.Length);
                 Assert.StartsWith("Mapquest bicycle", items[0]);
                 Assert.StartsWith("Google route bicycle", items[1]);
+
+                // The Google route chosen: its points get elevations from the elevation service and are charted.
+                TestWindow.WithModal("Select route", f =>
+                {
+                    Find<ComboBox>(f, "cmbRoutes").SelectedIndex = 1;
+                    TestWindow.Call(f, "BtnOkClick", null, EventArgs.Empty);
+                }, () => TestWindow.Call(form, "ShowRouteElevationChartToolStripMenuItemClick", null, EventArgs.Empty));
+                elevationChart chart = (elevationChart)TestWindow.Field(form, "elechrt");
+                Assert.True(chart.Visible);
+                Assert.True(MainForm.rteTrack.TrackPoints.Count > 1);
+                Assert.Contains(MainForm.rteTrack.TrackPoints, p => p.elevation != 0);
+                chart.Close();
             }
             finally { CloseWindow(form); }
         }
