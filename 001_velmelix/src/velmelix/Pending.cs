@@ -113,11 +113,6 @@ namespace velmelix
 		public exportTracks() { throw new NotImplementedException("pending"); }
 	}
 
-	public class exportWaypoints : Form
-	{
-		public exportWaypoints(string p_source) { throw new NotImplementedException("pending"); }
-	}
-
 	public class generateWaypoints : Form
 	{
 		public Action showWps;
@@ -134,19 +129,9 @@ namespace velmelix
 		public gpxAnalyzer(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
-	public class importKmlPoints : Form
-	{
-		public importKmlPoints(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
 	public class importMapObjects : Form
 	{
 		public importMapObjects(string p_file) { throw new NotImplementedException("pending"); }
-	}
-
-	public class importWaypoints : Form
-	{
-		public importWaypoints(string p_file) { throw new NotImplementedException("pending"); }
 	}
 
 	public class kmlAnalyzer : Form
@@ -200,12 +185,6 @@ namespace velmelix
 		public routeAnalyzer() { throw new NotImplementedException("pending"); }
 	}
 
-	public class SaveHybridRoute : Form
-	{
-		public hybridRouting.dlgShowMessage showMessageHR;
-		public SaveHybridRoute() { throw new NotImplementedException("pending"); }
-	}
-
 	public class saveMapObjectsAsFavourites : Form
 	{
 		public saveMapObjectsAsFavourites() { throw new NotImplementedException("pending"); }
@@ -239,13 +218,6 @@ namespace velmelix
 	{
 		public dlgMapPositon gotoBookmark;
 		public selectBookmark() { throw new NotImplementedException("pending"); }
-	}
-
-	public class selectHybridRoute : Form
-	{
-		public string chosen;
-		public GeoRoute SelectedRoute;
-		public selectHybridRoute(GeoRoute p_mapquest, GeoRoute p_google) { throw new NotImplementedException("pending"); }
 	}
 
 	public class selectRoute : Form
@@ -318,31 +290,6 @@ namespace velmelix
 	public class trackInfo : Form
 	{
 		public trackInfo() { throw new NotImplementedException("pending"); }
-	}
-
-	public class waypointEdit : Form
-	{
-		public waypointEdit(WayPoint p_waypoint, bool p_isNew) { throw new NotImplementedException("pending"); }
-		public waypointEdit(WayPoint p_waypoint) { throw new NotImplementedException("pending"); }
-	}
-
-	public class waypointNameHR : Form
-	{
-		public string wpName;
-		public string wpAddress;
-		public string wpDescription;
-		public waypointNameHR(PointLatLng p_position, string p_name, string p_address, string p_description) { throw new NotImplementedException("pending"); }
-	}
-
-	public class waypointsHRListEdit : Form
-	{
-		public waypointsHRListEdit() { throw new NotImplementedException("pending"); }
-	}
-
-	public class waypointsListEdit : Form
-	{
-		public waypointsListEdit() { throw new NotImplementedException("pending"); }
-		public static WayPoint createNewWaypoint(WayPoint p_waypoint, int p_sequenceNr) { throw new NotImplementedException("pending"); }
 	}
 
 	public class weather : Form
