@@ -59,7 +59,7 @@ namespace velmelix
 			}
 			string file = txbFile.Text.Trim();
 			if (File.Exists(file) && infoBox.Display("The file " + Path.GetFileName(file) + " exists already.\nDo you want to replace it?",
-				"Save hybrid route", "Replace", DialogResult.Yes, "Cancel", DialogResult.Cancel) != DialogResult.Yes)
+				"File exists", "Replace", DialogResult.Yes, "Cancel", DialogResult.Cancel) != DialogResult.Yes)
 			{
 				return;
 			}
