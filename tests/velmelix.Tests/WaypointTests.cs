@@ -209,5 +209,132 @@ namespace velmelix.Tests
                 Close(form);
             }
         }
+        /// <summary>A Ctrl-click on the map in automatic mode, at pixel (p_x, p_y) of the map.</summary>
+        static void CtrlClick(MainForm p_form, int p_x, int p_y)
+        {
+            TestWindow.Call(p_form, "AddHRWaypointFromXY", p_x, p_y, PointLatLng.Empty, "", "", "",
+                MakeGraphic.numberBitmap("HRwpt", MainForm.ovlHybridRoutesAutomatic.Markers.Count));
+        }
+
+        static string[] Segments()
+        {
+            return Enumerable.Range(0, MainForm.HrMain.SegmentCount).Select(i => MainForm.HrMain.GetRouteSegmentByIndex(i))
+                .Select(r => r.RouteType + " " + r.Routepoints.Count).ToArray();
+        }
+
+        [Fact]
+        public void HybridRouteOfAutomaticAndManualSegmentsIsSavedAndImportedAgain()
+        {
+            TestWindow.StartServices();
+            MainForm form = Open();
+            try
+            {
+                MainForm.KeyMapQuestRouting = "abcdefghijklmnopqrstuvwxyz";
+                MainForm.useRoutingMapQuestCar = MainForm.useRoutingGoogleCar = true;
+                MainForm.useRoutingORSCar = false;
+                form.MainMapControl.Position = new PointLatLng(52.09, 5.12);
+                form.MainMapControl.Zoom = 12;
+                TestWindow.Call(form, "StartStopHybridRoutingToolStripMenuItemClick", null, EventArgs.Empty);
+                Application.DoEvents();
+                hybridRouting window = MainForm.HrRouting;
+                TestWindow.Call(window, "BtnPerSegmentClick", null, EventArgs.Empty);
+
+                // Automatic (MapQuest, the first provider), with the waypoint names asked.
+                MainForm.hybridRouteAskWaypointName = true;
+                int asked = TestWindow.WithModal("Hybrid route waypoint", f => { Find<TextBox>(f, "txbName").Text = "Station"; Click(f, "btnOk"); },
+                    () => CtrlClick(form, 200, 200));
+                TestWindow.WithModal("Hybrid route waypoint", f => Click(f, "btnCancel"), () => CtrlClick(form, 400, 260));
+                MainForm.hybridRouteAskWaypointName = false;
+                Assert.Equal(1, asked);
+                Assert.Equal(new[] { "Station", "Waypoint 1" }, MainForm.HrMain.Waypoints.Select(w => w.Name).ToArray());
+
+                // Manual: two route points after the last waypoint become a segment when automatic mode is back.
+                TestWindow.Call(window, "BtnPerPointClick", null, EventArgs.Empty);
+                TestWindow.Call(form, "AddHrManualRoutepoint", form.MainMapControl.FromLocalToLatLng(450, 330));
+                TestWindow.Call(form, "AddHrManualRoutepoint", form.MainMapControl.FromLocalToLatLng(520, 340));
+                TestWindow.Call(window, "BtnPerSegmentClick", null, EventArgs.Empty);
+
+                // "Select route": both services are asked and the Google route is picked.
+                ComboBox providers = Find<ComboBox>(window, "cmbRoutingProvider");
+                providers.SelectedItem = "Select route";
+                TestWindow.WithModal("Select route", f =>
+                {
+                    Assert.True(Find<RadioButton>(f, "rbnMapquest").Enabled && Find<RadioButton>(f, "rbnGoogle").Enabled);
+                    Find<RadioButton>(f, "rbnGoogle").Checked = true;
+                    Click(f, "btnOk");
+                }, () => CtrlClick(form, 640, 420));
+                Assert.Equal(4, MainForm.HrMain.Waypoints.Count);
+                Assert.Equal(new[] { RouteTypes.HRautomaticSegment, RouteTypes.HRmanualSegment, RouteTypes.HRautomaticSegment },
+                    Enumerable.Range(0, 3).Select(i => MainForm.HrMain.GetRouteSegmentByIndex(i).RouteType).ToArray());
+                Assert.Equal("Mapquest", MainForm.HrMain.GetRouteSegmentByIndex(0).RouteProvider);
+                Assert.Equal("Google", MainForm.HrMain.GetRouteSegmentByIndex(2).RouteProvider);
+                Assert.True(MainForm.HrMain.GetRouteSegmentByIndex(0).Routepoints.Count > 2);
+
+                // Context menu "Edit waypoint name" and the window's list of names.
+                form.clickedHrWaypoint = MainForm.HrMain.Waypoints[1];
+                TestWindow.WithModal("Hybrid route waypoint", f => { Find<TextBox>(f, "txbName").Text = "Bridge"; Find<TextBox>(f, "txbAddress").Text = "Canal 3"; Click(f, "btnOk"); },
+                    () => TestWindow.Call(form, "EditWpName_Click", null, EventArgs.Empty));
+                TestWindow.WithModal("Hybrid route waypoints", f =>
+                {
+                    DataGridView grid = Find<DataGridView>(f, "dgvWaypoints");
+                    Assert.Equal("Bridge", grid.Rows[1].Cells["colName"].Value);
+                    grid.Rows[3].Cells["colName"].Value = "Finish";
+                    grid.Rows[3].Cells["colDescription"].Value = "end";
+                    Click(f, "btnOk");
+                }, () => TestWindow.Call(window, "BtnEditWaypointNamesClick", null, EventArgs.Empty));
+                Assert.Equal(new[] { "Station", "Bridge", "Waypoint 2", "Finish" }, MainForm.HrMain.Waypoints.Select(w => w.Name).ToArray());
+                Assert.Contains("Finish", MainForm.ovlHybridRoutesAutomatic.Markers[3].ToolTipText);
+
+                // Only hybrid route waypoints on the map: those are exported.
+                string wpts = Path.Combine(folder, "hr.gpx");
+                TestWindow.WithModal("Export waypoints", f => { Find<TextBox>(f, "txbFile").Text = wpts; Click(f, "btnSave"); },
+                    () => TestWindow.Call(form, "SaveWaypointsClick", null, EventArgs.Empty));
+                Assert.Equal(4, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(wpts), "<wpt ").Count);
+
+                // Save, then import: the same waypoints and segments come back.
+                string file = Path.Combine(folder, "route.gpx");
+                TestWindow.WithModal("Save hybrid route", f => { Find<TextBox>(f, "txbName").Text = "Utrecht tour"; Find<TextBox>(f, "txbFile").Text = file; Click(f, "btnSave"); },
+                    () => TestWindow.Call(form, "SaveHybridRouteAsGPXFileToolStripMenuItemClick", null, EventArgs.Empty));
+                Assert.Contains("JHR wpt", File.ReadAllText(file));
+                var waypoints = MainForm.HrMain.Waypoints.Select(w => new { w.Name, w.Address, w.Description, w.Position }).ToArray();
+                string[] segments = Segments();
+                TestWindow.WithModal("There is a hybrid route on the map", f => Press(f, "Close"), () =>
+                    TestWindow.WithModal("Open GPX file", f => AnswerFileDialog(f, file),
+                        () => TestWindow.Call(form, "ImportHybridRouteToolStripMenuItemClick", null, EventArgs.Empty)));
+                Assert.Equal("Utrecht tour", MainForm.HrMain.Name);
+                Assert.Equal(segments, Segments());
+                Assert.Equal(waypoints.Select(w => w.Name + "|" + w.Address + "|" + w.Description), MainForm.HrMain.Waypoints.Select(w => w.Name + "|" + w.Address + "|" + w.Description));
+                for (int i = 0; i < waypoints.Length; i++)
+                {
+                    Assert.Equal(waypoints[i].Position.Lat, MainForm.HrMain.Waypoints[i].Position.Lat, 6);
+                    Assert.Equal(waypoints[i].Position.Lng, MainForm.HrMain.Waypoints[i].Position.Lng, 6);
+                }
+                Assert.Equal(3, MainForm.ovlHybridRoutesAutomatic.Routes.Count);
+                Assert.NotNull(MainForm.HrRouting);
+                TestWindow.WithModal("There is a hybrid route on the map", f => Press(f, "Close"), () => MainForm.HrRouting.Close());
+            }
+            finally
+            {
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void OnlyARouteWithPointsCanBeSelectedAndTheShorterIsOffered()
+        {
+            GeoRoute longer = new GeoRoute(new System.Collections.Generic.List<PointLatLng> { new PointLatLng(52, 5), new PointLatLng(52.1, 5.1) }, "a", RouteTypes.HRMapquestRoute, "Mapquest");
+            GeoRoute shorter = new GeoRoute(new System.Collections.Generic.List<PointLatLng> { new PointLatLng(52, 5), new PointLatLng(52.05, 5.05) }, "b", RouteTypes.HRGoogleRoute, "Google");
+            GeoRoute none = new GeoRoute(new System.Collections.Generic.List<PointLatLng>(), "c", RouteTypes.HRGoogleRoute, "Google");
+            using (selectHybridRoute both = new selectHybridRoute(longer, shorter))
+            using (selectHybridRoute one = new selectHybridRoute(longer, none))
+            using (selectHybridRoute neither = new selectHybridRoute(none, none))
+            {
+                Assert.True(Find<RadioButton>(both, "rbnGoogle").Checked);
+                Assert.Equal(6, shorter.Stroke.Width);
+                Assert.True(Find<RadioButton>(one, "rbnMapquest").Checked);
+                Assert.False(Find<RadioButton>(one, "rbnGoogle").Enabled);
+                Assert.False(Find<Button>(neither, "btnOk").Enabled);
+            }
+        }
     }
 }

@@ -308,6 +308,7 @@ namespace velmelix
                 Stream st = myRes.GetResponseStream();
                 StreamReader sr = new System.IO.StreamReader(st);
                 string result = sr.ReadToEnd();
+                myRes.Close();
 
                 JObject o = JObject.Parse(result);
                 // The shortest request keeps its own travel time, so a later request in another
