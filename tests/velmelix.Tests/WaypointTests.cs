@@ -28,12 +28,15 @@ namespace velmelix.Tests
             return form;
         }
 
-        /// <summary>Closes the main window without the questions about unsaved data.</summary>
+        /// <summary>Closes the main window without the questions about unsaved data, and leaves the static overlays empty for the next test.</summary>
         static void Close(MainForm p_form)
         {
             MainForm.confirmCloseIfUnsavedData = false;
             p_form.Close();
             MainForm.confirmCloseIfUnsavedData = true;
+            MainForm.WaypointList.Clear();
+            MainForm.HrMain.Clear();
+            foreach (GMapOverlay o in new[] { MainForm.ovlWaypoints, MainForm.ovlHybridRoutesAutomatic, MainForm.ovlHybridRouteManual }) o.Clear();
         }
 
         static T Find<T>(Form p_form, string p_name) where T : Control
