@@ -48,13 +48,15 @@ namespace velmelix.Tests
             throw new MissingMemberException(p_name);
         }
 
-        /// <summary>Calls a (private) method by name; p_target may be a Type for a static one.</summary>
+        /// <summary>Calls a (private, maybe inherited) method by name; p_target may be a Type for a static one.</summary>
         public static object Call(object p_target, string p_method, params object[] p_args)
         {
             Type type = p_target as Type ?? p_target.GetType();
             try
             {
-                return type.GetMethod(p_method, All).Invoke(p_target is Type ? null : p_target, p_args);
+                MethodInfo method = null;
+                for (; method == null; type = type.BaseType) method = type.GetMethod(p_method, All);
+                return method.Invoke(p_target is Type ? null : p_target, p_args);
             }
             catch (TargetInvocationException e)
             {

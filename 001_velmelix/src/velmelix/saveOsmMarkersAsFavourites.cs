@@ -1,30 +1,20 @@
 namespace velmelix
 {
-	using System;
-	using System.Collections.Generic;
-	using System.Windows.Forms;
+	using System.Linq;
 	using ValteLor;
 
 	/// <summary>
-	/// Saves the ticked OpenStreetMap objects found (MainForm.OsmMarkerList) as favourites in one
-	/// category, which is made when it does not exist. The first tooltip line is the name (else
-	/// "OSM" and the id), the other lines the description. One already saved is skipped.
+	/// Saves the ticked OpenStreetMap objects found (MainForm.OsmMarkerList) as favourites. The first
+	/// tooltip line is the name (else "OSM" and the id), the other lines the description.
 	/// </summary>
-	public partial class saveOsmMarkersAsFavourites : Form
+	public class saveOsmMarkersAsFavourites : saveAsFavourites
 	{
-		List<OsmMarker> markers = new List<OsmMarker>();
-
 		public saveOsmMarkersAsFavourites()
 		{
-			InitializeComponent();
-			foreach (OsmMarker marker in MainForm.OsmMarkerList)
-			{
-				markers.Add(marker);
-				clbItems.Items.Add(nameOf(marker), true);
-			}
-			editCategories.fillCategoryCombo(cmbCategory);
-			btnSave.Enabled = markers.Count > 0;
-			if (markers.Count == 0) lblResult.Text = "There are no OpenStreetMap objects on the map";
+			Fill("Save OSM objects as favourites", "Ticked OpenStreetMap objects are saved",
+				MainForm.OsmMarkerList.Select(marker => new Item
+				{ Label = nameOf(marker), Position = marker.Position, Name = nameOf(marker), Description = descriptionOf(marker) }),
+				"There are no OpenStreetMap objects on the map");
 		}
 
 		static string nameOf(OsmMarker p_marker)
@@ -33,38 +23,10 @@ namespace velmelix
 			return first != string.Empty ? first : "OSM " + p_marker.OsmFeature.Id;
 		}
 
-		void BtnAllClick(object sender, EventArgs e)
+		static string descriptionOf(OsmMarker p_marker)
 		{
-			for (int i = 0; i < clbItems.Items.Count; i++) clbItems.SetItemChecked(i, true);
-		}
-
-		void BtnNoneClick(object sender, EventArgs e)
-		{
-			for (int i = 0; i < clbItems.Items.Count; i++) clbItems.SetItemChecked(i, false);
-		}
-
-		void BtnSaveClick(object sender, EventArgs e)
-		{
-			string category = cmbCategory.Text.Trim() == string.Empty ? "No category" : cmbCategory.Text.Trim();
-			int caId = editCategories.categoryId(category, true);
-			int saved = 0, known = 0;
-			foreach (int i in clbItems.CheckedIndices)
-			{
-				OsmMarker marker = markers[i];
-				string[] lines = (marker.ToolTipText ?? "").Split('\n');
-				string description = string.Join("\n", lines, 1, lines.Length - 1).Trim();
-				if (editFavourite.saveAsFavourite(marker.Position, nameOf(marker), "", description, "", caId)) saved++;
-				else known++;
-			}
-			MainForm.favCollectionChanged = true;
-			db_manage.readFavourites(1, 0, -1);
-			lblResult.Text = saved + " saved in '" + category + "'" + (known > 0 ? ", " + known + " were favourites already" : "");
-			btnSave.Enabled = false;
-		}
-
-		void BtnCloseClick(object sender, EventArgs e)
-		{
-			Close();
+			string[] lines = (p_marker.ToolTipText ?? "").Split('\n');
+			return string.Join("\n", lines, 1, lines.Length - 1).Trim();
 		}
 	}
 }

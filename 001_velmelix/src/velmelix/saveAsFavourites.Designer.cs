@@ -1,6 +1,6 @@
 namespace velmelix
 {
-	partial class saveMapObjectsAsFavourites
+	partial class saveAsFavourites
 	{
 		private System.ComponentModel.IContainer components = null;
 		protected override void Dispose(bool disposing)
@@ -30,7 +30,6 @@ namespace velmelix
 			this.lblItems.AutoSize = true;
 			this.lblItems.Location = new System.Drawing.Point(8, 8);
 			this.lblItems.Name = "lblItems";
-			this.lblItems.Text = "Ticked map objects are saved";
 			// 
 			// clbItems
 			// 
@@ -98,7 +97,7 @@ namespace velmelix
 			this.btnClose.Text = "Close";
 			this.btnClose.Click += new System.EventHandler(this.BtnCloseClick);
 			// 
-			// saveMapObjectsAsFavourites
+			// saveAsFavourites
 			// 
 			this.CancelButton = this.btnClose;
 			this.ClientSize = new System.Drawing.Size(316, 362);
@@ -114,10 +113,8 @@ namespace velmelix
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = "saveMapObjectsAsFavourites";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Save map objects as favourites";
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
