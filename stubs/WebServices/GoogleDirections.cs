@@ -21,7 +21,7 @@ namespace WebServices
             if (!string.IsNullOrEmpty(p_query["waypoints"]))
                 stops.AddRange(p_query["waypoints"].Split('|').Select(w => w.Replace("via:", "")));
             stops.Add(p_query["destination"]);
-            List<double[]> points = stops.Select(RoutePlanner.LatLon).ToList();
+            List<double[]> points = stops.Select(Gazetteer.LatLon).ToList();
             string mode = (p_query["mode"] ?? "driving").ToLowerInvariant();
             if (string.IsNullOrEmpty(p_query["key"]))
                 response.Add(new XElement("status", "REQUEST_DENIED"), new XElement("error_message", "You must use an API key to authenticate each request to Google Maps Platform APIs."));

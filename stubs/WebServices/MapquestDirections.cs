@@ -25,7 +25,7 @@ namespace WebServices
             List<string> stops = new List<string>();
             stops.AddRange(p_query.GetValues("from") ?? new string[0]);
             stops.AddRange(p_query.GetValues("to") ?? new string[0]);
-            List<double[]> points = stops.Select(RoutePlanner.LatLon).ToList();
+            List<double[]> points = stops.Select(Gazetteer.LatLon).ToList();
             if (points.Count < 2 || points.Contains(null))
             {
                 Reply(p_context, "application/json", "{\"route\":{\"routeError\":{\"errorCode\":2,\"message\":\"\"}},\"info\":{\"statuscode\":402,"

@@ -76,7 +76,7 @@ namespace WebServices
 
         static double[] LonLat(string p_text)
         {
-            double[] p = RoutePlanner.LatLon(p_text == null ? null : p_text.Replace(" ", ""));
+            double[] p = Gazetteer.LatLon(p_text == null ? null : p_text.Replace(" ", ""));
             return p == null ? null : new[] { p[1], p[0] };
         }
     }

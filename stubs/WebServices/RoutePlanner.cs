@@ -78,16 +78,6 @@ namespace WebServices
             return (int)Math.Round(p_metres / (Speed(p_kind) / 3.6));
         }
 
-        /// <summary>"lat,lon" (dot decimals) → {lat, lon}; null when it is not two numbers.</summary>
-        public static double[] LatLon(string p_text)
-        {
-            string[] f = (p_text ?? "").Split(',');
-            double lat, lon;
-            if (f.Length != 2 || !double.TryParse(f[0], NumberStyles.Float, CultureInfo.InvariantCulture, out lat)
-                || !double.TryParse(f[1], NumberStyles.Float, CultureInfo.InvariantCulture, out lon)) return null;
-            return new[] { lat, lon };
-        }
-
         /// <summary>A number as JSON/XML writes it.</summary>
         public static string N(double p_value)
         {
