@@ -35,32 +35,6 @@ namespace velmelix.Tests
             return (T)p_form.Controls.Find(p_name, true)[0];
         }
 
-        static void Call(object p_target, string p_method, params object[] p_args)
-        {
-            p_target.GetType().GetMethod(p_method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p_target, p_args);
-        }
-
-        /// <summary>
-        /// Runs p_action while a timer hands each modal window titled p_title to p_answer.
-        /// </summary>
-        static int WithModal(string p_title, Action<Form> p_answer, Action p_action)
-        {
-            int seen = 0;
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f.Text == p_title && f.Visible) { seen++; p_answer(f); break; }
-                    }
-                };
-                timer.Start();
-                p_action();
-            }
-            return seen;
-        }
-
         [Fact]
         public void OkCopiesTheChangedSettingsIntoMainForm()
         {
@@ -74,7 +48,7 @@ namespace velmelix.Tests
             Find<CheckBox>(prefs, "chkShowGrid").Checked = true;
             Find<TextBox>(prefs, "txbMapquestRoutingKey").Text = "abcdefghijklmnopqrstuvwxyz";
 
-            Call(prefs, "btnOk_MouseClick", null, null);
+            TestWindow.Call(prefs, "btnOk_MouseClick", null, null);
 
             Assert.True(prefs.IsDisposed);
             Assert.Equal(MapCenterMarkerStyles.Circle, MainForm.MapCenterMarkerStyle);
@@ -114,8 +88,8 @@ namespace velmelix.Tests
                 CheckBox box = Find<CheckBox>(prefs, "chkRoutingMapQuestPed");
                 box.Checked = true;  // the click has ticked it; MouseClick follows
 
-                int messages = WithModal("License key required", f => f.Close(),
-                    () => Call(prefs, "chkRoutingMapQuestPed_MouseClick", box, null));
+                int messages = TestWindow.WithModal("License key required", f => f.Close(),
+                    () => TestWindow.Call(prefs, "chkRoutingMapQuestPed_MouseClick", box, null));
 
                 Assert.Equal(p_stays, box.Checked);
                 Assert.Equal(p_stays ? 0 : 1, messages);
@@ -131,19 +105,19 @@ namespace velmelix.Tests
             Assert.Equal("OpenStreetMap", quickMap1.Text);
 
             // Closing the chooser without a choice keeps the preset.
-            WithModal("Map source", f => Find<Button>(f, "btnCancel").PerformClick(),
-                () => Call(prefs, "TxbQuickMap1MouseClick", quickMap1, null));
+            TestWindow.WithModal("Map source", f => Find<Button>(f, "btnCancel").PerformClick(),
+                () => TestWindow.Call(prefs, "TxbQuickMap1MouseClick", quickMap1, null));
             Assert.Equal("OpenStreetMap", quickMap1.Text);
 
-            int shown = WithModal("Map source", f =>
+            int shown = TestWindow.WithModal("Map source", f =>
             {
                 Find<ListBox>(f, "lstProviders").SelectedItem = "OpenTopoMap";
                 Find<Button>(f, "btnOk").PerformClick();
-            }, () => Call(prefs, "TxbQuickMap1MouseClick", quickMap1, null));
+            }, () => TestWindow.Call(prefs, "TxbQuickMap1MouseClick", quickMap1, null));
             Assert.Equal(1, shown);
             Assert.Equal("OpenTopoMap", quickMap1.Text);
 
-            Call(prefs, "btnOk_MouseClick", null, null);
+            TestWindow.Call(prefs, "btnOk_MouseClick", null, null);
             Assert.Equal(13, MainForm.quickmap1);
         }
 

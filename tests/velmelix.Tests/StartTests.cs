@@ -14,15 +14,6 @@ namespace velmelix.Tests
             return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
         }
 
-        static void UseTempFolder()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "velmelix-start-" + Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            Program.Velmelix_iniFile = Path.Combine(folder, "velmelix.ini");
-            Program.Velmelix_databaseFile = Path.Combine(folder, "velmelix.db");
-            Program.Crossmapzz_iniFile = Path.Combine(folder, "crossmapzz.ini");
-        }
-
         [Fact]
         public void PlainStartClosesQuietlyAtTheLicenceCheck()
         {
@@ -48,7 +39,7 @@ namespace velmelix.Tests
         [Fact]
         public void MapPositionZoomAndProviderSavedOnExitComeBackAtNextStart()
         {
-            UseTempFolder();
+            TestWindow.UseTempFolder();
             Program.versionInfo = 3;
             MainForm first = new MainForm(new string[0]);
             first.Show();

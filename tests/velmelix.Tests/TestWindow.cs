@@ -13,7 +13,7 @@ namespace velmelix.Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
-        /// <summary>Points the program's ini files and databases at a new temp folder and returns it.</summary>
+        /// <summary>Points the program's ini files and databases at a new temp folder and returns it; empties MainForm's static overlays.</summary>
         public static string UseTempFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "velmelix-test-" + Path.GetRandomFileName());
@@ -21,6 +21,17 @@ namespace velmelix.Tests
             Program.Velmelix_iniFile = Path.Combine(folder, "velmelix.ini");
             Program.Velmelix_databaseFile = Path.Combine(folder, "velmelix.db");
             Program.Crossmapzz_iniFile = Path.Combine(folder, "crossmapzz.ini");
+            // MainForm's overlays are static: a new window starts empty, as at the program's start,
+            // whatever an earlier test left on them.
+            foreach (FieldInfo f in typeof(MainForm).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if (f.GetValue(null) is GMap.NET.WindowsForms.GMapOverlay overlay)
+                {
+                    overlay.Markers.Clear();
+                    overlay.Routes.Clear();
+                    overlay.Polygons.Clear();
+                }
+            }
             return folder;
         }
 
