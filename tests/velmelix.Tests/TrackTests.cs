@@ -293,10 +293,27 @@ namespace velmelix.Tests
             TestWindow.Call(form, "UndoLastEditToolStripMenuItemClick", null, EventArgs.Empty);
             Assert.Equal(4, MainForm.TrackList[0].TrackPoints.Count);
             Assert.Contains("Points:           4", facts(te));
+            // the other track stays on the map
+            Assert.Equal(new[] { 4, 3 }, MainForm.ovlTracks.Routes.Cast<Track>().OrderBy(t => t.Index).Select(t => t.Points.Count));
 
             TestWindow.Call(form, "RedoLastUndoRToolStripMenuItemClick", null, EventArgs.Empty);
             Assert.Equal(5, MainForm.TrackList[0].TrackPoints.Count);
             Assert.Contains("Points:           5", facts(te));
+            Assert.Equal(new[] { 5, 3 }, MainForm.ovlTracks.Routes.Cast<Track>().OrderBy(t => t.Index).Select(t => t.Points.Count));
+            close(form);
+        }
+
+        [Fact]
+        public void RemoveTrackBeforeThisPointRenumbersTheRest()
+        {
+            MainForm form = TestWindow.Open();
+            open(form, writeGpx("before.gpx", 5, false));
+            MainForm.workTrackIndex = 0;
+            form.clickedTrackpointMarker = MainForm.TrackList[0].TrackPoints[2];
+            TestWindow.Call(form, "RemoveTrackBeforeThisPointToolStripMenuItemClick", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { 52.002, 52.003, 52.004 }, MainForm.TrackList[0].TrackPoints.Select(tp => Math.Round(tp.Position.Lat, 6)));
+            Assert.Equal(new[] { 0, 1, 2 }, MainForm.TrackList[0].TrackPoints.Select(tp => tp.sequenceNr));
             close(form);
         }
 

@@ -460,6 +460,10 @@ namespace velmelix
             // The clicked point itself is kept. For example, with 10 points and point 3 clicked,
             // RemoveRange(0, 3) leaves 7 points, and the clicked point is now at index 0.
             TrackList[workTrackIndex].TrackPoints.RemoveRange(0,trackPointNumber);
+            for (int i = 0; i < TrackList[workTrackIndex].TrackPoints.Count; i++)
+            {
+                TrackList[workTrackIndex].TrackPoints[i].sequenceNr = i;
+            }
             GeoRoute dr_route = geoTools.makeRouteFromTrack(TrackList[workTrackIndex], null);
             if (dr_route == null)
             {

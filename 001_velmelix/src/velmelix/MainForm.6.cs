@@ -155,7 +155,6 @@ namespace velmelix
 				redoStack.Push(TrackList[wrk].TrackClone());
 				if ((ovlTracks.Routes.Count > 0) && (wrk < ovlTracks.Routes.Count))
 					{
-					ovlTracks.Routes.RemoveAt(wrk);
 					ovlRouteAccent.Routes.Clear();
 					TrackList.RemoveAt(wrk);
 					}
