@@ -304,6 +304,19 @@ namespace velmelix.Tests
                 Assert.Equal(new PointLatLng(52.1, 4.3), back.Position);
                 Assert.Equal("Sights\nMill\nMill street 1\nWindmill\nhttp://mill.example\nElevation 12 m", back.ToolTipText.Substring(0, back.ToolTipText.IndexOf(" m") + 2));
                 Assert.Equal("#00ff00", Scalar("SELECT ca_color FROM categories WHERE ca_name = 'Sights';"));
+
+                // An elevation of 0 is fetched only when the switch asks for it.
+                TestWindow.StartServices();
+                string zero = Path.Combine(folder, "zero.gpx");
+                File.WriteAllText(zero, File.ReadAllText(gpx).Replace("<ele>12.5</ele>", "<ele>0</ele>"));
+                typeof(MainForm).GetField("gpxToImport", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, zero);
+                foreach (bool fetch in new[] { false, true })
+                {
+                    Scalar("DELETE FROM favourites; DELETE FROM categories; DELETE FROM x_ca_fa;");
+                    Assert.Equal(0, Steps(() => TestWindow.Call(form, "ImportFavsFromFileToolStripMenuItemClick", null, EventArgs.Empty),
+                        ("Import favourites", f => { Find<CheckBox>(f, "chkRetrieveElevation").Checked = fetch; Click(f, "BtnImportClick"); f.Close(); })));
+                    Assert.Equal(fetch ? WebServices.GoogleElevation.Height(52.1, 4.3) : 0, Convert.ToDouble(Scalar("SELECT fa_elevation FROM favourites;")));
+                }
             }
             finally { form.Close(); }
         }

@@ -202,6 +202,10 @@ namespace velmelix.Tests
             Call(pois, "btnSearch_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "No places found near the map centre" }, messages);
             Assert.Empty(MainForm.ovlGooglePlaces.Markers);
+
+            // A second press replaces the window instead of opening one beside it.
+            Call(form, "BtnSearchPoisClick", null, EventArgs.Empty);
+            Assert.NotSame(pois, OpenForm<SearchGooglePois>());
         }
 
         [Fact]
@@ -293,7 +297,12 @@ namespace velmelix.Tests
 
             Select(list, "Madame Tussauds Amsterdam");
             Assert.Contains("tourism=museum", Control<TextBox>(ovp, "txbTags").Text);
-            ovp.SelectMarkerInList("way/3020");
+            // A click inside the palace, away from its marker, selects it.
+            form.MainMapControl.Position = new PointLatLng(52.37315, 4.89143);
+            form.MainMapControl.Zoom = 18;
+            GPoint at = form.MainMapControl.FromLatLngToLocal(new PointLatLng(52.37320, 4.89115));
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0);
+            foreach (string e in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" }) Call(form.MainMapControl, e, click);
             Assert.Equal("Koninklijk Paleis", list.SelectedItems[0].Text);
 
             // A value narrows the tag: only the museums.

@@ -125,6 +125,7 @@ namespace velmelix
 					surface.Description = "";
 					surface.Stroke = new Pen(Color.DarkOrange, 2);
 					surface.Fill = new SolidBrush(Color.FromArgb(48, Color.Orange));
+					surface.IsHitTestVisible = true;
 					overlay.Polygons.Add(surface);
 				}
 				else

@@ -74,7 +74,7 @@ namespace velmelix
 			this.Controls.Add(this.lvwPois);
 			this.Controls.Add(this.btnClose);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-			this.Name = "SearchGooglePois";
+			this.Name = "searchPlaces";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Places of interest";

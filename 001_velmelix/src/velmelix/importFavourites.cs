@@ -278,7 +278,7 @@ namespace velmelix
                     // get elevation
                     if (dgvFavourites.Rows[i].Cells["ele"].Value == null || dgvFavourites.Rows[i].Cells["ele"].Value.ToString() == string.Empty || dgvFavourites.Rows[i].Cells["ele"].Value.ToString() == "0")
                     {
-                        t_ele = geoTools.get1Elevation(Convert.ToDouble(dgvFavourites.Rows[i].Cells["lat"].Value)
+                        t_ele = !chkRetrieveElevation.Checked ? "0" : geoTools.get1Elevation(Convert.ToDouble(dgvFavourites.Rows[i].Cells["lat"].Value)
                                                       ,Convert.ToDouble(dgvFavourites.Rows[i].Cells["lon"].Value)
                                                       ).ToString();
                     }
