@@ -68,7 +68,7 @@ namespace GMap.NET.WindowsForms
 		public float Bearing { get; set; }
 		public bool CanDragMap { get; set; } = true;
 		public MouseButtons DragButton { get; set; } = MouseButtons.Right;
-		// When true only Shift starts a selection drag; when false Alt does too.
+		// When true a selection grows without Alt or Shift held.
 		public bool DisableAltForSelection { get; set; }
 		public bool DisableFocusOnMouseEnter { get; set; }
 		public bool IgnoreMarkerOnMouseWheel { get; set; }
@@ -408,24 +408,26 @@ namespace GMap.NET.WindowsForms
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
-			Keys mod = ModifierKeys;
-			if (e.Button == MouseButtons.Left && (mod == Keys.Shift || (mod == Keys.Alt && !DisableAltForSelection)))
-			{
-				selecting = true;
-				selectionStart = FromLocalToLatLng(e.X, e.Y);
-				SelectedArea = RectLatLng.Empty;
-			}
-			else if (e.Button == DragButton && CanDragMap)
+			// A press on a marker is left to the marker's handlers.
+			if (MouseIsOverMarker()) return;
+			if (e.Button == DragButton && CanDragMap)
 			{
 				dragging = true;
 				dragStart = dragLast = e.Location;
 				mapProvider.Projection.ToPixel(position, zoom, out dragCenterX, out dragCenterY);
 			}
+			else
+			{
+				selecting = true;
+				selectionStart = FromLocalToLatLng(e.X, e.Y);
+				SelectedArea = RectLatLng.Empty;
+			}
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
-			if (selecting)
+			Keys mod = ModifierKeys;
+			if (selecting && (mod == Keys.Alt || mod == Keys.Shift || DisableAltForSelection))
 			{
 				SelectedArea = RectLatLng.FromCorners(selectionStart, FromLocalToLatLng(e.X, e.Y));
 			}
@@ -446,7 +448,8 @@ namespace GMap.NET.WindowsForms
 
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
-			bool selected = selecting;
+			// Fires only when a move gave the selection its second corner.
+			bool selected = selecting && !selectedArea.IsEmpty;
 			dragging = false;
 			selecting = false;
 			if (selected)

@@ -108,6 +108,28 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void RightDragSelectsTheAreaGoogleEarthShows()
+        {
+            MainForm form = TestWindow.Open();
+            try
+            {
+                var map = form.MainMapControl;
+                PointLatLng topLeft = map.FromLocalToLatLng(100, 80), bottomRight = map.FromLocalToLatLng(220, 160);
+                TestWindow.Drag(map, MouseButtons.Right, new System.Drawing.Point(100, 80), new System.Drawing.Point(220, 160));
+                // the area the merge of two tracks reads, and the one Google Earth is shown
+                Assert.Equal(MainForm.MainMapSelectedArea, map.SelectedArea);
+                Assert.Equal(topLeft, map.SelectedArea.LocationTopLeft);
+                Assert.Equal(bottomRight.Lat, map.SelectedArea.LocationRightBottom.Lat, 9);
+                Assert.Equal(bottomRight.Lng, map.SelectedArea.LocationRightBottom.Lng, 9);
+                string kml = Program.VelmelixActiveDataFolder + @"\velmelix.kml";
+                File.Delete(kml);
+                TestWindow.Call(form, "PxbGoogleEarthClick", null, EventArgs.Empty);
+                Assert.Contains("<coordinates>" + ValteLor.general.PuntLonLatString(topLeft) + " ", File.ReadAllText(kml));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
         public void PrintPreviewOfTheMapShowsAPage()
         {
             MainForm form = TestWindow.Open();

@@ -161,6 +161,30 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void DraggedEndMarkerMovesAndTheRouteFollowsWhileTheMapStays()
+        {
+            MainForm form = OpenWithAB();
+            try
+            {
+                MainForm.useRoutingGoogleBic = true;
+                TestWindow.Call(form, "BtnRoutingBicycleClick", null, EventArgs.Empty);
+                GMapControl map = form.MainMapControl;
+                map.Position = B;
+                map.UpdateMarkerLocalPosition(MainForm.markRouteB);
+                System.Drawing.Rectangle marker = MainForm.markRouteB.LocalArea;
+                System.Drawing.Point from = new System.Drawing.Point(marker.X + marker.Width / 2, marker.Y + marker.Height / 2), to = new System.Drawing.Point(from.X - 60, from.Y + 40);
+                PointLatLng dropped = map.FromLocalToLatLng(to.X, to.Y);
+                TestWindow.Drag(map, MouseButtons.Left, from, to);
+                // the map stays (the program nudges it by 0.00000002 degrees to repaint)
+                Assert.Equal(B.Lat, map.Position.Lat, 6);
+                Assert.Equal(B.Lng, map.Position.Lng, 6);
+                Assert.Equal(dropped, MainForm.markRouteB.Position);
+                Assert.Equal(dropped.Lng, Route(MainForm.ovlRouteGoogle).Points.Last().Lng, 4);
+            }
+            finally { CloseWindow(form); }
+        }
+
+        [Fact]
         public void OrsAnswersWithoutAKeyOrWithAWrongProfileGiveNoRouteAndSayWhy()
         {
             TestWindow.StartServices();

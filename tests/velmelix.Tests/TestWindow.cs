@@ -75,6 +75,15 @@ namespace velmelix.Tests
             }
         }
 
+        /// <summary>Drags the mouse over p_control from p_from to p_to with p_button held, through its own mouse handlers (hover, press, move, release).</summary>
+        public static void Drag(Control p_control, MouseButtons p_button, System.Drawing.Point p_from, System.Drawing.Point p_to)
+        {
+            Call(p_control, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, p_from.X, p_from.Y, 0));
+            Call(p_control, "OnMouseDown", new MouseEventArgs(p_button, 1, p_from.X, p_from.Y, 0));
+            Call(p_control, "OnMouseMove", new MouseEventArgs(p_button, 0, p_to.X, p_to.Y, 0));
+            Call(p_control, "OnMouseUp", new MouseEventArgs(p_button, 1, p_to.X, p_to.Y, 0));
+        }
+
         /// <summary>Runs p_action while a timer hands each visible window titled p_title to p_answer; returns how often it did.</summary>
         public static int WithModal(string p_title, Action<Form> p_answer, Action p_action)
         {
