@@ -92,6 +92,14 @@ namespace velmelix.Tests
                 }
                 Assert.Equal("ORS foot", ((Control)TestWindow.Field(form, "lblORS")).Text);
                 Assert.Contains("km", ((Control)TestWindow.Field(form, "lblDistanceORS")).Text);
+
+                // with two routing waypoints each provider's route passes through them
+                foreach (PointLatLng p in new[] { new PointLatLng(52.25, 5.2), new PointLatLng(52.0, 5.3) })
+                    MainForm.WaypointList.Add(waypointsListEdit.createNewWaypoint(new WayPoint { Position = p, Name = "Via" }, MainForm.WaypointList.Count));
+                TestWindow.Call(form, "BtnRoutingFootClick", null, EventArgs.Empty);
+                Until(() => MainForm.ovlRouteORS.Routes.Count > 0);
+                foreach (GMapOverlay overlay in new[] { MainForm.ovlRouteMapQuest, MainForm.ovlRouteGoogle, MainForm.ovlRouteORS })
+                    Assert.All(MainForm.WaypointList, w => Assert.InRange(Route(overlay).Points.Min(p => geoTools.geoDistance(p, w.Position, "km")), 0, 0.1));
             }
             finally { CloseWindow(form); }
         }
@@ -132,8 +140,7 @@ namespace velmelix.Tests
                 TestWindow.WithModal("Analyze routes", f =>
                 {
                     ListView list = Find<ListView>(f, "lvwRoutes");
-                    // showORSRoute draws the ORS car route twice (a second time as "Driving")
-                    Assert.Equal(5, list.Items.Count);
+                    Assert.Equal(4, list.Items.Count);
                     Assert.Equal("shortest", list.Items.Cast<ListViewItem>().Single(i => i.SubItems[8].Text.Contains("shortest")).SubItems[8].Text);
                     Assert.Equal("ORS", list.Items.Cast<ListViewItem>().First(i => i.SubItems[8].Text == "fastest").SubItems[1].Text);
                     f.Close();
@@ -210,6 +217,11 @@ namespace velmelix.Tests
                 Assert.InRange(distances.Take(72).Min(), 1.5, 2.8);
                 Assert.InRange(distances.Take(72).Max(), 2.0, 2.9);
                 Assert.InRange(distances.Skip(72).Max() / distances.Take(72).Max(), 1.9, 2.1);
+                // the isoline is named and saved as a map object
+                Assert.True(Find<TextBox>(iso, "txbName").Enabled);
+                Find<TextBox>(iso, "txbName").Text = "Bike 20";
+                Find<Button>(iso, "btnSaveAsMapObject").PerformClick();
+                Assert.Equal("isoline", MainForm.MapObjectList.Single(m => m.Name == "Bike 20").Type);
                 Find<RadioButton>(iso, "rbnDistance").Checked = true;
                 iso.Close();
             }
@@ -299,6 +311,12 @@ namespace velmelix.Tests
                 Assert.All(circle.Points, p => Assert.Equal(2.5, geoTools.geoDistance(centre, p, "km"), 3));
                 Assert.NotEqual(0, MainForm.AnchorGroupId);
                 Assert.Equal(centre, MainForm.AnchorPosition);
+                // with the circle on the map a right-click still opens the map's menu
+                TestWindow.Call(form, "GMapControl1MouseDown", form.MainMapControl, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                TestWindow.Call(form, "GMapControl1MouseUp", form.MainMapControl, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                ContextMenuStrip menu = (ContextMenuStrip)TestWindow.Field(form, "contextMenuStrip1");
+                Assert.True(menu.Visible);
+                menu.Close();
 
                 TestWindow.WithModal("Radius circle", f => TestWindow.Call(f, "BtnRemoveClick", null, EventArgs.Empty),
                     () => TestWindow.Call(form, "drawRadiusCircleAtMapCentreToolStripMenuItem_Click", null, EventArgs.Empty));

@@ -273,6 +273,16 @@ namespace velmelix.Tests
                 Assert.Equal("Google", MainForm.HrMain.GetRouteSegmentByIndex(2).RouteProvider);
                 Assert.True(MainForm.HrMain.GetRouteSegmentByIndex(0).Routepoints.Count > 2);
 
+                // A right-click on an automatic segment offers its items.
+                GMapRoute automatic = MainForm.ovlHybridRoutesAutomatic.Routes.First(r => ((RouteSegment)r).RouteType == RouteTypes.HRautomaticSegment);
+                typeof(GMapRoute).GetProperty("IsMouseOver").SetValue(automatic, true);
+                TestWindow.Call(form, "GMapControl1MouseDown", form.MainMapControl, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                TestWindow.Call(form, "GMapControl1MouseUp", form.MainMapControl, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+                typeof(GMapRoute).GetProperty("IsMouseOver").SetValue(automatic, false);
+                ContextMenuStrip menu = (ContextMenuStrip)TestWindow.Field(form, "contextMenuStrip1");
+                Assert.All(new[] { "insertHRWaypoint", "RecalculateHrSegment", "ConvertAutomaticSegmentToManual" }, item => Assert.True(menu.Items[item].Visible));
+                menu.Close();
+
                 // Context menu "Edit waypoint name" and the window's list of names.
                 form.clickedHrWaypoint = MainForm.HrMain.Waypoints[1];
                 TestWindow.WithModal("Hybrid route waypoint", f => { Find<TextBox>(f, "txbName").Text = "Bridge"; Find<TextBox>(f, "txbAddress").Text = "Canal 3"; Click(f, "btnOk"); },
@@ -313,6 +323,10 @@ namespace velmelix.Tests
                     Assert.Equal(waypoints[i].Position.Lng, MainForm.HrMain.Waypoints[i].Position.Lng, 6);
                 }
                 Assert.Equal(3, MainForm.ovlHybridRoutesAutomatic.Routes.Count);
+                TestWindow.Call(form, "ShowHybridRouteElevationChartToolStripMenuItemClick", null, EventArgs.Empty);
+                elevationChart chart = (elevationChart)TestWindow.Field(form, "elechrt");
+                Assert.Equal("Elevation chart of hybrid Utrecht tour", chart.Text);
+                chart.Close();
                 Assert.NotNull(MainForm.HrRouting);
                 TestWindow.WithModal("There is a hybrid route on the map", f => Press(f, "Close"), () => MainForm.HrRouting.Close());
             }

@@ -239,6 +239,7 @@ namespace velmelix
             // A null or empty route name falls back to "Hybrid route".
             if (HrMain.Name == null || HrMain.Name == string.Empty) { rteTrack.Name = "Hybrid route"; }
             else { rteTrack.Name = HrMain.Name; }
+            rteTrack.Description = rteTrack.Name;
             elevationChartMode = "rte";
             paintTrackpoints(rteTrack, false);
             elechrt = new velmelix.elevationChart(rteTrack, "hybrid");

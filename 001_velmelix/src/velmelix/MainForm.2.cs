@@ -826,12 +826,6 @@ namespace velmelix
                 showGoogleRoute("driving");
             }
 
-            if (useRoutingORSCar)
-            {
-                // The ORS car route is shown a second time, here with the mode string "Driving".
-                showORSRoute("Driving");
-            }
-
             if (ShortestDistance > 0 && ShortestDistance < 9999)
             {
                 this.btnShortestRoute.Visible = true;

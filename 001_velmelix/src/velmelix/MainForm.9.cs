@@ -242,7 +242,7 @@ namespace velmelix {
 						contextMenuStrip1.Items["RemoveHybridRouteWaypoint"].Visible = true;
 					}
 					if (ClickedHRSegmentRoute != null && mouseIsOverAutomaticHRSegment()) {
-						contextMenuStrip1.Items["InsertHRWaypoint"].Visible = true;
+						contextMenuStrip1.Items["insertHRWaypoint"].Visible = true;
 						contextMenuStrip1.Items["RecalculateHrSegment"].Visible = true;
 						contextMenuStrip1.Items["ConvertAutomaticSegmentToManual"].Visible = true;
 					}

@@ -179,10 +179,14 @@ namespace velmelix
 			string apiKey = "YOUR_GOOGLE_API_KEY";
 			List<PointLatLng> points = new List<PointLatLng>();
 			GoogleTravelTimeDefault = 0;
+			// The routing waypoints are stops between origin and destination, as in GetMapquestXML; not in hybrid routing.
+			string waypointStops = "";
+			if (WaypointList.Count > 0 && hybridRoutingState < 0)
+				waypointStops = "&waypoints=" + string.Join("|", WaypointList.ConvertAll(w => general.MakeWebStringFromDouble(w.Position.Lat) + "," + general.MakeWebStringFromDouble(w.Position.Lng)));
 			try
 			{
 				WebRequest myReq = WebRequest.Create(InternetConnection.ServiceUrl("https://maps.googleapis.com/maps/api/directions/xml?origin=" + startLat + "," + startLon
-					+ "&destination=" + endLat + "," + endLon + "&mode=" + transportMode + "&key=" + apiKey));
+					+ "&destination=" + endLat + "," + endLon + waypointStops + "&mode=" + transportMode + "&key=" + apiKey));
 				MemoryStream ms = new MemoryStream();
 				using (WebResponse myRes = myReq.GetResponse())
 				{

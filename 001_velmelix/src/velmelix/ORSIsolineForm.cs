@@ -70,8 +70,8 @@ namespace velmelix
             updLineWidth.Enabled = true;
             BtnCalculate.Enabled = true;
             btnRemove.Enabled = true;
-            txbName.Enabled = false;
-            btnSaveAsMapObject.Enabled = false;
+            txbName.Enabled = UnsavedIsolineOnMap;
+            btnSaveAsMapObject.Enabled = UnsavedIsolineOnMap;
         }
 
         private void BtnCalculate_MouseClick(object sender, MouseEventArgs e)

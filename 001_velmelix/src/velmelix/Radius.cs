@@ -57,7 +57,7 @@ namespace velmelix
 				anchorGroupId = GeoRoute.GetRandomNumber();
 			RemoveAnchor(anchorGroupId);
 			double metres = (double)numRadius.Value * (MainForm.LengthUnit == "imperial" ? 1609.344 : 1000);
-			GMapPolygon circle = new GMapPolygon(Circle(position, metres), "Radius circle");
+			GMapPolygon circle = new GeoSurface(Circle(position, metres), "Radius circle", "");
 			circle.Stroke = new Pen(pxbColour.BackColor, 2f);
 			circle.Fill = new SolidBrush(Color.FromArgb(24, pxbColour.BackColor));
 			circle.Tag = anchorGroupId;
