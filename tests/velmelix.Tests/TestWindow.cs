@@ -21,8 +21,9 @@ namespace velmelix.Tests
             Program.Velmelix_iniFile = Path.Combine(folder, "velmelix.ini");
             Program.Velmelix_databaseFile = Path.Combine(folder, "velmelix.db");
             Program.Crossmapzz_iniFile = Path.Combine(folder, "crossmapzz.ini");
-            // MainForm's overlays are static: a new window starts empty, as at the program's start,
+            // MainForm's overlays and selected area are static: a new window starts empty, as at the program's start,
             // whatever an earlier test left on them.
+            MainForm.MainMapSelectedArea = GMap.NET.RectLatLng.Empty;
             foreach (FieldInfo f in typeof(MainForm).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
             {
                 if (f.GetValue(null) is GMap.NET.WindowsForms.GMapOverlay overlay)
