@@ -154,10 +154,52 @@ namespace velmelix.Tests
                 WaitFor(() => File.Exists(log));
                 TestWindow.Call(form, "QuickStartToolStripMenuItemClick", null, EventArgs.Empty);
                 WaitFor(() => File.ReadAllLines(log).Length == 2);
-                Assert.Equal(new[] { "https://developer.mapquest.com/account/user/login", new Uri(Program.StartupFolder + "\\help1.pdf").AbsoluteUri + "#nameddest=mapquest" },
-                    File.ReadAllLines(log));
+                // The Info button of the isoline window opens the PDF at its start.
+                TestWindow.Call(form, "calculateIsolineFromMapCenterToolStripMenuItem_Click", null, EventArgs.Empty);
+                Form iso = Application.OpenForms["ORSIsolineForm"];
+                TestWindow.Call(iso, "btnInfo_MouseClick", null, null);
+                iso.Close();
+                WaitFor(() => File.ReadAllLines(log).Length == 3);
+                Assert.Equal(new[] { "https://developer.mapquest.com/account/user/login", new Uri(Program.StartupFolder + "\\help1.pdf").AbsoluteUri + "#nameddest=mapquest",
+                    Path.Combine(Program.StartupFolder, "help1.pdf") }, File.ReadAllLines(log));
             }
             finally { Environment.SetEnvironmentVariable("VELMELIX_OPENED", saved); form.Close(); }
+        }
+
+        [Fact]
+        public void TheSelectedAreaGoesToGoogleEarthKeepRightAndJosm()
+        {
+            string log = Path.Combine(Path.GetTempPath(), "velmelix-opened-" + Path.GetRandomFileName());
+            string saved = Environment.GetEnvironmentVariable("VELMELIX_OPENED");
+            Environment.SetEnvironmentVariable("VELMELIX_OPENED", log);
+            MainForm form = TestWindow.Open();
+            try
+            {
+                form.MainMapControl.Position = new PointLatLng(52.375, 4.89);
+                form.MainMapControl.Zoom = 14;
+                form.MainMapControl.SelectedArea = form.MainMapControl.ViewArea;
+                RectLatLng area = form.MainMapControl.SelectedArea;
+                MainForm.josmInstallFolder = "/opt/josm";
+                foreach (string handler in new[] { "ShowMapAreaOrSelectionInGoogleEarthToolStripMenuItemClick", "openKeepRightToolStripMenuItem_Click", "editOpenStreetMapWithJOSMToolStripMenuItem_Click" })
+                {
+                    int count = File.Exists(log) ? File.ReadAllLines(log).Length : 0;
+                    // An error box is closed, so that a failure shows as a missing line.
+                    TestWindow.WithModal(Program.ProductName, f => f.Close(), () => TestWindow.Call(form, handler, null, EventArgs.Empty));
+                    WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length > count);
+                }
+                string[] opened = File.ReadAllLines(log);
+                Assert.Equal(3, opened.Length);
+                Assert.Equal(Path.Combine(Program.VelmelixActiveDataFolder, "velmelix.kml"), opened[0]);
+                Assert.Matches(@"^https://www\.keepright\.at/report_map\.php\?zoom=16&lat=52\.37\d*&lon=4\.8\d*&layers=B0T&show_ign=1&show_tmpign=1$", opened[1]);
+                Assert.Equal(Path.Combine(Path.GetTempPath(), "velmelix_josm.bat"), opened[2]);
+                // The KML is in the KML namespace and outlines the selection; the batch file downloads it in JOSM.
+                System.Xml.Linq.XNamespace kml = "http://www.opengis.net/kml/2.2";
+                System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(opened[0]);
+                Assert.Equal(kml + "kml", doc.Root.Name);
+                Assert.Equal("selection", doc.Root.Element(kml + "Document").Element(kml + "Placemark").Element(kml + "name").Value);
+                Assert.Contains("--download=" + string.Join(",", new[] { area.Bottom, area.Left, area.Top, area.Right }.Select(v => Math.Round(v, 5).ToString(System.Globalization.CultureInfo.InvariantCulture))), File.ReadAllText(opened[2]));
+            }
+            finally { MainForm.josmInstallFolder = ""; Environment.SetEnvironmentVariable("VELMELIX_OPENED", saved); form.Close(); }
         }
     }
 }

@@ -100,6 +100,8 @@ namespace velmelix.Tests
             string second = Path.Combine(Path.GetDirectoryName(file), "export(1).mobc");
             Assert.True(File.Exists(second));
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(second));
+            Assert.Equal(new[] { "version=\"1.1\"", "encoding=\"utf-8\"", "creator=\"" + Program.ProductName + "\"" },
+                System.Xml.Linq.XDocument.Load(file).Root.Attributes().Select(a => a.ToString()));
 
             // A new window on a fresh data folder, started with the file, imports both objects.
             form.Close();

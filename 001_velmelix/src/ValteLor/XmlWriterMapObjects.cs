@@ -28,9 +28,9 @@ namespace ValteLor {
 
             geoXmlWriter.WriteComment("Map objects collection");
             geoXmlWriter.WriteStartElement("mobc");
-            geoXmlWriter.WriteStartAttribute("version", "1.1");
-            geoXmlWriter.WriteStartAttribute("encoding", "utf-8");
-            geoXmlWriter.WriteStartAttribute("creator", Program.ProductName);
+            geoXmlWriter.WriteAttributeString("version", "1.1");
+            geoXmlWriter.WriteAttributeString("encoding", "utf-8");
+            geoXmlWriter.WriteAttributeString("creator", Program.ProductName);
 
             // A group element is written only when it is requested and has at least one matching
             // object, so an empty group leaves no element. Type is matched exactly and

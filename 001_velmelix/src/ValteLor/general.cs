@@ -182,7 +182,8 @@ namespace ValteLor {
                     "cd /d \"" + velmelix.MainForm.josmInstallFolder + "\"",
                     "start \"\" javaw -jar josm-tested.jar --download=" + p_area
                 });
-                return Process.Start(new ProcessStartInfo(batFile) { UseShellExecute = true, WindowStyle = ProcessWindowStyle.Hidden }) != null;
+                velmelix.InternetConnection.OpenLink(batFile);
+                return true;
             } catch {
                 return false;
             }

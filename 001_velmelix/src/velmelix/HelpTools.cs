@@ -5,7 +5,7 @@ namespace velmelix {
     public static class HelpTools {
 
         public static void ShowHelpPdf() {
-            ShowHelpPdf(Program.StartupFolder + "\\help1.pdf", "");
+            ShowHelpPdf(System.IO.Path.Combine(Program.StartupFolder, "help1.pdf"), "");
         }
 
         // opens the pdf in the default viewer, at the named destination when one is given

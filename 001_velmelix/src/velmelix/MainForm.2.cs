@@ -425,7 +425,7 @@ namespace velmelix
             {
                 // Opens the exported file with the shell's default handler for .kml files, which
                 // is usually the globe viewer.
-                InternetConnection.OpenLink(Program.VelmelixActiveDataFolder + "\\velmelix.kml");
+                InternetConnection.OpenLink(System.IO.Path.Combine(Program.VelmelixActiveDataFolder, "velmelix.kml"));
             }
             catch
             {

@@ -171,8 +171,8 @@ namespace velmelix
 			string selLt = general.MakeWebStringFromDouble(center.Lat);
 			string selLg = general.MakeWebStringFromDouble(center.Lng);
 
-			string selLy = "&layers = B0T";
-			string selIg = " & show_ign = 1 & show_tmpign = 1";
+			string selLy = "&layers=B0T";
+			string selIg = "&show_ign=1&show_tmpign=1";
 
 			string url = "?zoom=" + selZm + "&lat=" + selLt + "&lon=" + selLg + selLy + selIg;
 			InternetConnection.OpenLink("https://www.keepright.at/report_map.php" + url);

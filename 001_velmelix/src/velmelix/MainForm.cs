@@ -488,7 +488,7 @@ namespace velmelix
             kmlWriter.Formatting = System.Xml.Formatting.Indented;
             kmlWriter.WriteStartDocument(true);
             kmlWriter.WriteStartElement("kml");
-            kmlWriter.WriteStartAttribute("kml", "xmlns=http://www.opengis.net/kml/2.2");
+            kmlWriter.WriteAttributeString("xmlns", "http://www.opengis.net/kml/2.2");
             kmlWriter.WriteStartElement("Document");
             kmlWriter.WriteElementString("name", "velmelix");
             writeStyles();
