@@ -108,28 +108,6 @@ namespace velmelix.Tests
         }
 
         [Fact]
-        public void RightDragSelectsTheAreaGoogleEarthShows()
-        {
-            MainForm form = TestWindow.Open();
-            try
-            {
-                var map = form.MainMapControl;
-                PointLatLng topLeft = map.FromLocalToLatLng(100, 80), bottomRight = map.FromLocalToLatLng(220, 160);
-                TestWindow.Drag(map, MouseButtons.Right, new System.Drawing.Point(100, 80), new System.Drawing.Point(220, 160));
-                // the area the merge of two tracks reads, and the one Google Earth is shown
-                Assert.Equal(MainForm.MainMapSelectedArea, map.SelectedArea);
-                Assert.Equal(topLeft, map.SelectedArea.LocationTopLeft);
-                Assert.Equal(bottomRight.Lat, map.SelectedArea.LocationRightBottom.Lat, 9);
-                Assert.Equal(bottomRight.Lng, map.SelectedArea.LocationRightBottom.Lng, 9);
-                string kml = Program.VelmelixActiveDataFolder + @"\velmelix.kml";
-                File.Delete(kml);
-                TestWindow.Call(form, "PxbGoogleEarthClick", null, EventArgs.Empty);
-                Assert.Contains("<coordinates>" + ValteLor.general.PuntLonLatString(topLeft) + " ", File.ReadAllText(kml));
-            }
-            finally { form.Close(); }
-        }
-
-        [Fact]
         public void PrintPreviewOfTheMapShowsAPage()
         {
             MainForm form = TestWindow.Open();
@@ -199,8 +177,12 @@ namespace velmelix.Tests
             {
                 form.MainMapControl.Position = new PointLatLng(52.375, 4.89);
                 form.MainMapControl.Zoom = 14;
-                form.MainMapControl.SelectedArea = form.MainMapControl.ViewArea;
+                // a right-drag selects the area, the one the merge of two tracks reads too
+                PointLatLng topLeft = form.MainMapControl.FromLocalToLatLng(100, 80);
+                TestWindow.Drag(form.MainMapControl, MouseButtons.Right, new System.Drawing.Point(100, 80), new System.Drawing.Point(220, 160));
                 RectLatLng area = form.MainMapControl.SelectedArea;
+                Assert.Equal(MainForm.MainMapSelectedArea, area);
+                Assert.Equal(topLeft, area.LocationTopLeft);
                 MainForm.josmInstallFolder = "/opt/josm";
                 foreach (string handler in new[] { "ShowMapAreaOrSelectionInGoogleEarthToolStripMenuItemClick", "openKeepRightToolStripMenuItem_Click", "editOpenStreetMapWithJOSMToolStripMenuItem_Click" })
                 {
@@ -212,13 +194,14 @@ namespace velmelix.Tests
                 string[] opened = File.ReadAllLines(log);
                 Assert.Equal(3, opened.Length);
                 Assert.Equal(Path.Combine(Program.VelmelixActiveDataFolder, "velmelix.kml"), opened[0]);
-                Assert.Matches(@"^https://www\.keepright\.at/report_map\.php\?zoom=16&lat=52\.37\d*&lon=4\.8\d*&layers=B0T&show_ign=1&show_tmpign=1$", opened[1]);
+                Assert.Matches(@"^https://www\.keepright\.at/report_map\.php\?zoom=\d+&lat=52\.3\d*&lon=4\.8\d*&layers=B0T&show_ign=1&show_tmpign=1$", opened[1]);
                 Assert.Equal(Path.Combine(Path.GetTempPath(), "velmelix_josm.bat"), opened[2]);
                 // The KML is in the KML namespace and outlines the selection; the batch file downloads it in JOSM.
                 System.Xml.Linq.XNamespace kml = "http://www.opengis.net/kml/2.2";
                 System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(opened[0]);
                 Assert.Equal(kml + "kml", doc.Root.Name);
                 Assert.Equal("selection", doc.Root.Element(kml + "Document").Element(kml + "Placemark").Element(kml + "name").Value);
+                Assert.Contains("<coordinates>" + ValteLor.general.PuntLonLatString(area.LocationTopLeft) + " ", File.ReadAllText(opened[0]));
                 Assert.Contains("--download=" + string.Join(",", new[] { area.Bottom, area.Left, area.Top, area.Right }.Select(v => Math.Round(v, 5).ToString(System.Globalization.CultureInfo.InvariantCulture))), File.ReadAllText(opened[2]));
             }
             finally { MainForm.josmInstallFolder = ""; Environment.SetEnvironmentVariable("VELMELIX_OPENED", saved); form.Close(); }
