@@ -309,11 +309,12 @@ namespace velmelix.Tests
         }
 
         [Fact]
-        public void PictureIsAttachedToAFavouriteAndWithoutOneNoWindowShows()
+        public void PictureIsAttachedToAFavouriteAndTurnedAndWithoutOneNoWindowShows()
         {
             MainForm form = TestWindow.Open();
-            string picture = Path.Combine(Path.GetDirectoryName(Program.Velmelix_databaseFile), "mill.png");
-            new System.Drawing.Bitmap(40, 20).Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            // A JPEG loads as 24-bit RGB, which libgdiplus cannot turn in place once it is drawn.
+            string picture = Path.Combine(Path.GetDirectoryName(Program.Velmelix_databaseFile), "mill.jpg");
+            new System.Drawing.Bitmap(40, 20).Save(picture, System.Drawing.Imaging.ImageFormat.Jpeg);
             try
             {
                 AddFavourite("Mill", 52.1, 4.3, "Sights");
@@ -328,15 +329,27 @@ namespace velmelix.Tests
                     ("editPicture", f =>
                     {
                         Find<TextBox>(f, "txbDescription").Text = "Front";
+                        Find<PictureBox>(f, "pxbPicture").Refresh(); // shown, as a user sees it before turning it
+                        Click(f, "PxbRotateRightClick");
                         Click(f, "BtnOkClick");
                     }),
                     ("Pictures of Mill", f =>
                     {
                         Assert.Equal(new[] { "Front" }, Find<ListBox>(f, "lstPictures").Items.Cast<string>());
+                        Assert.Equal(20, Find<PictureBox>(f, "pxbPicture").Image.Width);
+                        Click(f, "BtnEditClick");
                         Assert.Equal(40, Find<PictureBox>(f, "pxbPicture").Image.Width);
                         f.Close();
+                    }),
+                    // The stored picture comes turned by rotatePic, and turns on.
+                    ("editPicture", f =>
+                    {
+                        Assert.Equal("Height=40,  Width=20 pix.", Find<Label>(f, "lblSize").Text);
+                        Find<PictureBox>(f, "pxbPicture").Refresh();
+                        Click(f, "PxbRotateRightClick");
+                        Click(f, "BtnOkClick");
                     })));
-                Assert.Equal(picture, Scalar("SELECT fp_picture_file FROM favPictures;"));
+                Assert.Equal(picture + "|180", Scalar("SELECT fp_picture_file || '|' || fp_rotate FROM favPictures;"));
 
                 // With a picture the list shows at once; cancelling the chooser for another favourite shows nothing.
                 AddFavourite("Shed", 52.0, 4.0, "Sights");

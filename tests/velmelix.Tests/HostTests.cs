@@ -108,8 +108,15 @@ namespace velmelix.Tests
         }
 
         [Fact]
-        public void PrintPreviewOfTheMapShowsAPage()
+        public void PrintPreviewOfTheMapShowsAPageAndItsPrintButtonPrintsIt()
         {
+            // The printer's newest finished job (lpstat lists the newest first).
+            Func<string> printed = () =>
+            {
+                using (System.Diagnostics.Process lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o") { UseShellExecute = false, RedirectStandardOutput = true }))
+                    return lpstat.StandardOutput.ReadToEnd().Split('\n')[0];
+            };
+            string before = printed();
             MainForm form = TestWindow.Open();
             int pages = -1;
             try
@@ -126,6 +133,9 @@ namespace velmelix.Tests
                                 .GetField("page_infos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(preview.PrintPreviewControl);
                             if (infos == null) return;
                             pages = infos.Length;
+                            // The toolbar's Print button, as a click raises it.
+                            ToolBar bar = preview.Controls.OfType<ToolBar>().Single();
+                            TestWindow.Call(bar, "OnButtonClick", new ToolBarButtonClickEventArgs(bar.Buttons.Cast<ToolBarButton>().Single(b => b.ToolTipText == "Print")));
                             preview.Close();
                             return;
                         }
@@ -134,6 +144,9 @@ namespace velmelix.Tests
                     TestWindow.Call(form, "PrintPreviewToolStripMenuItemClick", null, EventArgs.Empty);
                 }
                 Assert.Equal(1, pages);
+                WaitFor(() => printed() != before);
+                Assert.StartsWith("PDF-", printed());
+                Assert.NotEqual(before, printed());
             }
             finally { form.Close(); }
         }

@@ -152,6 +152,9 @@ namespace ValteLor {
                     e.Graphics.DrawImage(p_picture, m.Left, m.Top, p_picture.Width * scale, p_picture.Height * scale);
                 };
                 preview.Document = doc;
+                // Mono's preview dialog (a ToolBar) does not print from its Print button and leaves its own controller on doc.
+                foreach (Control c in preview.Controls) if (c is ToolBar bar)
+                    bar.ButtonClick += (sender, e) => { if (e.Button.ToolTipText == "Print") { doc.PrintController = new StandardPrintController(); doc.Print(); } };
                 preview.ShowDialog();
             }
         }

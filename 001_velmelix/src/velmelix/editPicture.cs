@@ -41,7 +41,7 @@ namespace velmelix {
 			if (dtPicture.Rows.Count > 0) {
 				txbPictureFile.Text = dtPicture.Rows[0]["fp_picture_file"].ToString();
 				txbDescription.Text = dtPicture.Rows[0]["fp_description"].ToString();
-				pic = new Bitmap(txbPictureFile.Text);
+				using (Bitmap onDisk = new Bitmap(txbPictureFile.Text)) pic = new Bitmap(onDisk); // 32-bit copy: Mono aborts turning a shown 24-bit bitmap
 				picRotation = Convert.ToInt32(dtPicture.Rows[0]["fp_rotate"]);
 				rotatePic(picRotation);
 				pxbPicture.BackgroundImage = pic;
@@ -79,7 +79,7 @@ namespace velmelix {
 			selectPictureDialog.Filter = "pictures|*.jpg;*.jpeg;*.png|all files|*.*";
 			DialogResult pressedOk = selectPictureDialog.ShowDialog();
 			if (pressedOk == DialogResult.OK)  {
-				pic = new Bitmap(selectPictureDialog.FileName);
+				using (Bitmap onDisk = new Bitmap(selectPictureDialog.FileName)) pic = new Bitmap(onDisk); // 32-bit copy: Mono aborts turning a shown 24-bit bitmap
 				txbPictureFile.Text = selectPictureDialog.FileName;
 				pxbPicture.BackgroundImage = pic;
 				lblSize.Text = "Height=" + pic.Height.ToString() + ",  Width=" + pic.Width.ToString() + " pix.";
