@@ -426,6 +426,8 @@ namespace GMap.NET.WindowsForms
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
+			// The program's handler runs first: it may turn selection growth off for this drag.
+			base.OnMouseMove(e);
 			Keys mod = ModifierKeys;
 			if (selecting && (mod == Keys.Alt || mod == Keys.Shift || DisableAltForSelection))
 			{
@@ -443,7 +445,6 @@ namespace GMap.NET.WindowsForms
 				dragging = false;
 				HitTest(e.Location);
 			}
-			base.OnMouseMove(e);
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)

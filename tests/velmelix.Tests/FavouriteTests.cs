@@ -328,6 +328,8 @@ namespace velmelix.Tests
             // A JPEG loads as 24-bit RGB, which libgdiplus cannot turn in place once it is drawn.
             string picture = Path.Combine(Path.GetDirectoryName(Program.Velmelix_databaseFile), "mill.jpg");
             new System.Drawing.Bitmap(40, 20).Save(picture, System.Drawing.Imaging.ImageFormat.Jpeg);
+            string other = Path.Combine(Path.GetDirectoryName(picture), "barn.jpg");
+            new System.Drawing.Bitmap(30, 10).Save(other, System.Drawing.Imaging.ImageFormat.Jpeg);
             try
             {
                 AddFavourite("Mill", 52.1, 4.3, "Sights");
@@ -351,18 +353,26 @@ namespace velmelix.Tests
                         Assert.Equal(new[] { "Front" }, Find<ListBox>(f, "lstPictures").Items.Cast<string>());
                         Assert.Equal(20, Find<PictureBox>(f, "pxbPicture").Image.Width);
                         Click(f, "BtnEditClick");
-                        Assert.Equal(40, Find<PictureBox>(f, "pxbPicture").Image.Width);
+                        Assert.Equal(10, Find<PictureBox>(f, "pxbPicture").Image.Width);
                         f.Close();
                     }),
-                    // The stored picture comes turned by rotatePic, and turns on.
+                    // The stored picture comes turned by rotatePic, and turns on; another file chosen starts unturned.
                     ("editPicture", f =>
                     {
                         Assert.Equal("Height=40,  Width=20 pix.", Find<Label>(f, "lblSize").Text);
                         Find<PictureBox>(f, "pxbPicture").Refresh();
                         Click(f, "PxbRotateRightClick");
+                        Assert.Equal(180, TestWindow.Field(f, "picRotation"));
+                        Click(f, "PxbPictureClick");
+                        Click(f, "PxbRotateRightClick");
                         Click(f, "BtnOkClick");
+                    }),
+                    ("Open", f =>
+                    {
+                        All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = other;
+                        All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
                     })));
-                Assert.Equal(picture + "|180", Scalar("SELECT fp_picture_file || '|' || fp_rotate FROM favPictures;"));
+                Assert.Equal(other + "|90", Scalar("SELECT fp_picture_file || '|' || fp_rotate FROM favPictures;"));
 
                 // With a picture the list shows at once; cancelling the chooser for another favourite shows nothing.
                 AddFavourite("Shed", 52.0, 4.0, "Sights");

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GMap.NET.WindowsForms;
@@ -60,10 +61,14 @@ namespace velmelix.Tests
         }
 
         [Fact]
-        public void CancelLeavesMainFormAsItWas()
+        public void FromTheMenuNoPageShowsUntilATabIsChosenAndCancelLeavesMainFormAsItWas()
         {
             Preferences prefs = new Preferences("");
             prefs.Show();
+            TabControl tabs = Find<TabControl>(prefs, "tabPreferences");
+            Assert.DoesNotContain(tabs.TabPages.Cast<TabPage>(), p => p.Visible);
+            tabs.SelectedTab = tabs.TabPages["tabPageRouting"];
+            Assert.Equal(new[] { "tabPageRouting" }, tabs.TabPages.Cast<TabPage>().Where(p => p.Visible).Select(p => p.Name));
             Find<CheckBox>(prefs, "chkShowGrid").Checked = true;
             Find<ComboBox>(prefs, "cmbMapCenterMarkerType").SelectedItem = "None";
             Find<RadioButton>(prefs, "rbnUnitMi").Checked = true;

@@ -304,6 +304,26 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void CtrlDragInDrawModeDropsTrackpointsAndSelectsNothing()
+        {
+            MainForm form = TestWindow.Open();
+            TestWindow.Call(form, "BtnDrawClick", null, EventArgs.Empty);
+            // Mono's X11 keyboard state, which Control.ModifierKeys reads: Ctrl held (0x11 is VK_CONTROL).
+            byte[] keys = (byte[])TestWindow.Field(TestWindow.Field(typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11"), "Keyboard"), "key_state_table");
+            keys[0x11] = 0x80;
+            try
+            {
+                TestWindow.Drag(form.MainMapControl, MouseButtons.Left, new System.Drawing.Point(300, 300), new System.Drawing.Point(360, 340));
+            }
+            finally { keys[0x11] = 0; }
+
+            Assert.NotEmpty(MainForm.TrackList[0].TrackPoints);
+            Assert.True(form.MainMapControl.SelectedArea.IsEmpty);
+            Assert.Equal(RectLatLng.Empty, MainForm.MainMapSelectedArea);
+            close(form);
+        }
+
+        [Fact]
         public void RemoveTrackBeforeThisPointRenumbersTheRest()
         {
             MainForm form = TestWindow.Open();

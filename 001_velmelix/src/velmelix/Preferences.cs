@@ -576,6 +576,9 @@ namespace velmelix
 
         private void Preferences_Shown(object sender, EventArgs e)
         {
+            // Only the chosen tab's page shows, none when no tab is named: Mono shows the first page
+            // when its handle is made, and TabPage hides its own Visible setter, so Control's is used.
+            foreach (Control page in tabPreferences.TabPages) page.Visible = page == tabPreferences.SelectedTab;
         }
 
         /// <summary>

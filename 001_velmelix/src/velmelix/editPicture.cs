@@ -81,6 +81,7 @@ namespace velmelix {
 			if (pressedOk == DialogResult.OK)  {
 				using (Bitmap onDisk = new Bitmap(selectPictureDialog.FileName)) pic = new Bitmap(onDisk); // 32-bit copy: Mono aborts turning a shown 24-bit bitmap
 				txbPictureFile.Text = selectPictureDialog.FileName;
+				picRotation = 0; // the new picture is shown unturned
 				pxbPicture.BackgroundImage = pic;
 				lblSize.Text = "Height=" + pic.Height.ToString() + ",  Width=" + pic.Width.ToString() + " pix.";
 				// overrule MainForm.imagesFolder
