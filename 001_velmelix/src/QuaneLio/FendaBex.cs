@@ -361,15 +361,17 @@ namespace QuaneLio
 
 
             // The font shrinks in proportion to the overflow. For example, a 10 pt font measuring
-            // 160 px into an 80 px wide ImageRectangle becomes 10 * 80 / 160 = 5 pt. Text of 4
-            // characters or fewer keeps its font.
+            // 160 px into an 80 px wide ImageRectangle (TextRectangle without an image) becomes
+            // 10 * 80 / 160 = 5 pt. Text of 4 characters or fewer keeps its font.
             if (AutoSizeFont)
             {
                 //create a possible drawing rectangle
-                Size drawRectangle = new Size(ImageRectangle.Width, ImageRectangle.Height);
+                Size drawRectangle = ((BackgroundImage != null) && BackgroundImage.Width > 4)
+                    ? new Size(ImageRectangle.Width, ImageRectangle.Height)
+                    : new Size(TextRectangle.Width, TextRectangle.Height);
 
                 TextSize = TextRenderer.MeasureText(Text, Font, drawRectangle);
-                if ((TextSize.Width > ImageRectangle.Width) && (Text.Length > 4))
+                if ((TextSize.Width > drawRectangle.Width) && (Text.Length > 4) && (drawRectangle.Width > 0))
                 {
                     var newFontsize = (float)this.Font.Size * (float)drawRectangle.Width;
                     newFontsize = newFontsize / TextSize.Width;
@@ -535,9 +537,10 @@ namespace QuaneLio
             if (Height == 0) Height = 20;
 
 
-            // Styles.System matches no case and returns an empty path.
+            // Styles.System gets the plain rectangle, so its region still covers the control.
             switch (Style)
             {
+                case Styles.System:
                 case Styles.Rectangle:
                     _path.AddRectangle(_controlRectangle);
                     break;
@@ -595,6 +598,7 @@ namespace QuaneLio
                     y = ImageRectangle.Y + ImageRectangle.Height / 2 - backimg.Height / 2;
                     Point p = new Point(x, y);
                     be.Graphics.DrawImage(backimg, p);
+                    backimg.Dispose();
                     break;
 
                 case ImageLayout.Stretch:
