@@ -13,11 +13,13 @@ namespace velmelix.Tests
         }
 
         [Fact]
-        public void SurfaceAreaIsTheSphericalAreaOfTheClosedRing()
+        public void SurfaceAreaAndPerimeterFollowTheClosedRing()
         {
             GeoSurface s = new GeoSurface(Square(), "sq", "test");
             // R^2 * dLng * (sin(1deg) - sin(0)) with R = 6371009 m
             Assert.InRange(s.Area, 1.2360e10, 1.2368e10);
+            // four sides of about 111 km, the closing side included
+            Assert.InRange(s.Perimeter, 444, 446);
             List<PointLatLng> reversed = Square();
             reversed.Reverse();
             Assert.Equal(s.Area, new GeoSurface(reversed, "r", "test").Area, 0);

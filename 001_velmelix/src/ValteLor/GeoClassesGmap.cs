@@ -51,11 +51,15 @@ namespace ValteLor
                 // decimals.
                 if (From != null && To != null)
                 {
-                    // Sums only consecutive pairs, so the closing edge from the last point back to
-                    // the first is not included.
+                    // Sums consecutive pairs, then adds the closing edge from the last point back to
+                    // the first.
                     for (int i = 1; i < Points.Count; i++)
                     {
                         distance += GMapProviders.EmptyProvider.Projection.GetDistance(Points[i - 1], Points[i]);
+                    }
+                    if (Points.Count > 2)
+                    {
+                        distance += GMapProviders.EmptyProvider.Projection.GetDistance(Points[Points.Count - 1], Points[0]);
                     }
 
                 }
@@ -92,7 +96,7 @@ namespace ValteLor
         public string StrokeColor { get; set; }
         public lineStyles StrokeStyle { get; set; }
         public string FillColor { get; set; }
-        public PointLatLng CenterPosition { get => getCenterPosition(); set => CenterPosition = value; }
+        public PointLatLng CenterPosition { get => getCenterPosition(); set { } }
 
         public fillStyles FillStyle { get; set; }
 
