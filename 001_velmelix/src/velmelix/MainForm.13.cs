@@ -129,7 +129,9 @@ namespace velmelix
             if (result2 == System.Windows.Forms.DialogResult.Cancel) { return; }
             int segment_Id = ClickedHRSegmentRoute.UniqueId;
             int segmentIdx = HrMain.GetRouteSegmentIndexById(segment_Id);
-            if (segmentIdx > -1) { RecalculateHybridRouteSegment(segmentIdx); }
+            if (segmentIdx < 0) { return; }
+            RecalculateHybridRouteSegment(segmentIdx);
+            if (HrMain.GetRouteSegmentByIndex(segmentIdx).RouteType == ValteLor.RouteTypes.HRmanualSegment) { return; }
             // Markers for the manually plotted points of this segment are dropped, because the
             // segment no longer follows them.
             RemoveHrRoutepointsFromOverlay(segment_Id);
