@@ -364,12 +364,12 @@ namespace velmelix.Tests
             // a straight line: within 1000 m only the ends of each run stay
             ((NumericUpDown)te.Controls.Find("nudDistance", true)[0]).Value = 1000;
             click(te, "btnOptimize");
-            Assert.Equal("3 of 6 points can go", te.Controls.Find("lblOptimized", true)[0].Text);
+            Assert.Equal("4 of 6 points can go", te.Controls.Find("lblOptimized", true)[0].Text);
             Assert.Equal(6, MainForm.TrackList[0].TrackPoints.Count);
             click(te, "btnSaveOptimized");
-            Assert.Equal(new[] { 52.0, 52.004, 52.005 }, MainForm.TrackList[0].TrackPoints.Select(tp => Math.Round(tp.Position.Lat, 6)));
-            Assert.Equal(new[] { 0, 1, 2 }, MainForm.TrackList[0].TrackPoints.Select(tp => tp.sequenceNr));
-            Assert.Equal(3, MainForm.ovlTracks.Routes.Cast<Track>().First(t => t.Index == 0).Points.Count);
+            Assert.Equal(new[] { 52.0, 52.005 }, MainForm.TrackList[0].TrackPoints.Select(tp => Math.Round(tp.Position.Lat, 6)));
+            Assert.Equal(new[] { 0, 1 }, MainForm.TrackList[0].TrackPoints.Select(tp => tp.sequenceNr));
+            Assert.Equal(2, MainForm.ovlTracks.Routes.Cast<Track>().First(t => t.Index == 0).Points.Count);
 
             TestWindow.Call(form, "BtnPropertiesClick", null, EventArgs.Empty);
             Assert.Null(Application.OpenForms["TrackEdit"]);

@@ -235,7 +235,7 @@ namespace velmelix
 																TrackList[workTrackIndex].TrackPoints[bp].Position, "m");
 				distanceToNextPoint = geoTools.geoDistance(TrackList[workTrackIndex].TrackPoints[bp].Position,
 															   TrackList[workTrackIndex].TrackPoints[bp + 1].Position, "m");
-				distanceInHistory += distanceFromPreviousPoint + distanceToNextPoint;
+				distanceInHistory += distanceFromPreviousPoint;
 				bearingNow = bearing(TrackList[workTrackIndex].TrackPoints[bp - 1].Position, TrackList[workTrackIndex].TrackPoints[bp].Position);
 				bearingChange = bearingNow - bearingPrevious;
 				bearingChangeCumulative += bearingChange;
@@ -254,7 +254,6 @@ namespace velmelix
 				else
 				{
 					TrackList[workTrackIndex].TrackPoints[bp].status = "i"; // intermediate point
-					distanceInHistory += distanceFromPreviousPoint;
 				}
 
 				bearingPrevious = bearingNow;
