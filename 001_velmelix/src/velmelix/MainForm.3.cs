@@ -91,9 +91,9 @@ namespace velmelix
 				StartupParameters = p_args;
 			}
 
-			if (p_args?.Length > 0)
+			if ((p_args?.Length > 0) && p_args[0].ToLower().Contains(".gpx"))
 			{
-				// Any first argument is taken as a track to open, whatever its extension, so the
+				// Only a first argument naming a ".gpx" file is taken as a track to open, so the
 				// later ".gpx" check only re-assigns the same value.
 				startTrack = p_args[0];
 			}
@@ -229,7 +229,6 @@ namespace velmelix
 			if ((p_args?.Length > 0) && p_args[0].ToLower().Contains(".mobc"))
 			{
 				startMapObject = p_args[0];
-				startTrack = "";
 			}
 
 			// if the crossmapzz form is opened via commandlime flag
@@ -357,11 +356,12 @@ namespace velmelix
 			// set background image of waypointbutton to On or Off
 			setBtnWaypointBackBitmap();
 
-			// Close is only requested here, so the favourite, bookmark and file loading below
-			// still runs in this handler.
+			// When closing is requested, the favourite, bookmark and file loading below is
+			// skipped.
 			if (mustClose)
 			{
 				Close();
+				return;
 			}
 
 			// read stored favourites
