@@ -682,7 +682,15 @@ namespace velmelix
 			
 			Tuple<double, double, int, int> parameters = new Tuple<double, double, int, int>(p_lat, p_lon, p_X, p_Y);
 			showWait(20000);
-			bgwGeoInfo.RunWorkerAsync(parameters);
+			
+			try
+			{
+				bgwGeoInfo.RunWorkerAsync(parameters);
+			}
+			catch
+			{
+				showWait("Address info system is busy", 2000);
+			}
 		}
 
 
