@@ -293,7 +293,7 @@ namespace velmelix {
 			}
 
 			if (crossmapzzRunning) {
-				cross4.syncMapPositions(MainMapControl.Position, MainMapControl.FromLocalToLatLng(MousePosition.X, MousePosition.Y), false);
+				cross4.syncMapPositions(MainMapControl.Position, MainMapControl.FromLocalToLatLng(e.X, e.Y), false);
 			}
 
 			if (e.Button == MouseButtons.Left) {
@@ -584,7 +584,7 @@ namespace velmelix {
 					}
 				}
 				if (ModifierKeys == Keys.Alt) {
-					if (crossmapzzRunning) { cross4.syncMapPositions(clickPosition, MainMapControl.FromLocalToLatLng(MousePosition.X, MousePosition.Y), true); }
+					if (crossmapzzRunning) { cross4.syncMapPositions(clickPosition, MainMapControl.FromLocalToLatLng(e.X, e.Y), true); }
 				}
 			}
 			if (e.Button == MouseButtons.Right) {
