@@ -338,6 +338,41 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void MergeJoinsTheTwoTracksWhoseEndsAreSelectedAndAPreviewAloneChangesNothing()
+        {
+            MainForm form = TestWindow.Open();
+            string file = Path.Combine(folder, "merge.gpx");
+            File.WriteAllText(file, "<gpx version=\"1.1\" xmlns=\"http://www.topografix.com/GPX/1/1\"><trk><name>South</name><trkseg>" + trkpt(52.0, 0, false) + trkpt(52.0, 1, false) + trkpt(52.0, 2, false)
+                + "</trkseg></trk><trk><name>North</name><trkseg>" + trkpt(52.003, 0, false) + trkpt(52.003, 1, false) + trkpt(52.003, 2, false) + "</trkseg></trk></gpx>");
+            open(form, file);
+            // a right-drag round South's end (52.002) and North's start (52.003)
+            form.MainMapControl.Position = new PointLatLng(52.0025, 5.1);
+            form.MainMapControl.Zoom = 16;
+            Func<double, double, System.Drawing.Point> at = (lat, lng) => { GPoint g = form.MainMapControl.FromLatLngToLocal(new PointLatLng(lat, lng)); return new System.Drawing.Point((int)g.X, (int)g.Y); };
+            TestWindow.Drag(form.MainMapControl, MouseButtons.Right, at(52.0035, 5.099), at(52.0015, 5.101));
+            Func<Form> show = () =>
+            {
+                TestWindow.WithModal(Program.ProductName, f => answer(f, "OK"), () => { TestWindow.Call(form, "mergeTracks_Click", null, EventArgs.Empty); Application.DoEvents(); });
+                return Application.OpenForms["Merge2tracks"];
+            };
+            string[] north = MainForm.TrackList[1].TrackPoints.Select(tp => tp.trackIndex + "/" + tp.sequenceNr).ToArray();
+            Form merge = show();
+            click(merge, "btnPrepare");
+            merge.Close();
+            Assert.Equal(north, MainForm.TrackList[1].TrackPoints.Select(tp => tp.trackIndex + "/" + tp.sequenceNr));
+
+            merge = show();
+            Assert.False(merge.Controls.Find("btnMerge", true)[0].Enabled);
+            click(merge, "btnPrepare");
+            click(merge, "btnMerge");
+            merge.Close();
+            Track merged = Assert.Single(MainForm.TrackList);
+            Assert.Equal("merged track", merged.Name);
+            Assert.Equal(Enumerable.Range(0, 6), merged.TrackPoints.Select(tp => tp.sequenceNr));
+            close(form);
+        }
+
+        [Fact]
         public void TrackPanelRenamesAndOptimizesTheChosenTrack()
         {
             MainForm form = TestWindow.Open();

@@ -147,20 +147,6 @@ namespace velmelix
                 }
             }
 
-            // renumber points.
-
-            int sn = 0;
-            // These are the same point objects the original tracks hold, so renumbering also
-            // changes the points of t1 and t2.
-            foreach (TrackPoint tp in resultTrackPoints)
-            {
-                tp.sequenceNr = sn;
-                // The merged track takes over t1's slot in btnMerge_Click, so every point gets
-                // t1's index.
-                tp.trackIndex = t1TrackIndex;
-                sn++;
-            }
-
             //create merged track using points from both tracks
 
             MergedTrack = new Track(resultTrackPoints, "");
@@ -233,9 +219,9 @@ namespace velmelix
 
         private void setButtonStates()
         {
-            // Merge is enabled only after a preview built a track with nonzero distance.
+            // Merge is enabled only after a preview in this dialog built a track with nonzero distance.
             // resetWindow installs an empty track rather than null.
-            if (MergedTrack == null || MergedTrack.Distance == 0)
+            if (MergedTrack == null || MergedTrack.Distance == 0 || resultTrackPoints.Count == 0)
              {
                 btnMerge.Enabled = false;
              }
@@ -259,6 +245,21 @@ namespace velmelix
         private void btnMerge_Click(object sender, EventArgs e)
         {
             if (txbNewName.Text == String.Empty) { txbNewName.Text = "merged track"; }
+
+            // renumber points.
+
+            int sn = 0;
+            // These are the same point objects the original tracks hold, so renumbering also
+            // changes the points of t1 and t2.
+            foreach (TrackPoint tp in resultTrackPoints)
+            {
+                tp.sequenceNr = sn;
+                // The merged track takes over t1's slot in btnMerge_Click, so every point gets
+                // t1's index.
+                tp.trackIndex = t1TrackIndex;
+                sn++;
+            }
+
             // The track is rebuilt here because the preview track was created with an empty name.
             MergedTrack = new Track(resultTrackPoints, txbNewName.Text, txbNewTrackDescription.Text);
             // t1's slot is replaced before t2 is removed by its stored index.
