@@ -111,7 +111,7 @@ namespace velmelix
 
         private void paintFocussed(GraphicsPath p_path, StringFormat p_strFormat, PaintEventArgs fe)
         {
-            paintImage((System.Drawing.Bitmap)this.BackgroundImage, InactiveBackImageScale, controlRectangle, fe);
+            paintNormal(p_path, p_strFormat, fe);
             fe.Graphics.DrawString(this.Text, drawFont, new SolidBrush(this.ForeColor), textRectangle, p_strFormat);
         }
 
@@ -143,6 +143,7 @@ namespace velmelix
 
             switch (Style)
             {
+                case Styles.System:
                 case Styles.Rectangle:
                     cGPath.AddRectangle(controlRectangle);
                     bGPath.AddRectangle(borderRectangle);
@@ -190,6 +191,7 @@ namespace velmelix
                     int centerY = ((int)p_rectangle.Y + ((int)p_rectangle.Height / 2) - zoomBitmap.Height / 2);
                     Point centerPoint = new Point(centerX, centerY);
                     be.Graphics.DrawImage(zoomBitmap, centerPoint);
+                    zoomBitmap.Dispose();
                     break;
                 case ImageLayout.Stretch:
                     be.Graphics.DrawImage(bitmap, p_rectangle);
@@ -280,7 +282,7 @@ namespace velmelix
 
         public override Color BackColor
         {
-            get { return Color.White; }
+            get { return _backColor.IsEmpty ? Color.White : _backColor; }
             set
             {
                 if (_backColor != value)
