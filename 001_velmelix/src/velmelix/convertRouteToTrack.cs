@@ -82,7 +82,7 @@ namespace velmelix
 			{
 				infoBox.Display("Cannot convert route: " + g.Message);
 			}
-			if (MainForm.TrackList[newIndex] == null) infoBox.Display("No track found");
+			if (newIndex >= MainForm.TrackList.Count || MainForm.TrackList[newIndex] == null) infoBox.Display("No track found");
 			Close();
 		}
 
