@@ -163,6 +163,25 @@ namespace velmelix.Tests
         }
 
         [Fact]
+        public void EditWindowShowsTheObjectOfItsRowPastAHiddenOneAndKeepsEditsWhenClosed()
+        {
+            MapObject hidden = AddMapObject("line", "Hidden", new PointLatLng(52.0, 4.0), new PointLatLng(52.1, 4.1));
+            hidden.Id = MainForm.MapObjectList.Single().Id;
+            hidden.Active = false;
+            mapObjectsManage.editObject(hidden);
+            AddMapObject("area", "Shown", new PointLatLng(52.0, 4.0), new PointLatLng(52.0, 4.1), new PointLatLng(52.1, 4.1));
+            Call(form, "editMapObjectToolStripMenuItem_Click", null, EventArgs.Empty);
+            Application.DoEvents();
+            editMapObject edit = OpenForm<editMapObject>();
+            Assert.Equal("Shown", Control<TextBox>(edit, "txbName").Text);
+
+            Control<TextBox>(edit, "txbName").Text = "Renamed";
+            edit.Close();
+            mapObjectsManage.LoadMapObjects();
+            Assert.Equal(new[] { "Hidden", "Renamed" }, MainForm.MapObjectList.Select(mo => mo.Name));
+        }
+
+        [Fact]
         public void TracksBecomeMapObjectsAndTooShortAreasAreLeftOut()
         {
             AddTrack("Tour", dam, new PointLatLng(52.3740, 4.8900), new PointLatLng(52.3750, 4.8950), new PointLatLng(52.3720, 4.8960));

@@ -168,10 +168,12 @@ namespace velmelix
         private void setSelectedObjectProperties(int p_index)
         {
             CurrentMapObjectIndex = p_index;
-            // p_index is a grid row and is used unchanged as a position in MainForm.MapObjectList.
+            previousRowIndex = CurrentMapObjectIndex;
+            // p_index is a grid row; the entry in MainForm.MapObjectList is found by that row's id.
             // CurrentMapObject is that list entry itself, so every handler edits the listed object
             // directly; saving only persists it.
-            CurrentMapObject = MainForm.MapObjectList[CurrentMapObjectIndex];
+            int rowId = Convert.ToInt32(dgvMapObjects.Rows[CurrentMapObjectIndex].Cells["id"].Value);
+            CurrentMapObject = MainForm.MapObjectList.First(o => o.Id == rowId);
 
             chkShowNameLabel.Checked = CurrentMapObject.ShowNameLabel;
             chkShowNameLabel.Refresh();
@@ -348,7 +350,7 @@ namespace velmelix
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            // Only this button saves; editMapObject_FormClosing does nothing.
+            // Pending edits are saved here; editMapObject_FormClosing saves them for other ways of closing.
             if (mapObjectsManage.MapObjectHasChanged(CurrentMapObject, unchangedMapObject))
             {
                 SaveObject();
@@ -366,8 +368,9 @@ namespace velmelix
             // takes a new snapshot as the unchanged baseline.
             if (addResult > 0)
             {
-                MainForm.MapObjectList[this.CurrentMapObjectIndex] = this.CurrentMapObject;
-                mapObjectsManage.RefreshMapObject(false, CurrentMapObject, CurrentMapObjectIndex);
+                int listIndex = MainForm.MapObjectList.IndexOf(CurrentMapObject);
+                MainForm.MapObjectList[listIndex] = this.CurrentMapObject;
+                mapObjectsManage.RefreshMapObject(false, CurrentMapObject, listIndex);
                 dgvMapObjects.Rows[CurrentMapObjectIndex].Cells["name"].Value = CurrentMapObject.Name;
                 this.FillDgvMapObjects(CurrentMapObjectIndex);
                 this.dgvMapObjects.ClearSelection();
@@ -446,6 +449,8 @@ namespace velmelix
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            if (dgvMapObjects.Rows.Count == 0)
+                return;
             string objectName = CurrentMapObject.Name;
             DialogResult dr = ValteLor.infoBox.Display("Do you want to delete map object:\n" + objectName + "?", "",
                 "Yes", DialogResult.Yes, "No", DialogResult.No, 2);
@@ -456,10 +461,9 @@ namespace velmelix
             //remember count of rows before delete and index of selected row...
             int deleteIndex = CurrentMapObjectIndex;
             int count = dgvMapObjects.Rows.Count;
-            // The object is removed from the store first, then from the list at the same index the
-            // grid uses.
+            // The object is removed from the store first, then from the list.
             mapObjectsManage.deleteObject(CurrentMapObject.Id);
-            MainForm.MapObjectList.RemoveAt(CurrentMapObjectIndex);
+            MainForm.MapObjectList.Remove(CurrentMapObject);
 
             // Keeps the position so the following object moves into the deleted one's row. When
             // the last row is deleted it steps back one: 5 rows, delete row 4, select row 3.
@@ -508,6 +512,10 @@ namespace velmelix
 
         private void editMapObject_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (dgvMapObjects.Rows.Count > 0 && mapObjectsManage.MapObjectHasChanged(CurrentMapObject, unchangedMapObject))
+            {
+                SaveObject();
+            }
         }
 
         private void chkShowNameLabel_Click(object sender, EventArgs e)
@@ -555,17 +563,17 @@ namespace velmelix
         }
 
         /// <summary>
-        /// The list position found is used as the grid row as well. When the id is absent nothing
+        /// The grid row holding the id is selected. When the id is absent nothing
         /// changes.
         /// </summary>
         public void SelectMapObject(int p_id)
         {
             //select in datagrid and set to current map object
-            int count = MainForm.MapObjectList.Count;
+            int count = dgvMapObjects.Rows.Count;
             int idToFind = -1;
             for(int i = 0; i < count; i++)
             {
-                if(MainForm.MapObjectList[i].Id == p_id)
+                if(Convert.ToInt32(dgvMapObjects.Rows[i].Cells["id"].Value) == p_id)
                 {
                     idToFind = i;
                     break;
@@ -609,6 +617,8 @@ namespace velmelix
         private void BtnConvertToTrack_Click(object sender, EventArgs e)
         {
             Track track = MakeTrackFromMapobject(CurrentMapObject.Points, CurrentMapObject.Name);
+            if (track == null)
+                return;
             MainForm.TrackList.Add(track);
             updateTracks(false, MainForm.TrackList.Count - 1);
         }
