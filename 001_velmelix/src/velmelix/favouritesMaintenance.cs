@@ -48,7 +48,7 @@ namespace velmelix
 				
 				cnDb.Close();
 			}
-			catch (DataException dex)
+			catch (Exception dex)
 			{
 				infoBox.Display("database could not be corrected: " + dex.Message);
 			}
@@ -130,7 +130,7 @@ namespace velmelix
 					infoBox.Display("Database is OK");
 				}
 			}
-			catch (DataException dex)
+			catch (Exception dex)
 			{
 				infoBox.Display("database could not be compressed: " + dex.Message);
 			}
