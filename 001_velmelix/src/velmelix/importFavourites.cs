@@ -202,8 +202,20 @@ namespace velmelix
                                     dgvFavourites.Rows[rowInd].Cells["address"].Value = general.cvQuotesCsharpToSqlite(t_address);
                                     break;
                                 case "link":
-                                    inner.Read();
-                                    t_link = inner.Value;
+                                    t_link = inner.GetAttribute("href");
+                                    if (t_link != null)
+                                    {
+                                        // Consume the link's child elements so a nested type is
+                                        // not taken as the category.
+                                        XmlReader linkReader = inner.ReadSubtree();
+                                        while (linkReader.Read()) { }
+                                        linkReader.Close();
+                                    }
+                                    else
+                                    {
+                                        inner.Read();
+                                        t_link = inner.Value;
+                                    }
                                     if (t_link == null) t_link = "";
                                     dgvFavourites.Rows[rowInd].Cells["link"].Value = general.cvQuotesCsharpToSqlite(t_link);
                                     break;
@@ -219,6 +231,7 @@ namespace velmelix
                     rowInd++;
                 }
             }
+            reader.Close();
             reader = null;
             // Snapshot of the row count. It is used as the upper bound by import, select all and
             // select none. AllowUserToAddRows is false, so no placeholder new row is counted.
