@@ -21,8 +21,8 @@ namespace velmelix
         public static string dec_sep = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
         public static XmlReader details;
         /// <summary>
-        /// This list is static and never cleared here, so each import appends to the waypoints of
-        /// earlier imports; it is then assigned to HrMain.Waypoints as the same list object.
+        /// This list is static and is replaced by a new list at the start of each waypoint import;
+        /// it is then assigned to HrMain.Waypoints as the same list object.
         /// </summary>
         private static List<WayPoint> newWayPoints = new List<WayPoint>();
         private List<RoutePoint> newRoutePoints = new List<RoutePoint>();
@@ -152,6 +152,7 @@ namespace velmelix
             PointLatLng pll = PointLatLng.Empty;
 
             // ---- waypoints ----------
+            newWayPoints = new List<WayPoint>();
             WayPoint pnt = new WayPoint();
 
             try
@@ -225,6 +226,7 @@ namespace velmelix
             {
                 ValteLor.infoBox.Display("loadGPX 222: " + ex.StackTrace + "\n\n" + ex.Message.ToString());
             }
+            reader.Close();
             reader = null;
             details = null;
             return true;
@@ -369,6 +371,7 @@ namespace velmelix
             {
                 ValteLor.infoBox.Display("loadGPX 222: " + ex.StackTrace + "\n\n" + ex.Message.ToString());
             }
+            reader.Close();
             reader = null;
             details = null;
             // Returns true even after a parse error; the error has only been shown in the info
