@@ -277,34 +277,34 @@ namespace velmelix
             // -1 means no object under the mouse. The search goes markers, then lines, then
             // surfaces, and the first kind with a hit wins. Within one kind, the last hovered
             // match wins.
-            int MapObjectPosInList = -1;
+            int MapObjectId = -1;
             foreach (GeoMarker mrk in ovlMapObjects.Markers)
             {
-                // A map object's Tag holds its position in the map object list as an int.
-                if (mrk.IsMouseOver) { MapObjectPosInList = (int)mrk.Tag; }
+                // A map object's Tag holds its id as an int.
+                if (mrk.IsMouseOver) { MapObjectId = (int)mrk.Tag; }
             }
-            if (MapObjectPosInList == -1)
+            if (MapObjectId == -1)
             {
                 foreach (GeoLine ln in ovlMapObjects.Routes)
                 {
-                    if (ln.IsMouseOver) { MapObjectPosInList = (int)ln.Tag; }
+                    if (ln.IsMouseOver) { MapObjectId = (int)ln.Tag; }
                 }
             }
-            if (MapObjectPosInList == -1)
+            if (MapObjectId == -1)
             {
                 foreach (GeoSurface pg in ovlMapObjects.Polygons)
                 {
-                    if (pg.IsMouseOver) { MapObjectPosInList = (int)pg.Tag; }
+                    if (pg.IsMouseOver) { MapObjectId = (int)pg.Tag; }
                 }
             }
-            if (MapObjectPosInList == -1) { return; }
+            if (MapObjectId == -1) { return; }
             // edit
             Form editMapObjectForm = Application.OpenForms["editMapObject"];
             // if  it was already open, return;
             if (editMapObjectForm != null)
-            { em.SelectMapObject(MapObjectPosInList); em.Focus(); }
+            { em.SelectMapObject(MapObjectId); em.Focus(); }
             else // otherwise instantiate a new form.
-            { em = new editMapObject(MapObjectPosInList); em.Show(); }
+            { em = new editMapObject(MapObjectId); em.Show(); }
         }
 
         private void addBookmarkToolStripMenuItem5_Click(object sender, EventArgs e)

@@ -378,7 +378,7 @@ namespace velmelix
 
 			if (startMapObject != string.Empty)
 			{
-				ImportMabObjectFile(startMapObject);
+				ImportMapObjectFile(startMapObject);
 			}
 
 			MainMapControl.ReloadMap();

@@ -306,7 +306,7 @@ namespace velmelix
 				}
 			}
 
-		public void ImportMabObjectFile(string p_file)
+		public void ImportMapObjectFile(string p_file)
 		{
 			importMapObjects impMapObjects = new importMapObjects(p_file);
 			impMapObjects.ShowDialog();

@@ -127,7 +127,7 @@ namespace velmelix.Tests
                 File.WriteAllText(broken, "<mobc><maplines>");
                 List<string> told = new List<string>();
                 foreach (string bad in new[] { gpx, broken })
-                    WithModal("Map objects file", f => { told.Add(f.Controls[0].Controls.OfType<Label>().First().Text); f.Close(); }, () => next.ImportMabObjectFile(bad));
+                    WithModal("Map objects file", f => { told.Add(f.Controls[0].Controls.OfType<Label>().First().Text); f.Close(); }, () => next.ImportMapObjectFile(bad));
                 Assert.StartsWith("No map objects in ", told[0]);
                 Assert.StartsWith("Cannot read ", told[1]);
                 Assert.Equal(2, MainForm.MapObjectList.Count);
