@@ -373,7 +373,7 @@ namespace QuaneLio
                 TextSize = TextRenderer.MeasureText(Text, Font, drawRectangle);
                 if ((TextSize.Width > drawRectangle.Width) && (Text.Length > 4) && (drawRectangle.Width > 0))
                 {
-                    var newFontsize = (float)this.Font.Size * (float)drawRectangle.Width;
+                    var newFontsize = this.Font.Size * (float)drawRectangle.Width;
                     newFontsize = newFontsize / TextSize.Width;
                     
                     // The new font keeps only the family and size, so style such as bold is not
