@@ -368,9 +368,7 @@ namespace velmelix
             // takes a new snapshot as the unchanged baseline.
             if (addResult > 0)
             {
-                int listIndex = MainForm.MapObjectList.IndexOf(CurrentMapObject);
-                MainForm.MapObjectList[listIndex] = this.CurrentMapObject;
-                mapObjectsManage.RefreshMapObject(false, CurrentMapObject, listIndex);
+                mapObjectsManage.RefreshMapObject(false, CurrentMapObject, MainForm.MapObjectList.IndexOf(CurrentMapObject));
                 dgvMapObjects.Rows[CurrentMapObjectIndex].Cells["name"].Value = CurrentMapObject.Name;
                 this.FillDgvMapObjects(CurrentMapObjectIndex);
                 this.dgvMapObjects.ClearSelection();
