@@ -254,8 +254,7 @@ namespace velmelix
             foreach (TrackPoint tp in resultTrackPoints)
             {
                 tp.sequenceNr = sn;
-                // The merged track takes over t1's slot in btnMerge_Click, so every point gets
-                // t1's index.
+                // The merged track takes over t1's slot below, so every point gets t1's index.
                 tp.trackIndex = t1TrackIndex;
                 sn++;
             }
