@@ -459,8 +459,9 @@ namespace velmelix
             //remember count of rows before delete and index of selected row...
             int deleteIndex = CurrentMapObjectIndex;
             int count = dgvMapObjects.Rows.Count;
-            // The object is removed from the store first, then from the list.
+            // The object is removed from the store first, then from the map and the list.
             mapObjectsManage.deleteObject(CurrentMapObject.Id);
+            mapObjectsManage.RefreshMapObject(true, CurrentMapObject, MainForm.MapObjectList.IndexOf(CurrentMapObject));
             MainForm.MapObjectList.Remove(CurrentMapObject);
 
             // Keeps the position so the following object moves into the deleted one's row. When

@@ -163,7 +163,7 @@ namespace velmelix.Tests
         }
 
         [Fact]
-        public void EditWindowShowsTheObjectOfItsRowPastAHiddenOneAndKeepsEditsWhenClosed()
+        public void EditWindowShowsTheObjectOfItsRowPastAHiddenOneKeepsEditsWhenClosedAndDeletesItFromTheMap()
         {
             MapObject hidden = AddMapObject("line", "Hidden", new PointLatLng(52.0, 4.0), new PointLatLng(52.1, 4.1));
             hidden.Id = MainForm.MapObjectList.Single().Id;
@@ -179,6 +179,17 @@ namespace velmelix.Tests
             edit.Close();
             mapObjectsManage.LoadMapObjects();
             Assert.Equal(new[] { "Hidden", "Renamed" }, MainForm.MapObjectList.Select(mo => mo.Name));
+
+            // Deleted in the window, it leaves the map as well as the list.
+            int id = MainForm.MapObjectList[1].Id;
+            Assert.Contains(MainForm.ovlMapObjects.Polygons, p => Convert.ToInt32(p.Tag) == id);
+            Call(form, "editMapObjectToolStripMenuItem_Click", null, EventArgs.Empty);
+            Application.DoEvents();
+            edit = OpenForm<editMapObject>();
+            WithModal("", f => f.DialogResult = DialogResult.Yes, () => Call(edit, "btnDelete_Click", null, EventArgs.Empty));
+            Assert.DoesNotContain(MainForm.ovlMapObjects.Polygons, p => Convert.ToInt32(p.Tag) == id);
+            Assert.Equal(new[] { "Hidden" }, MainForm.MapObjectList.Select(mo => mo.Name));
+            edit.Close();
         }
 
         [Fact]
