@@ -407,8 +407,9 @@ namespace velmelix
                 infoBox.Display("Tracks are locked. \nClick the lock icon in the tracks panel to unlock the tracks");
                 return;
             }
-            // A snapshot is pushed before the edit so the change can be undone.
-            undoStack.Push(TrackList[workTrackIndex].TrackClone());
+            // A snapshot of the clicked point's track is pushed before the edit so the change can
+            // be undone.
+            undoStack.Push(TrackList[clickedTrackpointMarker.trackIndex].TrackClone());
             int trackPointNumber = clickedTrackpointMarker.sequenceNr;
             int trIdx = clickedTrackpointMarker.trackIndex;
 
@@ -446,6 +447,7 @@ namespace velmelix
                 infoBox.Display("Tracks are locked. \nClick the lock icon in the tracks panel to unlock the tracks");
                 return;
             }
+            workTrackIndex = clickedTrackpointMarker.trackIndex;
             undoStack.Push(TrackList[workTrackIndex].TrackClone());
             int trackPointNumber = clickedTrackpointMarker.sequenceNr;
             // Clicking the last point would leave a single point, so the whole track is removed
@@ -503,8 +505,7 @@ namespace velmelix
                 // the map together while the track chart is open.
                 BtnDeleteRouteClick(null, null);
             }
-            // This relies on ovlTracks.Routes being in the same order as TrackList.
-            TrackList[workTrackIndex].Length = ovlTracks.Routes[workTrackIndex].Distance;
+            TrackList[workTrackIndex].Length = TrackList[workTrackIndex].TrackClone().Distance;
             if(trackHasElevationData(TrackList[workTrackIndex]) == false)
             {
                 // Elevation data is fetched only when fewer than 6 points have an elevation (see
@@ -607,7 +608,7 @@ namespace velmelix
                 infoBox.Display($"This track does not contain time or speed information,\nSpeed chart cannot be calculated", "No time or speed data");
                 return;
             }
-            speedChart spdchrt = new speedChart(TrackList[workTrackIndex], ovlTracks.Routes[workTrackIndex].Distance);
+            speedChart spdchrt = new speedChart(TrackList[workTrackIndex], TrackList[workTrackIndex].TrackClone().Distance);
             spdchrt.ShowDialog();
         }
 
@@ -884,12 +885,12 @@ namespace velmelix
 
             // On the last point, the new point continues the last segment by the same step. For
             // example, a previous point at (50.0, 4.0) and a clicked point at (50.1, 4.2) give
-            // (50.2, 4.4).
+            // (50.2, 4.4). On a track of one point the new point starts on the clicked one.
             if (clickedTrackpointMarker.sequenceNr >= TrackList[workTrackIndex].TrackPoints.Count - 1)
             {
                 appendMode = true;
-                double lat0 = TrackList[workTrackIndex].TrackPoints[clickedTrackpointMarker.sequenceNr - 1].Position.Lat;
-                double lon0 = TrackList[workTrackIndex].TrackPoints[clickedTrackpointMarker.sequenceNr - 1].Position.Lng;
+                double lat0 = TrackList[workTrackIndex].TrackPoints[Math.Max(clickedTrackpointMarker.sequenceNr - 1, 0)].Position.Lat;
+                double lon0 = TrackList[workTrackIndex].TrackPoints[Math.Max(clickedTrackpointMarker.sequenceNr - 1, 0)].Position.Lng;
                 lat2 = lat + (lat - lat0);
                 lon2 = lon + (lon - lon0);
             }

@@ -181,6 +181,11 @@ namespace velmelix
 					{
 						showWait("Cannot calculate second route segment", 3000);
 						p_waypoint.Position = p_oldposition;
+						// A manual first leg was moved in place, so its end goes back as well.
+						if (tempSegmentRouteTypePrevious != RouteTypes.HRautomaticSegment)
+						{
+							tempSegment.SetRoutepointPostion(tempSegment.Routepoints.Count - 1, p_oldposition);
+						}
 						ShowHideHybridRouteFromOverlayAutomaticById(tempSegmentIdNext, true);
 						ShowHideHybridRouteFromOverlayAutomaticById(tempSegmentIdPrevious, true);
 

@@ -434,15 +434,6 @@ namespace velmelix
                 infoBox.Display("No extension point found");
                 return;
             }
-            if (TrackList[workTrackIndex].TrackPoints.Count < 2)
-            {
-                infoBox.Display("No track to extend");
-                return;
-            }
-
-            // The undo snapshot is taken at the current workTrackIndex, before the index is
-            // switched to the clicked track.
-            undoStack.Push(TrackList[workTrackIndex].TrackClone());
             if (clickedTrack != null)
             {
                 // A clicked track takes precedence over a clicked trackpoint marker when both are
@@ -458,6 +449,14 @@ namespace velmelix
                 infoBox.Display("No track detected");
                 return;
             }
+            if (TrackList[workTrackIndex].TrackPoints.Count < 2)
+            {
+                infoBox.Display("No track to extend");
+                return;
+            }
+
+            // The undo snapshot is taken of the clicked track, once the index is switched to it.
+            undoStack.Push(TrackList[workTrackIndex].TrackClone());
 
             // Yes ("A-marker") means the start of the track, and No ("B-marker") means the end.
             DialogResult result = infoBox.Display("Do you want to extend the track from \nthe B-marker or the current A-marker?", "Where to extend the track?", "A-marker", DialogResult.Yes, "B-marker", DialogResult.No, 2);

@@ -226,7 +226,6 @@ namespace velmelix
             // outline.
             btnRemove_Click(null, null);
 
-            LastLineId = 0;
             isoObject = new MapObject();
             isoObject.Type = "isoline";
             isoObject.UniqueId = LastLineId;

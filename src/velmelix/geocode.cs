@@ -107,9 +107,9 @@ namespace velmelix
                     XmlNode n1 = node.SelectSingleNode("formatted_address");
                     gl.FormattedAddress = n1.InnerText;
                     n1 = node.SelectSingleNode("geometry/location/lat");
-                    gl.Lat = Convert.ToDouble(n1.InnerText);
+                    gl.Lat = general.MakeDoubleFromWebString(n1.InnerText);
                     n1 = node.SelectSingleNode("geometry/location/lng");
-                    gl.Lon = Convert.ToDouble(n1.InnerText);
+                    gl.Lon = general.MakeDoubleFromWebString(n1.InnerText);
 
                     locatiesGoogle.Add(gl);
                 }
@@ -168,9 +168,9 @@ namespace velmelix
                     ml.AdminArea1 = n1.InnerText;
 
                     n1 = node.SelectSingleNode("displayLatLng/latLng/lat");
-                    ml.Lat = Convert.ToDouble(n1.InnerText);
+                    ml.Lat = general.MakeDoubleFromWebString(n1.InnerText);
                     n1 = node.SelectSingleNode("displayLatLng/latLng/lng");
-                    ml.Lon = Convert.ToDouble(n1.InnerText);
+                    ml.Lon = general.MakeDoubleFromWebString(n1.InnerText);
 
                     locatiesMapquest.Add(ml);
                 }

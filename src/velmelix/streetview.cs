@@ -141,7 +141,7 @@ namespace velmelix
         {
             string width = System.Math.Min(640, pnlBrowser.ClientRectangle.Width).ToString();
             string height = System.Math.Min(640, pnlBrowser.ClientRectangle.Height).ToString();
-            requestParameters = "?size=" + p_pictureSize.Width.ToString() + "x" + p_pictureSize.Height.ToString() +
+            requestParameters = "?size=" + width + "x" + height +
                                 "&format=png" +
                                 "&fov=" + p_viewAngle.ToString() + 
                                 "&location=" + general.PointLatLonString(p_cameraPos, ",") +
@@ -175,9 +175,11 @@ namespace velmelix
                 
                 System.Net.WebResponse wresponse = request.GetResponse();
 
+                Bitmap previousPic = StreetPic;
                 this.StreetPic = new Bitmap(wresponse.GetResponseStream());
                 wresponse.Close();
                 this.pnlBrowser.BackgroundImage = (Image)StreetPic;
+                previousPic?.Dispose();
                 // Both the checkbox and the caller must ask for an address lookup.
                 if (chkAdresLookup.Checked & p_addressLookup)
                 {
@@ -745,10 +747,10 @@ namespace velmelix
                 CenterPictureAtClickPoint(e.Location); 
             }
             
-            // Wheeling toward the user widens the field of view by 15. Wheeling away narrows it by
-            // 15.
-            if (e.Delta < 0) { Camera.Zoom += 15; }
-            else { Camera.Zoom -= 15; }
+            // Wheeling toward the user widens the field of view by 15, up to MaxSwing. Wheeling
+            // away narrows it by 15, down to 15.
+            if (e.Delta < 0) { if (Camera.Zoom <= MaxSwing - 15) Camera.Zoom += 15; }
+            else { if (Camera.Zoom >= 30) Camera.Zoom -= 15; }
             ShowStreetViewPicture(true, Camera.Location, Camera.Direction, Camera.Tilt, pnlBrowser.ClientSize, Camera.Zoom, false);
             lblviewAngle.Text = Camera.Zoom.ToString();
             lblTiltAngle.Text = "tilt\n" + Camera.Tilt.ToString("N0") + degree;

@@ -57,8 +57,42 @@ namespace velmelix.Tests
                 TestWindow.Call(form, "CmbSearchKeyPress", search, new KeyPressEventArgs((char)13));
                 Assert.Equal(50.8514, form.MainMapControl.Position.Lat, 4);
                 Assert.Equal("", MainForm.LocationSearchResult);
+
+                // Under a comma culture the service's dot decimals give the same place.
+                System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("nl-NL");
+                try
+                {
+                    form.MainMapControl.Position = new PointLatLng(52, 5);
+                    search.Text = "Maastricht";
+                    TestWindow.Call(form, "CmbSearchKeyPress", search, new KeyPressEventArgs((char)13));
+                    Assert.Equal(50.8514, form.MainMapControl.Position.Lat, 4);
+                    Assert.Equal(5.6910, form.MainMapControl.Position.Lng, 4);
+                }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
             }
             finally { form.Close(); }
+        }
+
+        [Fact]
+        public void StreetPicsWheelKeepsTheFieldOfViewInRangeAndAsksAtMost640Pixels()
+        {
+            TestWindow.StartServices();
+            MainForm form = TestWindow.Open();
+            try
+            {
+                Camera.Location = new PointLatLng(52.3731, 4.8926);
+                TestWindow.Call(form, "OpenStreetView", false);
+                streetview view = MainForm.lastUsedStreetView;
+                view.Size = new System.Drawing.Size(1000, 800);
+                Application.DoEvents();
+                for (int i = 0; i < 8; i++) TestWindow.Call(view, "Mousewheel", null, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 120));
+                Assert.Equal(15, Camera.Zoom);
+                for (int i = 0; i < 9; i++) TestWindow.Call(view, "Mousewheel", null, new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120));
+                Assert.Equal(120, Camera.Zoom);
+                Assert.StartsWith("?size=640x640&", (string)TestWindow.Field(view, "requestParameters"));
+            }
+            finally { MainForm.lastUsedStreetView.Close(); form.Close(); }
         }
 
         [Fact]

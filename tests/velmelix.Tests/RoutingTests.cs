@@ -246,6 +246,7 @@ namespace velmelix.Tests
                 Find<TextBox>(iso, "txbName").Text = "Bike 20";
                 Find<Button>(iso, "btnSaveAsMapObject").PerformClick();
                 Assert.Equal("isoline", MainForm.MapObjectList.Single(m => m.Name == "Bike 20").Type);
+                Assert.NotEqual(0, MainForm.MapObjectList.Single(m => m.Name == "Bike 20").UniqueId);
                 Find<RadioButton>(iso, "rbnDistance").Checked = true;
                 iso.Close();
             }

@@ -300,6 +300,13 @@ namespace velmelix.Tests
             Assert.Equal(5, MainForm.TrackList[0].TrackPoints.Count);
             Assert.Contains("Points:           5", facts(te));
             Assert.Equal(new[] { 5, 3 }, MainForm.ovlTracks.Routes.Cast<Track>().OrderBy(t => t.Index).Select(t => t.Points.Count));
+
+            // On a track of one point the new point is appended.
+            MainForm.TrackList[1].TrackPoints.RemoveRange(1, 2);
+            MainForm.workTrackIndex = 1;
+            form.clickedTrackpointMarker = MainForm.TrackList[1].TrackPoints[0];
+            TestWindow.Call(form, "AddATrackpointToolStripMenuItemClick", null, EventArgs.Empty);
+            Assert.Equal(2, MainForm.TrackList[1].TrackPoints.Count);
             close(form);
         }
 
@@ -324,16 +331,28 @@ namespace velmelix.Tests
         }
 
         [Fact]
-        public void RemoveTrackBeforeThisPointRenumbersTheRest()
+        public void RemoveTrackBeforeOrAfterThisPointCutsTheClickedTrackAndUndoBringsItBack()
         {
             MainForm form = TestWindow.Open();
             open(form, writeGpx("before.gpx", 5, false));
-            MainForm.workTrackIndex = 0;
+            // The clicked point is on track 0 while track 1 is the active one.
+            MainForm.workTrackIndex = 1;
             form.clickedTrackpointMarker = MainForm.TrackList[0].TrackPoints[2];
             TestWindow.Call(form, "RemoveTrackBeforeThisPointToolStripMenuItemClick", null, EventArgs.Empty);
 
             Assert.Equal(new[] { 52.002, 52.003, 52.004 }, MainForm.TrackList[0].TrackPoints.Select(tp => Math.Round(tp.Position.Lat, 6)));
             Assert.Equal(new[] { 0, 1, 2 }, MainForm.TrackList[0].TrackPoints.Select(tp => tp.sequenceNr));
+            Assert.Equal(3, MainForm.TrackList[1].TrackPoints.Count);
+            TestWindow.Call(form, "UndoLastEditToolStripMenuItemClick", null, EventArgs.Empty);
+            Assert.Equal(5, MainForm.TrackList[0].TrackPoints.Count);
+
+            MainForm.workTrackIndex = 1;
+            form.clickedTrackpointMarker = MainForm.TrackList[0].TrackPoints[1];
+            TestWindow.Call(form, "RemoveTrackAfterThisPointToolStripMenuItemClick", null, EventArgs.Empty);
+            Assert.Equal(2, MainForm.TrackList[0].TrackPoints.Count);
+            TestWindow.Call(form, "UndoLastEditToolStripMenuItemClick", null, EventArgs.Empty);
+            Assert.Equal(5, MainForm.TrackList[0].TrackPoints.Count);
+            Assert.Equal(3, MainForm.TrackList[1].TrackPoints.Count);
             close(form);
         }
 
@@ -421,7 +440,10 @@ namespace velmelix.Tests
             File.WriteAllText(file, "<gpx version=\"1.1\" xmlns=\"http://www.topografix.com/GPX/1/1\"><trk><name>Ride</name><trkseg>" +
                 string.Concat(lats.Select((lat, i) => string.Format(CultureInfo.InvariantCulture, "<trkpt lat=\"{0}\" lon=\"5\"><ele>{1}</ele><time>2024-05-01T{2}Z</time></trkpt>", lat, new[] { 10, 30, 20, 25 }[i], times[i]))) +
                 "</trkseg></trk></gpx>");
+            open(form, writeGpx("other.gpx", 3, false));
             open(form, file);
+            // Repainting track 0 puts its route last on the map, out of the list's order.
+            form.paintTrackWithTrackpoints(MainForm.TrackList[0], true, true, true, true, false, false);
 
             System.Collections.Generic.List<System.Drawing.PointF> profile = null;
             double average = 0;

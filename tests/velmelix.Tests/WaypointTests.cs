@@ -273,6 +273,14 @@ namespace velmelix.Tests
                 Assert.Equal("Google", MainForm.HrMain.GetRouteSegmentByIndex(2).RouteProvider);
                 Assert.True(MainForm.HrMain.GetRouteSegmentByIndex(0).Routepoints.Count > 2);
 
+                // A middle waypoint after the manual segment whose next segment is not had goes back, and the manual segment's end with it.
+                PointLatLng at = MainForm.HrMain.Waypoints[2].Position;
+                TestWindow.WithModal(Program.ProductName, f => Press(f, "OK"), () =>
+                    TestWindow.WithModal("Select route", f => Click(f, "btnCancel"), () =>
+                        TestWindow.Call(form, "MoveHrWaypoint", MainForm.HrMain.Waypoints[2], at, form.MainMapControl.FromLocalToLatLng(480, 380))));
+                Assert.Equal(at, MainForm.HrMain.Waypoints[2].Position);
+                Assert.Equal(at, MainForm.HrMain.GetRouteSegmentByIndex(1).Routepoints.Last().Position);
+
                 // A right-click on an automatic segment offers its items.
                 GMapRoute automatic = MainForm.ovlHybridRoutesAutomatic.Routes.First(r => ((RouteSegment)r).RouteType == RouteTypes.HRautomaticSegment);
                 typeof(GMapRoute).GetProperty("IsMouseOver").SetValue(automatic, true);
